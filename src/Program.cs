@@ -1,0 +1,97 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using Ixvonix.Client.PresentationService;
+
+namespace Ixvonix.Client.CalraLio
+{
+    /// <summary>
+    /// The program's start: signs in the user of App.config, then opens the main window, whose menu
+    /// opens each screen in a window of its own, as the client shell did.
+    /// </summary>
+    public static class Program
+    {
+        /// <summary>The top-level screens: class name, menu text, and how to make one.</summary>
+        public static readonly List<Tuple<string, string, Func<Control>>> Screens = new List<Tuple<string, string, Func<Control>>>
+        {
+            Screen(nameof(HD_Jdjhcx), "阶段计划查询", () => new HD_Jdjhcx()),
+        };
+
+        static Tuple<string, string, Func<Control>> Screen(string name, string text, Func<Control> make)
+        {
+            return Tuple.Create(name, text, make);
+        }
+
+        [STAThread]
+        public static void Main(string[] args)
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            SignIn();
+            Form main = MainWindow();
+            if (args.Length > 0)
+            {
+                Tuple<string, string, Func<Control>> s = Screens.Find(x => x.Item1 == args[0]);
+                if (s == null)
+                {
+                    Console.Error.WriteLine("未知的界面: " + args[0]);
+                    return;
+                }
+                main.Shown += delegate { Open(s.Item3(), s.Item2); };
+            }
+            Application.Run(main);
+        }
+
+        public static void SignIn()
+        {
+            Srv.OnlineUser = OnlineUser.FromSettings();
+        }
+
+        public static Form MainWindow()
+        {
+            Form main = new Form
+            {
+                Text = Srv.OnlineUser.StationName + " 货运 - " + Srv.OnlineUser.UserName,
+                Size = new Size(800, 120)
+            };
+            MenuStrip menu = new MenuStrip();
+            ToolStripMenuItem screens = new ToolStripMenuItem("功能");
+            foreach (Tuple<string, string, Func<Control>> s in Screens)
+            {
+                Tuple<string, string, Func<Control>> screen = s;
+                screens.DropDownItems.Add(screen.Item2, null, delegate { Open(screen.Item3(), screen.Item2); });
+            }
+            menu.Items.Add(screens);
+            main.MainMenuStrip = menu;
+            main.Controls.Add(menu);
+            return main;
+        }
+
+        /// <summary>
+        /// Hosts a screen in a window of its own, so that the screen's ParentForm is that window;
+        /// the window closes with the screen.
+        /// </summary>
+        public static Form Open(Control screen, string text)
+        {
+            Form host = new Form { Text = text };
+            Form form = screen as Form;
+            if (form != null)
+            {
+                host.ClientSize = form.ClientSize;
+                form.TopLevel = false;
+                form.FormBorderStyle = FormBorderStyle.None;
+                form.FormClosed += delegate { host.Close(); };
+            }
+            else
+            {
+                host.ClientSize = screen.Size;
+            }
+            screen.Dock = DockStyle.Fill;
+            host.Controls.Add(screen);
+            host.Show();
+            screen.Show();
+            return host;
+        }
+    }
+}

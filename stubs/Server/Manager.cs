@@ -1,0 +1,35 @@
+// Stand-in for the application server: the base of its managers. Each manager overrides the
+// verbs it serves; any other verb or op answers Status=false.
+using Ixvonix.Common;
+
+namespace Ixvonix.Server
+{
+    public abstract class Manager
+    {
+        public Result Call(string verb, string station, string op, object[] args)
+        {
+            switch (verb)
+            {
+                case "Get": return Get(station, op, args);
+                case "Find": return Find(station, op, args);
+                case "Save": return Save(station, op, args);
+                default: return Remove(station, op, args);
+            }
+        }
+
+        public virtual Result Get(string station, string op, object[] args) { return Unknown("Get", op); }
+        public virtual Result Find(string station, string op, object[] args) { return Unknown("Find", op); }
+        public virtual Result Save(string station, string op, object[] args) { return Unknown("Save", op); }
+        public virtual Result Remove(string station, string op, object[] args) { return Unknown("Remove", op); }
+
+        protected Result Unknown(string verb, string op)
+        {
+            return new Result(false, GetType().Name + " 不支持 " + verb + " \"" + op + "\"", null);
+        }
+
+        protected static Result Ok(object data)
+        {
+            return new Result(true, "", data);
+        }
+    }
+}

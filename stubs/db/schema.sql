@@ -1,0 +1,14 @@
+-- Stand-in for the station's Oracle database: the tables and columns that the jobs read and
+-- write, as their callers name them, and what PostgreSQL lacks of Oracle's SQL.
+
+-- Oracle's one-row table and the functions the client's SQL calls.
+CREATE VIEW dual AS SELECT 'X'::varchar AS dummy, LOCALTIMESTAMP(0)::timestamp AS sysdate;
+
+-- The shell's configuration: key, value (a station's ledger date is "<station>.QJRQ").
+CREATE TABLE configuration (ckey varchar(100) PRIMARY KEY, cvalue varchar(400));
+
+-- 阶段计划: a station's stage plan rows, arrivals (DFB=D), departures (F) and key notes (Z).
+CREATE TABLE hd_jdjh (
+  zmlm varchar(10), rq varchar(8), jdsj varchar(4), dfb varchar(1), swh integer,
+  cc varchar(20), jcxh varchar(20), sj varchar(10), gd varchar(10), cs integer,
+  clly varchar(40), bznr varchar(200), zdsy varchar(400));
