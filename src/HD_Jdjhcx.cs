@@ -113,10 +113,10 @@ namespace Ixvonix.Client.CalraLio
             dataGridView1.Columns["SWH"].HeaderText = "顺号";
             dataGridView1.Columns["CC"].HeaderText = "到达车次";
             dataGridView1.Columns["CC"].Frozen = true;
-            dataGridView1.Columns["swh"].Frozen = true;
+            dataGridView1.Columns["SWH"].Frozen = true;
 
 
-            dataGridView1.Columns["jcxh"].HeaderText = "机车型号";
+            dataGridView1.Columns["JCXH"].HeaderText = "机车型号";
             dataGridView1.Columns["SJ"].HeaderText = "时间";
             dataGridView1.Columns["GD"].HeaderText = "股道";
             dataGridView1.Columns["CS"].HeaderText = "车数";
@@ -125,10 +125,10 @@ namespace Ixvonix.Client.CalraLio
             dataGridView1.Columns["ZDSY"].HeaderText = "注意事项";
 
             //设置可见列
-            dataGridView1.Columns["swh"].ReadOnly = true;
-            dataGridView1.Columns["swh"].Visible = true;
+            dataGridView1.Columns["SWH"].ReadOnly = true;
+            dataGridView1.Columns["SWH"].Visible = true;
             dataGridView1.Columns["CC"].Visible = true;
-            dataGridView1.Columns["jcxh"].Visible = true;
+            dataGridView1.Columns["JCXH"].Visible = true;
             dataGridView1.Columns["SJ"].Visible = true;
             dataGridView1.Columns["GD"].Visible = true;
             dataGridView1.Columns["CS"].Visible = true;
@@ -138,7 +138,7 @@ namespace Ixvonix.Client.CalraLio
 
             dataGridView1.Columns["SWH"].DisplayIndex = 0;
             dataGridView1.Columns["CC"].DisplayIndex = 1;
-            dataGridView1.Columns["jcxh"].DisplayIndex = 2;
+            dataGridView1.Columns["JCXH"].DisplayIndex = 2;
             dataGridView1.Columns["SJ"].DisplayIndex = 3;
             dataGridView1.Columns["GD"].DisplayIndex = 4;
             dataGridView1.Columns["CS"].DisplayIndex = 5;
@@ -148,7 +148,7 @@ namespace Ixvonix.Client.CalraLio
 
             dataGridView2.Columns["SWH"].HeaderText = "顺号";
             dataGridView2.Columns["CC"].HeaderText = "出发车次";
-            dataGridView2.Columns["jcxh"].HeaderText = "机车型号";
+            dataGridView2.Columns["JCXH"].HeaderText = "机车型号";
             dataGridView2.Columns["SJ"].HeaderText = "时间";
             dataGridView2.Columns["GD"].HeaderText = "股道";
             dataGridView2.Columns["CS"].HeaderText = "车数";
@@ -157,10 +157,10 @@ namespace Ixvonix.Client.CalraLio
             dataGridView2.Columns["ZDSY"].HeaderText = "注意事项";
 
             //设置可见列
-            dataGridView2.Columns["swh"].ReadOnly = true;
-            dataGridView2.Columns["swh"].Visible = true;
+            dataGridView2.Columns["SWH"].ReadOnly = true;
+            dataGridView2.Columns["SWH"].Visible = true;
             dataGridView2.Columns["CC"].Visible = true;
-            dataGridView2.Columns["jcxh"].Visible = true;
+            dataGridView2.Columns["JCXH"].Visible = true;
             dataGridView2.Columns["SJ"].Visible = true;
             dataGridView2.Columns["GD"].Visible = true;
             dataGridView2.Columns["CS"].Visible = true;
@@ -170,7 +170,7 @@ namespace Ixvonix.Client.CalraLio
 
             dataGridView2.Columns["SWH"].DisplayIndex = 0;
             dataGridView2.Columns["CC"].DisplayIndex = 1;
-            dataGridView2.Columns["jcxh"].DisplayIndex = 2;
+            dataGridView2.Columns["JCXH"].DisplayIndex = 2;
             dataGridView2.Columns["SJ"].DisplayIndex = 3;
             dataGridView2.Columns["GD"].DisplayIndex = 4;
             dataGridView2.Columns["CS"].DisplayIndex = 5;

@@ -13,7 +13,11 @@ namespace Ixvonix.Server
             get
             {
                 ConnectionStringSettings s = ConfigurationManager.ConnectionStrings["CalraLio"];
-                return s != null ? s.ConnectionString : "Host=127.0.0.1;Port=55432;Username=postgres;Database=calralio";
+                var b = new NpgsqlConnectionStringBuilder(s != null ? s.ConnectionString : "Host=127.0.0.1;Port=55432;Username=postgres;Database=calralio");
+                // CALRALIO_DB names another database on the same server (as stubs/db/start does).
+                string db = System.Environment.GetEnvironmentVariable("CALRALIO_DB");
+                if (!string.IsNullOrEmpty(db)) b.Database = db;
+                return b.ConnectionString;
             }
         }
 
@@ -45,6 +49,12 @@ namespace Ixvonix.Server
                 }
                 return t;
             }
+        }
+
+        /// <summary>Runs the client's Oracle SQL text unchanged on PostgreSQL.</summary>
+        public static DataTable Oracle(string sql)
+        {
+            return Table(sql);
         }
 
         public static int Execute(string sql, params object[] values)

@@ -1,0 +1,92 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Ixvonix.Client.CalraLio;
+using Xunit;
+
+namespace CalraLio.Tests
+{
+    public class HD_JdjhcxTests
+    {
+        static HD_Jdjhcx Query(string date, string stage)
+        {
+            HD_Jdjhcx f = Ui.Open(new HD_Jdjhcx());
+            Ui.Get<DateTimePicker>(f, "dateTimePicker2").Value = DateTime.ParseExact(date, "yyyyMMdd", null);
+            Ui.Get<ComboBox>(f, "comboBox1").Text = stage;
+            Ui.Click(f, "button1");
+            return f;
+        }
+
+        static void Plan()
+        {
+            Ui.Sql("DELETE FROM hd_jdjh WHERE rq = '20200102'");
+            Ui.Sql("INSERT INTO hd_jdjh (zmlm, rq, jdsj, dfb, swh, cc, jcxh, sj, gd, cs, clly, bznr, zdsy) VALUES " +
+                   "('GDW','20200102','2','D',2,'41002','DF4','10:20','3',12,'直通','空车','慢行')," +
+                   "('GDW','20200102','2','D',1,'41001','HXD','09:10','2',30,'区段','重车','')," +
+                   "('GDW','20200102','2','F',1,'42001','DF4','11:00','5',20,'本站','摘挂','')," +
+                   "('GDW','20200102','2','Z',1,'','','','',0,'','','注意防溜')," +
+                   "('GDW','20200102','3','D',1,'43001','DF4','15:00','1',10,'','','')");
+        }
+
+        [Fact]
+        public void Query_fills_arrivals_departures_and_notes_of_the_date_and_stage()
+        {
+            Plan();
+            HD_Jdjhcx f = Query("20200102", "2");
+            DataGridView arrivals = Ui.Get<DataGridView>(f, "dataGridView1");
+            DataGridView departures = Ui.Get<DataGridView>(f, "dataGridView2");
+            Assert.Equal(new[] { "41001", "41002" }, arrivals.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["CC"].Value.ToString()));
+            Assert.Equal("42001", departures.Rows[0].Cells["CC"].Value);
+            Assert.Single(departures.Rows.Cast<DataGridViewRow>());
+            Assert.Equal("注意防溜", Ui.Get<TextBox>(f, "textBox1").Text);
+            f.Close();
+        }
+
+        [Fact]
+        public void Query_of_a_date_with_no_plan_shows_empty_grids()
+        {
+            Plan();
+            HD_Jdjhcx f = Query("20200103", "2");
+            Assert.Empty(Ui.Get<DataGridView>(f, "dataGridView1").Rows.Cast<DataGridViewRow>());
+            Assert.Empty(Ui.Get<DataGridView>(f, "dataGridView2").Rows.Cast<DataGridViewRow>());
+            f.Close();
+        }
+
+        [Fact]
+        public void Print_yields_a_pdf_of_the_plan()
+        {
+            Plan();
+            string dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+            Directory.CreateDirectory(dir);
+            DateTime before = DateTime.Now.AddSeconds(-1);
+            HD_Jdjhcx f = Query("20200102", "2");
+            Ui.Click(f, "button4");
+            string pdf = null;
+            for (int i = 0; i < 60 && pdf == null; i++)
+            {
+                Thread.Sleep(500);
+                pdf = Directory.GetFiles(dir, "*.pdf").FirstOrDefault(p => File.GetLastWriteTime(p) >= before);
+            }
+            Assert.NotNull(pdf);
+            Thread.Sleep(500);
+            var text = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "\"" + pdf + "\" -")
+            { UseShellExecute = false, RedirectStandardOutput = true }).StandardOutput.ReadToEnd();
+            Assert.Contains("41001", text);
+            Assert.Contains("42001", text);
+            f.Close();
+        }
+
+        [Fact]
+        public void Exit_closes_the_screen_and_its_window()
+        {
+            HD_Jdjhcx f = Ui.Open(new HD_Jdjhcx());
+            Form host = f.ParentForm;
+            Ui.Click(f, "button2");
+            Assert.True(f.IsDisposed);
+            Assert.False(host.Visible);
+        }
+    }
+}

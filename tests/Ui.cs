@@ -1,0 +1,57 @@
+using System;
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
+using Ixvonix.Client.CalraLio;
+using Ixvonix.Server;
+
+namespace CalraLio.Tests
+{
+    /// <summary>Drives a screen as a user would: the program's sign-in, its controls by name, clicks.</summary>
+    public static class Ui
+    {
+        static Ui()
+        {
+            // The program runs in its own folder, where its data files lie (see the start script).
+            Environment.CurrentDirectory = System.IO.Path.GetDirectoryName(typeof(Program).Assembly.Location);
+            Program.SignIn();
+        }
+
+        /// <summary>Opens a screen the way the main menu does.</summary>
+        public static T Open<T>(T screen) where T : Control
+        {
+            Program.Open(screen, screen.Text);
+            Application.DoEvents();
+            return screen;
+        }
+
+        public static T Get<T>(object owner, string field)
+        {
+            for (Type t = owner.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(field, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
+                if (f != null) return (T)f.GetValue(owner);
+            }
+            throw new MissingFieldException(owner.GetType().Name, field);
+        }
+
+        public static void Click(object owner, string button)
+        {
+            object c = Get<object>(owner, button);
+            if (c is Button) ((Button)c).PerformClick();
+            else ((ToolStripItem)c).PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>Runs SQL on the test database (values as @p0, @p1, ...).</summary>
+        public static void Sql(string sql, params object[] values)
+        {
+            Db.Execute(sql, values);
+        }
+
+        public static DataTable Query(string sql, params object[] values)
+        {
+            return Db.Table(sql, values);
+        }
+    }
+}
