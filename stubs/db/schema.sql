@@ -12,3 +12,8 @@ CREATE TABLE hd_jdjh (
   zmlm varchar(10), rq varchar(8), jdsj varchar(4), dfb varchar(1), swh integer,
   cc varchar(20), jcxh varchar(20), sj varchar(10), gd varchar(10), cs integer,
   clly varchar(40), bznr varchar(200), zdsy varchar(400));
+
+-- Locks of the application server (GJHLockMgr): kind "HD" (ledger, record) or "CH" (car).
+CREATE TABLE gjh_lock (
+  zmlm varchar(10), kind varchar(10), item varchar(60), session_id varchar(60), gwmc varchar(40),
+  PRIMARY KEY (zmlm, kind, item));
