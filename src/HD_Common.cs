@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Data;
 using Smis.Common;
-using Smis.Core;
 using Ixvonix.Client.PresentationService;
 using Ixvonix.Client.Controls;
 

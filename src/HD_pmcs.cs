@@ -3,7 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Ixvonix.Client.PresentationService;
-using Ixvonix.Controls;
 using System.Collections.Generic;
 
 namespace Ixvonix.Client.CalraLio

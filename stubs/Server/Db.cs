@@ -51,10 +51,99 @@ namespace Ixvonix.Server
             }
         }
 
-        /// <summary>Runs the client's Oracle SQL text unchanged on PostgreSQL.</summary>
+        /// <summary>
+        /// Runs the client's Oracle SQL text on PostgreSQL. schema.sql gives what PostgreSQL lacks
+        /// (dual, nvl, decode, to_char(n)); two forms are written anew here: outer joins
+        /// "a.x = b.y(+)" become LEFT JOINs, and quoted constants in GROUP BY become casts.
+        /// </summary>
         public static DataTable Oracle(string sql)
         {
-            return Table(sql);
+            return Table(OracleToPostgres(sql));
+        }
+
+        public static string OracleToPostgres(string sql)
+        {
+            int p;
+            while ((p = sql.IndexOf("(+)", System.StringComparison.Ordinal)) >= 0)
+            {
+                sql = OuterJoin(sql, p);
+            }
+            return GroupByConstants(sql);
+        }
+
+        /// <summary>Paren depth of each character, outside quoted literals; -1 inside a literal.</summary>
+        static int[] Depths(string s)
+        {
+            int[] d = new int[s.Length];
+            int depth = 0;
+            bool quoted = false;
+            for (int i = 0; i < s.Length; i++)
+            {
+                char c = s[i];
+                if (c == '\'') quoted = !quoted;
+                else if (!quoted && c == '(') depth++;
+                else if (!quoted && c == ')') depth--;
+                d[i] = quoted || c == '\'' ? -1 : (c == '(' ? depth - 1 : depth);
+            }
+            return d;
+        }
+
+        /// <summary>Index of the keyword at the given depth, searching from start; -1 where none.</summary>
+        static int Keyword(string s, int[] d, string word, int depth, int start)
+        {
+            var m = new System.Text.RegularExpressions.Regex(@"\b" + word.Replace(" ", @"\s+") + @"\b",
+                System.Text.RegularExpressions.RegexOptions.IgnoreCase).Match(s, start);
+            for (; m.Success; m = m.NextMatch())
+            {
+                if (d[m.Index] == depth) return m.Index;
+            }
+            return -1;
+        }
+
+        /// <summary>
+        /// The condition "left = alias.col(+)" ending at p: its table leaves the FROM list for a
+        /// "LEFT JOIN table alias ON left = alias.col" after the list, and the condition becomes 1=1.
+        /// </summary>
+        static string OuterJoin(string sql, int p)
+        {
+            int[] d = Depths(sql);
+            int depth = d[p];
+            // The condition: from after the last WHERE/AND of its depth before it, to the "(+)".
+            var kw = new System.Text.RegularExpressions.Regex(@"\b(where|and)\s", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+            int start = -1;
+            foreach (System.Text.RegularExpressions.Match m in kw.Matches(sql.Substring(0, p)))
+            {
+                if (d[m.Index] == depth) start = m.Index + m.Length;
+            }
+            string cond = sql.Substring(start, p - start).Trim();
+            string alias = System.Text.RegularExpressions.Regex.Match(cond, @"(\w+)\s*\.\s*\w+\s*$").Groups[1].Value;
+            // The FROM list of the same query: the last FROM of that depth before the condition.
+            int from = -1;
+            var fw = new System.Text.RegularExpressions.Regex(@"\bfrom\s", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+            foreach (System.Text.RegularExpressions.Match m in fw.Matches(sql.Substring(0, start)))
+            {
+                if (d[m.Index] == depth) from = m.Index + m.Length;
+            }
+            int where = Keyword(sql, d, "where", depth, from);
+            var items = new System.Collections.Generic.List<string>();
+            int last = from;
+            for (int i = from; i < where; i++)
+            {
+                if (sql[i] == ',' && d[i] == depth) { items.Add(sql.Substring(last, i - last).Trim()); last = i + 1; }
+            }
+            items.Add(sql.Substring(last, where - last).Trim());
+            string joined = items.Find(x => System.Text.RegularExpressions.Regex.IsMatch(x, @"\b" + alias + @"$", System.Text.RegularExpressions.RegexOptions.IgnoreCase));
+            items.Remove(joined);
+            string list = string.Join(", ", items) + " LEFT JOIN " + joined + " ON " + cond + " ";
+            return sql.Substring(0, from) + list + sql.Substring(where, start - where) + "1=1" + sql.Substring(p + 3);
+        }
+
+        /// <summary>Each quoted constant that is an item of a GROUP BY becomes CAST('...' AS text).</summary>
+        static string GroupByConstants(string sql)
+        {
+            var item = new System.Text.RegularExpressions.Regex(@"(?<=(\bgroup\s+by\s+|\bgroup\s+by\s+[^;]*?,)\s*)'[^']*'(?=\s*(,|\)|$|\b(union|order|having|minus|intersect)\b))",
+                System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+            return item.Replace(sql, m => "CAST(" + m.Value + " AS text)");
         }
 
         public static int Execute(string sql, params object[] values)
