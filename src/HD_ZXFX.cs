@@ -7,7 +7,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Smis.Common;
 using Ixvonix.Client.PresentationService;
-using Ixvonix.Client.AppControls;
 
 namespace Ixvonix.Client.CalraLio
 {

@@ -54,6 +54,10 @@ namespace CalraLio.Tests
             Assert.Equal("粮食", pm["hzdl"]);
             Assert.Equal("0110002", ((DataRow)Common("GetPM", "烟煤"))["dm"]);
             Assert.Null(Common("GetZM", "XXX"));
+            Ui.Sql("DELETE FROM b_clk WHERE cid = 'T4CAR1'");
+            Ui.Sql("INSERT INTO b_clk (cid, zmlm, ch, cz, xzc) VALUES ('T4CAR1', 'GDW', '4900001', 'C64', '1')");
+            Assert.Equal("4900001", ((DataRow)Common("GetCar", "cid", "T4CAR1"))["CH"]);
+            Assert.Equal("T4CAR1", ((DataRow)Common("GetCar", "CH", "4900001"))["CID"]);
         }
 
         [Fact]
