@@ -5,7 +5,6 @@ using System.Xml.Serialization;
 using System.Drawing.Printing;
 using System.Data;
 using Ixvonix.Common;
-using Ixvonix.AppForms;
 using System.Text.RegularExpressions;
 using System.Security.Cryptography;
 using Ixvonix.Client.PresentationService;
