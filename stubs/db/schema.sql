@@ -144,3 +144,7 @@ ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS yz varchar(10);
 ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS bz varchar(200);
 ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zcbz varchar(10);
 ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS xcbz varchar(10);
+-- 七甲月统计: cars a day (rq, yyyyMMdd) on each track, by month mm, as 打印 hands them in (HD_GB).
+CREATE TABLE IF NOT EXISTS qj_tj_1 (
+  zmlm varchar(10), mm varchar(2), zxbz varchar(1), gddm varchar(20), rq varchar(8), cs integer,
+  PRIMARY KEY (zmlm, rq, zxbz, gddm));
