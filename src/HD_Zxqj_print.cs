@@ -359,7 +359,8 @@ namespace Ixvonix.Client.CalraLio
             // The brush is disposed after each row to avoid leaking GDI handles during repaints.
             using (SolidBrush brush = new SolidBrush(color))
             {
-                e.Graphics.DrawString((e.RowIndex + 1).ToString(), e.InheritedRowStyle.Font, brush, e.RowBounds.Location.X + 20, e.RowBounds.Location.Y + 6);
+                // Mono leaves the inherited row style's font empty: the grid's font stands in.
+                e.Graphics.DrawString((e.RowIndex + 1).ToString(), e.InheritedRowStyle.Font ?? dataGridView1.Font, brush, e.RowBounds.Location.X + 20, e.RowBounds.Location.Y + 6);
             }
         }
 
