@@ -17,8 +17,16 @@ namespace Ixvonix.Client.CalraLio
         private HD_Zxjh WinZXJH;
         private string ErrMess;
         private string zmlm;
-        [DllImport("kernel32.dll")]
-        public static extern bool Beep(int freq, int duration);
+        [DllImport("kernel32.dll", EntryPoint = "Beep")]
+        private static extern bool KernelBeep(int freq, int duration);
+
+        /// <summary>kernel32's Beep; where the machine has no kernel32 (Mono on Linux) it does nothing.</summary>
+        public static bool Beep(int freq, int duration)
+        {
+            try { return KernelBeep(freq, duration); }
+            catch (DllNotFoundException) { return false; }
+            catch (EntryPointNotFoundException) { return false; }
+        }
 
         public HD_AppYHW()
         {

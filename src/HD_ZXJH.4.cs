@@ -559,10 +559,10 @@ namespace Ixvonix.Client.CalraLio {
                 if (!r.Status) {
                     Ret = -1;
                     ErrMess = r.Text;
+                    // A failed save leaves the records as the server holds them.
+                    dtZXQJ.RejectChanges();
                 }
-                // Changes are accepted locally even when the save failed, so the grid no longer
-                // marks those records as modified.
-                dtZXQJ.AcceptChanges();
+                else dtZXQJ.AcceptChanges();
             } catch (System.Exception e) {
                 Ret = -1;
                 ErrMess = e.Message;

@@ -6,14 +6,9 @@ using System.Linq;
 using System.Xml.Linq;
 //----------
 using System.Windows.Forms;
-using C1.Win.C1TrueDBGrid;
-using C1.Win.C1FlexGrid.Util;
 using System.Data.SqlClient;
 using System.Drawing.Imaging;
 using Smis.Common;
-using JProgressBar;
-using Smis.SecurityControl.Client;
-using Ixvonix.Client.Srv;
 using Ixvonix.Client.PresentationService;
 using System.Data;
 
@@ -133,6 +128,7 @@ namespace Ixvonix.Client.CalraLio {
                             isOk = false;
                             break;
                         }
+                        locks.Add(drs[i]["CID"].ToString());
                         // These fields are copied back from the snapshot so the car returns to its
                         // state before the job.
                         car["ZAIZ"] = clzks[0]["ZAIZ"];
@@ -336,6 +332,9 @@ namespace Ixvonix.Client.CalraLio {
                 Srv.CloseProcessI();
                 MessageBox.Show(ex.Message, "错误信息", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            finally {
+                HD_Common.unLock();
+            }
 
 
         }
@@ -370,6 +369,9 @@ namespace Ixvonix.Client.CalraLio {
             }
             catch (Exception ex) {
                 MessageBox.Show(ex.Message, "错误信息", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally {
+                HD_Common.unLock();
             }
         }
         #endregion 过表与回退

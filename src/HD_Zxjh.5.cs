@@ -138,14 +138,13 @@ namespace Ixvonix.Client.CalraLio
 					this.dtZXQJ.Rows.Add(dr);
 					this.dsZXQJ.ImportRow(dr);
 					rs= Srv.bcf.Save("HyzyMgr",this.hd_zmlm,"",new object[] { this.dsZXQJ });
-					if (!rs.Status) {Exint=-1; ErrMess= rs.Text;  }
+					if (!rs.Status) {Exint=-1; ErrMess= rs.Text; this.dtZXQJ.Rows.Remove(dr); }
 					else
 					{
 						this.ReadZxqjClgd();
 						this.AppendRefreshQJSX();
 						// AcceptChanges runs only after a successful save, once the dependent
-						// refreshes are done. When the save fails, the row stays in dtZXQJ as
-						// added.
+						// refreshes are done. When the save fails, the row is taken out of dtZXQJ.
 						dtZXQJ.AcceptChanges();
 						this.LocateZxqjRecord(dr["pk"].ToString());
 						Exint=1;

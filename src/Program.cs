@@ -16,6 +16,7 @@ namespace Ixvonix.Client.CalraLio
         public static readonly List<Tuple<string, string, Func<Control>>> Screens = new List<Tuple<string, string, Func<Control>>>
         {
             Screen(nameof(HD_Jdjhcx), "阶段计划查询", () => new HD_Jdjhcx()),
+            Screen(nameof(HD_Zxjh), "装卸七甲", () => new HD_Zxjh()),
         };
 
         static Tuple<string, string, Func<Control>> Screen(string name, string text, Func<Control> make)

@@ -1,0 +1,15 @@
+// Stand-in for HyzyMgr Get "QJCID": the open plan rows of a car (by CID) in one direction.
+using Ixvonix.Common;
+
+namespace Ixvonix.Server
+{
+    public partial class HyzyMgr : Manager
+    {
+        /// <summary>args (cid, zxbz Z/X): the station's rows of that car not yet reported or posted.</summary>
+        public Result Get_QJCID(string station, object[] args)
+        {
+            return Ok(Db.Table("SELECT pk, ch, cid FROM hy_zxqj WHERE zmlm = @p0 AND cid = @p1 AND zxbz = @p2 AND bdsj IS NULL AND (tjrq IS NULL OR tjrq = '')",
+                station, args[0].ToString(), args[1].ToString()));
+        }
+    }
+}
