@@ -41,10 +41,9 @@ namespace Ixvonix.Client.CalraLio
                     }
                 }
                 // The total goes after the job types of its direction.
+                object[] sum = total.ItemArray;
                 dtTJ.Rows.Remove(total);
-                DataRow last = dtTJ.NewRow();
-                last.ItemArray = total.ItemArray;
-                dtTJ.Rows.Add(last);
+                dtTJ.Rows.Add(sum);
             }
             dgvTJ.AutoGenerateColumns = false;
             dgvTJ.DataSource = dtTJ;

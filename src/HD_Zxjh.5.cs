@@ -383,6 +383,8 @@ namespace Ixvonix.Client.CalraLio
 			{
 				components.Dispose();
 			}
+			// A closed screen leaves the message bus, so messages no longer reach it.
+			if (disposing && mc != null) mc.Close();
 			base.Dispose(disposing);
 		}
 	}

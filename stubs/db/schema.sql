@@ -18,6 +18,133 @@ CREATE TABLE gjh_lock (
   zmlm varchar(10), kind varchar(10), item varchar(60), session_id varchar(60), gwmc varchar(40),
   PRIMARY KEY (zmlm, kind, item));
 
+-- <issue 4>: Oracle functions of the client's SQL; the dictionaries of the pickers and lookups
+-- (stations, bureaus, goods, goods categories, car kinds, shippers), cars, freight tickets, car
+-- requests, the loading/unloading ledger hy_zxqj and its monthly statistics qj_tj_1.
+-- nvl(a, b): b where a is NULL.
+CREATE OR REPLACE FUNCTION nvl(anycompatible, anycompatible) RETURNS anycompatible
+  AS 'SELECT coalesce($1, $2)' LANGUAGE sql IMMUTABLE;
+-- decode(e, s, r[, d]): r where e equals s (NULL equals NULL, as in Oracle), else d.
+CREATE OR REPLACE FUNCTION decode(anyelement, anyelement, anycompatible, anycompatible) RETURNS anycompatible
+  AS 'SELECT CASE WHEN $1 IS NOT DISTINCT FROM $2 THEN $3 ELSE $4 END' LANGUAGE sql IMMUTABLE;
+CREATE OR REPLACE FUNCTION decode(anyelement, anyelement, anycompatible) RETURNS anycompatible
+  AS 'SELECT CASE WHEN $1 IS NOT DISTINCT FROM $2 THEN $3 END' LANGUAGE sql IMMUTABLE;
+-- to_char(n): the number as text.
+CREATE OR REPLACE FUNCTION to_char(numeric) RETURNS text AS 'SELECT $1::text' LANGUAGE sql IMMUTABLE;
+
+-- 站名: telegraph code dblm, name zm, pinyin code pym, bureau ljdm, sub-bureau fjdm.
+CREATE TABLE IF NOT EXISTS pg_zm (dblm varchar(10) PRIMARY KEY);
+ALTER TABLE pg_zm ADD COLUMN IF NOT EXISTS zm varchar(40);
+ALTER TABLE pg_zm ADD COLUMN IF NOT EXISTS pym varchar(20);
+ALTER TABLE pg_zm ADD COLUMN IF NOT EXISTS ljdm varchar(10);
+ALTER TABLE pg_zm ADD COLUMN IF NOT EXISTS fjdm varchar(10);
+-- 路局: code ljdm, short name ljjc.
+CREATE TABLE IF NOT EXISTS pg_jm (ljdm varchar(10) PRIMARY KEY);
+ALTER TABLE pg_jm ADD COLUMN IF NOT EXISTS ljjc varchar(20);
+-- 品名: code dm (its first two characters are the category), name pm, pinyin code pym,
+-- jybz '1' for fresh goods that need quarantine.
+CREATE TABLE IF NOT EXISTS pg_pm (dm varchar(10) PRIMARY KEY);
+ALTER TABLE pg_pm ADD COLUMN IF NOT EXISTS pm varchar(40);
+ALTER TABLE pg_pm ADD COLUMN IF NOT EXISTS pym varchar(20);
+ALTER TABLE pg_pm ADD COLUMN IF NOT EXISTS jybz varchar(1);
+-- 品类: code dldm, name hzdl.
+CREATE TABLE IF NOT EXISTS pg_pmdl (dldm varchar(10) PRIMARY KEY);
+ALTER TABLE pg_pmdl ADD COLUMN IF NOT EXISTS hzdl varchar(40);
+-- 车种: code dm, short name jm, kind code czm, class khbz, tare zz, owner sz.
+CREATE TABLE IF NOT EXISTS pg_cz (dm varchar(10) PRIMARY KEY);
+ALTER TABLE pg_cz ADD COLUMN IF NOT EXISTS jm varchar(10);
+ALTER TABLE pg_cz ADD COLUMN IF NOT EXISTS czm varchar(10);
+-- 收发货人: code dm, pinyin code pym, full name hzqc.
+CREATE TABLE IF NOT EXISTS pg_sfhr (dm varchar(20) PRIMARY KEY);
+ALTER TABLE pg_sfhr ADD COLUMN IF NOT EXISTS pym varchar(20);
+ALTER TABLE pg_sfhr ADD COLUMN IF NOT EXISTS hzqc varchar(100);
+-- 车辆库: the cars of a station (xzc '1' while the car is on site).
+CREATE TABLE IF NOT EXISTS b_clk (cid varchar(30) PRIMARY KEY);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS zmlm varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS ch varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS cz varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS czjm varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS yz varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS ddcc varchar(20);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS ddrq varchar(20);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS pm varchar(40);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS pmdm varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS fzh varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS dzh varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS zaiz varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS fhr varchar(100);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS shr varchar(100);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS xzc varchar(1);
+-- 货票: ticket number hph, arrival/departure dfb, stations, goods, pieces, weight, shipper and
+-- consignee, sheets sfpbs and seals sfpb1..sfpb4.
+CREATE TABLE IF NOT EXISTS hy_hp (hpid varchar(30) PRIMARY KEY);
+ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS hph varchar(20);
+ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS dfb varchar(1);
+ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS fzh varchar(10);
+ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS dzh varchar(10);
+ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS pmdm varchar(10);
+ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS pm varchar(40);
+ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS hjjs varchar(10);
+ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS hjzl varchar(10);
+ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS srhz varchar(100);
+ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS frhz varchar(100);
+ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS sfpbs varchar(4);
+ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS sfpb1 varchar(20);
+ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS sfpb2 varchar(20);
+ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS sfpb3 varchar(20);
+ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS sfpb4 varchar(20);
+-- 运货五: the approved car requests (plans) of a loading date zcrq.
+CREATE TABLE IF NOT EXISTS hy_yh5 (pk varchar(40) PRIMARY KEY);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS zcrq varchar(8);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pzycfh varchar(20);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS fz varchar(10);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS fzhzzm varchar(40);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS dz varchar(10);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS dzhzzm varchar(40);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS fhdwmc varchar(100);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS shdwmc varchar(100);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pm varchar(10);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS hzpm varchar(40);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pzcs integer;
+-- 装卸七甲: the loading (zxbz Z) and unloading (X) ledger of a station, by date qjrq; tjrq is
+-- set when the day is posted.
+CREATE TABLE IF NOT EXISTS hy_zxqj (pk varchar(40) PRIMARY KEY);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zmlm varchar(10);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zxbz varchar(1);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS qjrq varchar(8);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS tjrq varchar(8);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS jhh varchar(20);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS jhid varchar(40);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS cid varchar(30);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS ch varchar(10);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS cz varchar(10);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS czjm varchar(10);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS pm varchar(40);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS pl varchar(40);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS fzm varchar(40);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS dzm varchar(40);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS dj varchar(20);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zaz varchar(10);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS hph varchar(20);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS gddm varchar(20);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS pbs varchar(4);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS fhr varchar(100);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS shr varchar(100);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS ddcc varchar(20);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS ddsj varchar(20);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS drsj varchar(20);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zcsj varchar(20);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zwsj varchar(20);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS kxsj varchar(20);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS xwsj varchar(20);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS dcsj varchar(20);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zbr varchar(20);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS bc varchar(10);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS yz varchar(10);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS bz varchar(200);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zcbz varchar(10);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS xcbz varchar(10);
+
 -- <issue 7>: the loading/unloading plan 装卸七甲 (HD_Zxjh): the plan rows hy_zxqj (time columns
 -- as text 'yyyy-MM-dd HH:mm:ss'), the cars b_clk and their tracks b_gdsy, the car snapshots of
 -- work end hy_clzk, the station's tracks b_gdml, car kinds by number range pg_czzd, job types
@@ -77,47 +204,6 @@ ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zypbsj varchar(20);
 ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS xdsj varchar(20);
 ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS bdsj varchar(20);
 ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS bzsj varchar(20);
--- <issue 4>: Oracle functions of the client's SQL; the dictionaries of the pickers and lookups
--- (stations, bureaus, goods, goods categories, car kinds, shippers), cars, freight tickets, car
--- requests, the loading/unloading ledger hy_zxqj and its monthly statistics qj_tj_1.
--- nvl(a, b): b where a is NULL.
-CREATE OR REPLACE FUNCTION nvl(anycompatible, anycompatible) RETURNS anycompatible
-  AS 'SELECT coalesce($1, $2)' LANGUAGE sql IMMUTABLE;
--- decode(e, s, r[, d]): r where e equals s (NULL equals NULL, as in Oracle), else d.
-CREATE OR REPLACE FUNCTION decode(anyelement, anyelement, anycompatible, anycompatible) RETURNS anycompatible
-  AS 'SELECT CASE WHEN $1 IS NOT DISTINCT FROM $2 THEN $3 ELSE $4 END' LANGUAGE sql IMMUTABLE;
-CREATE OR REPLACE FUNCTION decode(anyelement, anyelement, anycompatible) RETURNS anycompatible
-  AS 'SELECT CASE WHEN $1 IS NOT DISTINCT FROM $2 THEN $3 END' LANGUAGE sql IMMUTABLE;
--- to_char(n): the number as text.
-CREATE OR REPLACE FUNCTION to_char(numeric) RETURNS text AS 'SELECT $1::text' LANGUAGE sql IMMUTABLE;
-
--- 站名: telegraph code dblm, name zm, pinyin code pym, bureau ljdm, sub-bureau fjdm.
-CREATE TABLE IF NOT EXISTS pg_zm (dblm varchar(10) PRIMARY KEY);
-ALTER TABLE pg_zm ADD COLUMN IF NOT EXISTS zm varchar(40);
-ALTER TABLE pg_zm ADD COLUMN IF NOT EXISTS pym varchar(20);
-ALTER TABLE pg_zm ADD COLUMN IF NOT EXISTS ljdm varchar(10);
-ALTER TABLE pg_zm ADD COLUMN IF NOT EXISTS fjdm varchar(10);
--- 路局: code ljdm, short name ljjc.
-CREATE TABLE IF NOT EXISTS pg_jm (ljdm varchar(10) PRIMARY KEY);
-ALTER TABLE pg_jm ADD COLUMN IF NOT EXISTS ljjc varchar(20);
--- 品名: code dm (its first two characters are the category), name pm, pinyin code pym,
--- jybz '1' for fresh goods that need quarantine.
-CREATE TABLE IF NOT EXISTS pg_pm (dm varchar(10) PRIMARY KEY);
-ALTER TABLE pg_pm ADD COLUMN IF NOT EXISTS pm varchar(40);
-ALTER TABLE pg_pm ADD COLUMN IF NOT EXISTS pym varchar(20);
-ALTER TABLE pg_pm ADD COLUMN IF NOT EXISTS jybz varchar(1);
--- 品类: code dldm, name hzdl.
-CREATE TABLE IF NOT EXISTS pg_pmdl (dldm varchar(10) PRIMARY KEY);
-ALTER TABLE pg_pmdl ADD COLUMN IF NOT EXISTS hzdl varchar(40);
--- 车种: code dm, short name jm, kind code czm, class khbz, tare zz, owner sz.
-CREATE TABLE IF NOT EXISTS pg_cz (dm varchar(10) PRIMARY KEY);
-ALTER TABLE pg_cz ADD COLUMN IF NOT EXISTS jm varchar(10);
-ALTER TABLE pg_cz ADD COLUMN IF NOT EXISTS czm varchar(10);
--- 收发货人: code dm, pinyin code pym, full name hzqc.
-CREATE TABLE IF NOT EXISTS pg_sfhr (dm varchar(20) PRIMARY KEY);
-ALTER TABLE pg_sfhr ADD COLUMN IF NOT EXISTS pym varchar(20);
-ALTER TABLE pg_sfhr ADD COLUMN IF NOT EXISTS hzqc varchar(100);
--- 车辆库: the cars of a station (xzc '1' while the car is on site).
 CREATE TABLE IF NOT EXISTS b_clk (cid varchar(30) PRIMARY KEY);
 ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS zmlm varchar(10);
 ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS ch varchar(10);
@@ -204,80 +290,9 @@ CREATE TABLE IF NOT EXISTS jfzmpym (dblm varchar(10) PRIMARY KEY);
 ALTER TABLE jfzmpym ADD COLUMN IF NOT EXISTS fxh varchar(10);
 ALTER TABLE jfzmpym ADD COLUMN IF NOT EXISTS fxh1 varchar(10);
 CREATE SEQUENCE IF NOT EXISTS tjhqj_seq;
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS pm varchar(40);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS pmdm varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS fzh varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS dzh varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS zaiz varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS fhr varchar(100);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS shr varchar(100);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS xzc varchar(1);
--- 货票: ticket number hph, arrival/departure dfb, stations, goods, pieces, weight, shipper and
--- consignee, sheets sfpbs and seals sfpb1..sfpb4.
-CREATE TABLE IF NOT EXISTS hy_hp (hpid varchar(30) PRIMARY KEY);
-ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS hph varchar(20);
-ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS dfb varchar(1);
-ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS fzh varchar(10);
-ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS dzh varchar(10);
-ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS pmdm varchar(10);
-ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS pm varchar(40);
-ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS hjjs varchar(10);
-ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS hjzl varchar(10);
-ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS srhz varchar(100);
-ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS frhz varchar(100);
-ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS sfpbs varchar(4);
-ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS sfpb1 varchar(20);
-ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS sfpb2 varchar(20);
-ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS sfpb3 varchar(20);
-ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS sfpb4 varchar(20);
--- 运货五: the approved car requests (plans) of a loading date zcrq.
+-- 运货五 columns that the 运货五 panel (HD_AppYHW) shows: request kind, bureau, category.
 CREATE TABLE IF NOT EXISTS hy_yh5 (pk varchar(40) PRIMARY KEY);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS zcrq varchar(8);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pzycfh varchar(20);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS fz varchar(10);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS fzhzzm varchar(40);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS dz varchar(10);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS dzhzzm varchar(40);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS fhdwmc varchar(100);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS shdwmc varchar(100);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pm varchar(10);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS hzpm varchar(40);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pzcs integer;
--- 装卸七甲: the loading (zxbz Z) and unloading (X) ledger of a station, by date qjrq; tjrq is
--- set when the day is posted.
-CREATE TABLE IF NOT EXISTS hy_zxqj (pk varchar(40) PRIMARY KEY);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zmlm varchar(10);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zxbz varchar(1);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS qjrq varchar(8);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS tjrq varchar(8);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS jhh varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS jhid varchar(40);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS cid varchar(30);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS ch varchar(10);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS cz varchar(10);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS czjm varchar(10);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS pm varchar(40);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS pl varchar(40);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS fzm varchar(40);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS dzm varchar(40);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS dj varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zaz varchar(10);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS hph varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS gddm varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS pbs varchar(4);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS fhr varchar(100);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS shr varchar(100);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS ddcc varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS ddsj varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS drsj varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zcsj varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zwsj varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS kxsj varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS xwsj varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS dcsj varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zbr varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS bc varchar(10);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS yz varchar(10);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS bz varchar(200);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zcbz varchar(10);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS xcbz varchar(10);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS qqlx varchar(1);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS dj varchar(20);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS djhz varchar(20);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS hzpl varchar(40);
