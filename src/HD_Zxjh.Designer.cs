@@ -8,6 +8,7 @@ namespace Ixvonix.Client.CalraLio
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
             this.toolStrip1 = new System.Windows.Forms.ToolStrip();
             this.FLtoolStripButtonZC = new System.Windows.Forms.ToolStripButton();
             this.FLtoolStripButtonXC = new System.Windows.Forms.ToolStripButton();
@@ -152,67 +153,66 @@ namespace Ixvonix.Client.CalraLio
             this.tbDDCC = new System.Windows.Forms.TextBox();
             this.labelQJ10 = new System.Windows.Forms.Label();
             this.mtbDDRQ = new System.Windows.Forms.MaskedTextBox();
-            this.labelQJ11 = new System.Windows.Forms.Label();
             this.mtbDDSJ = new System.Windows.Forms.MaskedTextBox();
-            this.labelQJ12 = new System.Windows.Forms.Label();
+            this.labelQJ11 = new System.Windows.Forms.Label();
             this.tbJHH = new System.Windows.Forms.TextBox();
-            this.labelQJ13 = new System.Windows.Forms.Label();
+            this.labelQJ12 = new System.Windows.Forms.Label();
             this.tbJHID = new System.Windows.Forms.TextBox();
-            this.labelQJ14 = new System.Windows.Forms.Label();
+            this.labelQJ13 = new System.Windows.Forms.Label();
             this.tbFZH = new System.Windows.Forms.TextBox();
             this.tbFZM = new System.Windows.Forms.TextBox();
             this.tbFJM = new System.Windows.Forms.TextBox();
             this.tbFJHZ = new System.Windows.Forms.TextBox();
             this.tbFFJM = new System.Windows.Forms.TextBox();
-            this.labelQJ15 = new System.Windows.Forms.Label();
+            this.labelQJ14 = new System.Windows.Forms.Label();
             this.tbDZH = new System.Windows.Forms.TextBox();
             this.tbDZM = new System.Windows.Forms.TextBox();
             this.tbDJM = new System.Windows.Forms.TextBox();
             this.tbDJHZ = new System.Windows.Forms.TextBox();
             this.tbDFJM = new System.Windows.Forms.TextBox();
-            this.labelQJ16 = new System.Windows.Forms.Label();
+            this.labelQJ15 = new System.Windows.Forms.Label();
             this.tbPMDM = new System.Windows.Forms.TextBox();
             this.tbPM = new System.Windows.Forms.TextBox();
-            this.labelQJ17 = new System.Windows.Forms.Label();
+            this.labelQJ16 = new System.Windows.Forms.Label();
             this.tbHZPL = new System.Windows.Forms.TextBox();
-            this.labelQJ18 = new System.Windows.Forms.Label();
+            this.labelQJ17 = new System.Windows.Forms.Label();
             this.tbFHR = new System.Windows.Forms.TextBox();
-            this.labelQJ19 = new System.Windows.Forms.Label();
+            this.labelQJ18 = new System.Windows.Forms.Label();
             this.tbSHR = new System.Windows.Forms.TextBox();
-            this.labelQJ20 = new System.Windows.Forms.Label();
+            this.labelQJ19 = new System.Windows.Forms.Label();
             this.mtbZL = new System.Windows.Forms.MaskedTextBox();
-            this.labelQJ21 = new System.Windows.Forms.Label();
+            this.labelQJ20 = new System.Windows.Forms.Label();
             this.mtbJS = new System.Windows.Forms.MaskedTextBox();
-            this.labelQJ22 = new System.Windows.Forms.Label();
+            this.labelQJ21 = new System.Windows.Forms.Label();
             this.mtbSFPBS = new System.Windows.Forms.MaskedTextBox();
-            this.labelQJ23 = new System.Windows.Forms.Label();
+            this.labelQJ22 = new System.Windows.Forms.Label();
             this.tbSFPBH = new System.Windows.Forms.TextBox();
+            this.labelQJ23 = new System.Windows.Forms.Label();
+            this.tbHW = new System.Windows.Forms.TextBox();
             this.labelQJ24 = new System.Windows.Forms.Label();
             this.tbHPH = new System.Windows.Forms.TextBox();
             this.labelQJ25 = new System.Windows.Forms.Label();
             this.tbHPID = new System.Windows.Forms.TextBox();
             this.labelQJ26 = new System.Windows.Forms.Label();
-            this.tbHW = new System.Windows.Forms.TextBox();
-            this.labelQJ27 = new System.Windows.Forms.Label();
             this.mtbDRRQ = new System.Windows.Forms.MaskedTextBox();
             this.mtbDRSJ = new System.Windows.Forms.MaskedTextBox();
-            this.labelQJ28 = new System.Windows.Forms.Label();
+            this.labelQJ27 = new System.Windows.Forms.Label();
             this.mtbKSRQ = new System.Windows.Forms.MaskedTextBox();
             this.mtbKSSJ = new System.Windows.Forms.MaskedTextBox();
-            this.labelQJ29 = new System.Windows.Forms.Label();
+            this.labelQJ28 = new System.Windows.Forms.Label();
             this.mtbJSRQ = new System.Windows.Forms.MaskedTextBox();
             this.mtbJSSJ = new System.Windows.Forms.MaskedTextBox();
-            this.labelQJ30 = new System.Windows.Forms.Label();
+            this.labelQJ29 = new System.Windows.Forms.Label();
             this.mtbDCRQ = new System.Windows.Forms.MaskedTextBox();
             this.mtbDCSJ = new System.Windows.Forms.MaskedTextBox();
-            this.labelQJ31 = new System.Windows.Forms.Label();
+            this.labelQJ30 = new System.Windows.Forms.Label();
             this.mtbPBRQ = new System.Windows.Forms.MaskedTextBox();
             this.mtbPBSJ = new System.Windows.Forms.MaskedTextBox();
-            this.labelQJ32 = new System.Windows.Forms.Label();
+            this.labelQJ31 = new System.Windows.Forms.Label();
             this.tbZZFAH = new System.Windows.Forms.TextBox();
-            this.labelQJ33 = new System.Windows.Forms.Label();
+            this.labelQJ32 = new System.Windows.Forms.Label();
             this.tbZXBZ = new System.Windows.Forms.TextBox();
-            this.labelQJ34 = new System.Windows.Forms.Label();
+            this.labelQJ33 = new System.Windows.Forms.Label();
             this.tbJSL = new System.Windows.Forms.TextBox();
             this.toolStrip1.SuspendLayout();
             this.toolStrip2.SuspendLayout();
@@ -777,11 +777,13 @@ namespace Ixvonix.Client.CalraLio
                 this.cPMDM,
                 this.cHPID});
             this.dgvZXQJ.ContextMenuStrip = this.contextMenuStrip1;
+            dataGridViewCellStyle1.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.dgvZXQJ.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgvZXQJ.Location = new System.Drawing.Point(0, 0);
             this.dgvZXQJ.Name = "dgvZXQJ";
             this.dgvZXQJ.ReadOnly = true;
             this.dgvZXQJ.RowHeadersWidth = 60;
+            this.dgvZXQJ.RowTemplate.DefaultCellStyle = dataGridViewCellStyle1;
             this.dgvZXQJ.RowTemplate.Height = 23;
             this.dgvZXQJ.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvZXQJ.Size = new System.Drawing.Size(600, 528);
@@ -1279,7 +1281,7 @@ namespace Ixvonix.Client.CalraLio
             this.panelQJSX.Controls.Add(this.labelStatus);
             this.panelQJSX.Location = new System.Drawing.Point(180, 0);
             this.panelQJSX.Name = "panelQJSX";
-            this.panelQJSX.Size = new System.Drawing.Size(420, 383);
+            this.panelQJSX.Size = new System.Drawing.Size(420, 457);
             this.panelQJSX.TabIndex = 1;
             this.panelQJSX.Visible = false;
             this.panelQJSX.MouseDown += new System.Windows.Forms.MouseEventHandler(this.panelQJSX_MouseDown);
@@ -1329,71 +1331,70 @@ namespace Ixvonix.Client.CalraLio
             this.panelQJSR_ZW.Controls.Add(this.tbDDCC);
             this.panelQJSR_ZW.Controls.Add(this.labelQJ10);
             this.panelQJSR_ZW.Controls.Add(this.mtbDDRQ);
-            this.panelQJSR_ZW.Controls.Add(this.labelQJ11);
             this.panelQJSR_ZW.Controls.Add(this.mtbDDSJ);
-            this.panelQJSR_ZW.Controls.Add(this.labelQJ12);
+            this.panelQJSR_ZW.Controls.Add(this.labelQJ11);
             this.panelQJSR_ZW.Controls.Add(this.tbJHH);
-            this.panelQJSR_ZW.Controls.Add(this.labelQJ13);
+            this.panelQJSR_ZW.Controls.Add(this.labelQJ12);
             this.panelQJSR_ZW.Controls.Add(this.tbJHID);
-            this.panelQJSR_ZW.Controls.Add(this.labelQJ14);
+            this.panelQJSR_ZW.Controls.Add(this.labelQJ13);
             this.panelQJSR_ZW.Controls.Add(this.tbFZH);
             this.panelQJSR_ZW.Controls.Add(this.tbFZM);
             this.panelQJSR_ZW.Controls.Add(this.tbFJM);
             this.panelQJSR_ZW.Controls.Add(this.tbFJHZ);
             this.panelQJSR_ZW.Controls.Add(this.tbFFJM);
-            this.panelQJSR_ZW.Controls.Add(this.labelQJ15);
+            this.panelQJSR_ZW.Controls.Add(this.labelQJ14);
             this.panelQJSR_ZW.Controls.Add(this.tbDZH);
             this.panelQJSR_ZW.Controls.Add(this.tbDZM);
             this.panelQJSR_ZW.Controls.Add(this.tbDJM);
             this.panelQJSR_ZW.Controls.Add(this.tbDJHZ);
             this.panelQJSR_ZW.Controls.Add(this.tbDFJM);
-            this.panelQJSR_ZW.Controls.Add(this.labelQJ16);
+            this.panelQJSR_ZW.Controls.Add(this.labelQJ15);
             this.panelQJSR_ZW.Controls.Add(this.tbPMDM);
             this.panelQJSR_ZW.Controls.Add(this.tbPM);
-            this.panelQJSR_ZW.Controls.Add(this.labelQJ17);
+            this.panelQJSR_ZW.Controls.Add(this.labelQJ16);
             this.panelQJSR_ZW.Controls.Add(this.tbHZPL);
-            this.panelQJSR_ZW.Controls.Add(this.labelQJ18);
+            this.panelQJSR_ZW.Controls.Add(this.labelQJ17);
             this.panelQJSR_ZW.Controls.Add(this.tbFHR);
-            this.panelQJSR_ZW.Controls.Add(this.labelQJ19);
+            this.panelQJSR_ZW.Controls.Add(this.labelQJ18);
             this.panelQJSR_ZW.Controls.Add(this.tbSHR);
-            this.panelQJSR_ZW.Controls.Add(this.labelQJ20);
+            this.panelQJSR_ZW.Controls.Add(this.labelQJ19);
             this.panelQJSR_ZW.Controls.Add(this.mtbZL);
-            this.panelQJSR_ZW.Controls.Add(this.labelQJ21);
+            this.panelQJSR_ZW.Controls.Add(this.labelQJ20);
             this.panelQJSR_ZW.Controls.Add(this.mtbJS);
-            this.panelQJSR_ZW.Controls.Add(this.labelQJ22);
+            this.panelQJSR_ZW.Controls.Add(this.labelQJ21);
             this.panelQJSR_ZW.Controls.Add(this.mtbSFPBS);
-            this.panelQJSR_ZW.Controls.Add(this.labelQJ23);
+            this.panelQJSR_ZW.Controls.Add(this.labelQJ22);
             this.panelQJSR_ZW.Controls.Add(this.tbSFPBH);
+            this.panelQJSR_ZW.Controls.Add(this.labelQJ23);
+            this.panelQJSR_ZW.Controls.Add(this.tbHW);
             this.panelQJSR_ZW.Controls.Add(this.labelQJ24);
             this.panelQJSR_ZW.Controls.Add(this.tbHPH);
             this.panelQJSR_ZW.Controls.Add(this.labelQJ25);
             this.panelQJSR_ZW.Controls.Add(this.tbHPID);
             this.panelQJSR_ZW.Controls.Add(this.labelQJ26);
-            this.panelQJSR_ZW.Controls.Add(this.tbHW);
-            this.panelQJSR_ZW.Controls.Add(this.labelQJ27);
             this.panelQJSR_ZW.Controls.Add(this.mtbDRRQ);
             this.panelQJSR_ZW.Controls.Add(this.mtbDRSJ);
-            this.panelQJSR_ZW.Controls.Add(this.labelQJ28);
+            this.panelQJSR_ZW.Controls.Add(this.labelQJ27);
             this.panelQJSR_ZW.Controls.Add(this.mtbKSRQ);
             this.panelQJSR_ZW.Controls.Add(this.mtbKSSJ);
-            this.panelQJSR_ZW.Controls.Add(this.labelQJ29);
+            this.panelQJSR_ZW.Controls.Add(this.labelQJ28);
             this.panelQJSR_ZW.Controls.Add(this.mtbJSRQ);
             this.panelQJSR_ZW.Controls.Add(this.mtbJSSJ);
-            this.panelQJSR_ZW.Controls.Add(this.labelQJ30);
+            this.panelQJSR_ZW.Controls.Add(this.labelQJ29);
             this.panelQJSR_ZW.Controls.Add(this.mtbDCRQ);
             this.panelQJSR_ZW.Controls.Add(this.mtbDCSJ);
-            this.panelQJSR_ZW.Controls.Add(this.labelQJ31);
+            this.panelQJSR_ZW.Controls.Add(this.labelQJ30);
             this.panelQJSR_ZW.Controls.Add(this.mtbPBRQ);
             this.panelQJSR_ZW.Controls.Add(this.mtbPBSJ);
-            this.panelQJSR_ZW.Controls.Add(this.labelQJ32);
+            this.panelQJSR_ZW.Controls.Add(this.labelQJ31);
             this.panelQJSR_ZW.Controls.Add(this.tbZZFAH);
-            this.panelQJSR_ZW.Controls.Add(this.labelQJ33);
+            this.panelQJSR_ZW.Controls.Add(this.labelQJ32);
             this.panelQJSR_ZW.Controls.Add(this.tbZXBZ);
-            this.panelQJSR_ZW.Controls.Add(this.labelQJ34);
+            this.panelQJSR_ZW.Controls.Add(this.labelQJ33);
             this.panelQJSR_ZW.Controls.Add(this.tbJSL);
             this.panelQJSR_ZW.Location = new System.Drawing.Point(0, 20);
             this.panelQJSR_ZW.Name = "panelQJSR_ZW";
-            this.panelQJSR_ZW.Size = new System.Drawing.Size(418, 359);
+            this.panelQJSR_ZW.Size = new System.Drawing.Size(418, 433);
             this.panelQJSR_ZW.TabIndex = 2;
             // 
             // labelQJ1
@@ -1428,7 +1429,7 @@ namespace Ixvonix.Client.CalraLio
             this.cbZXZL.FormattingEnabled = true;
             this.cbZXZL.Location = new System.Drawing.Point(188, 4);
             this.cbZXZL.Name = "cbZXZL";
-            this.cbZXZL.Size = new System.Drawing.Size(110, 21);
+            this.cbZXZL.Size = new System.Drawing.Size(120, 21);
             this.cbZXZL.TabIndex = 1;
             this.cbZXZL.Enter += new System.EventHandler(this.AllControls_Enter);
             this.cbZXZL.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.AllControls_KeyPress);
@@ -1437,7 +1438,7 @@ namespace Ixvonix.Client.CalraLio
             // labelQJ3
             // 
             this.labelQJ3.AutoSize = true;
-            this.labelQJ3.Location = new System.Drawing.Point(302, 8);
+            this.labelQJ3.Location = new System.Drawing.Point(4, 33);
             this.labelQJ3.Name = "labelQJ3";
             this.labelQJ3.Size = new System.Drawing.Size(26, 12);
             this.labelQJ3.Text = "股道";
@@ -1445,7 +1446,7 @@ namespace Ixvonix.Client.CalraLio
             // cbGD
             // 
             this.cbGD.FormattingEnabled = true;
-            this.cbGD.Location = new System.Drawing.Point(328, 4);
+            this.cbGD.Location = new System.Drawing.Point(30, 29);
             this.cbGD.Name = "cbGD";
             this.cbGD.Size = new System.Drawing.Size(110, 21);
             this.cbGD.TabIndex = 2;
@@ -1456,7 +1457,7 @@ namespace Ixvonix.Client.CalraLio
             // labelQJ4
             // 
             this.labelQJ4.AutoSize = true;
-            this.labelQJ4.Location = new System.Drawing.Point(442, 8);
+            this.labelQJ4.Location = new System.Drawing.Point(144, 33);
             this.labelQJ4.Name = "labelQJ4";
             this.labelQJ4.Size = new System.Drawing.Size(26, 12);
             this.labelQJ4.Text = "油种";
@@ -1464,7 +1465,7 @@ namespace Ixvonix.Client.CalraLio
             // cbYZ
             // 
             this.cbYZ.FormattingEnabled = true;
-            this.cbYZ.Location = new System.Drawing.Point(468, 4);
+            this.cbYZ.Location = new System.Drawing.Point(170, 29);
             this.cbYZ.Name = "cbYZ";
             this.cbYZ.Size = new System.Drawing.Size(50, 21);
             this.cbYZ.TabIndex = 3;
@@ -1475,14 +1476,14 @@ namespace Ixvonix.Client.CalraLio
             // labelQJ5
             // 
             this.labelQJ5.AutoSize = true;
-            this.labelQJ5.Location = new System.Drawing.Point(4, 35);
+            this.labelQJ5.Location = new System.Drawing.Point(4, 58);
             this.labelQJ5.Name = "labelQJ5";
             this.labelQJ5.Size = new System.Drawing.Size(26, 12);
             this.labelQJ5.Text = "车号";
             // 
             // tbCH
             // 
-            this.tbCH.Location = new System.Drawing.Point(30, 31);
+            this.tbCH.Location = new System.Drawing.Point(30, 54);
             this.tbCH.Name = "tbCH";
             this.tbCH.Size = new System.Drawing.Size(80, 21);
             this.tbCH.TabIndex = 4;
@@ -1493,14 +1494,14 @@ namespace Ixvonix.Client.CalraLio
             // labelQJ6
             // 
             this.labelQJ6.AutoSize = true;
-            this.labelQJ6.Location = new System.Drawing.Point(114, 35);
+            this.labelQJ6.Location = new System.Drawing.Point(114, 58);
             this.labelQJ6.Name = "labelQJ6";
             this.labelQJ6.Size = new System.Drawing.Size(38, 12);
             this.labelQJ6.Text = "CID";
             // 
             // tbCID
             // 
-            this.tbCID.Location = new System.Drawing.Point(152, 31);
+            this.tbCID.Location = new System.Drawing.Point(152, 54);
             this.tbCID.Name = "tbCID";
             this.tbCID.Size = new System.Drawing.Size(80, 21);
             this.tbCID.TabIndex = 5;
@@ -1511,14 +1512,14 @@ namespace Ixvonix.Client.CalraLio
             // labelQJ7
             // 
             this.labelQJ7.AutoSize = true;
-            this.labelQJ7.Location = new System.Drawing.Point(236, 35);
+            this.labelQJ7.Location = new System.Drawing.Point(236, 58);
             this.labelQJ7.Name = "labelQJ7";
             this.labelQJ7.Size = new System.Drawing.Size(26, 12);
             this.labelQJ7.Text = "车种";
             // 
             // tbCZ
             // 
-            this.tbCZ.Location = new System.Drawing.Point(262, 31);
+            this.tbCZ.Location = new System.Drawing.Point(262, 54);
             this.tbCZ.Name = "tbCZ";
             this.tbCZ.Size = new System.Drawing.Size(60, 21);
             this.tbCZ.TabIndex = 6;
@@ -1529,14 +1530,14 @@ namespace Ixvonix.Client.CalraLio
             // labelQJ8
             // 
             this.labelQJ8.AutoSize = true;
-            this.labelQJ8.Location = new System.Drawing.Point(326, 35);
+            this.labelQJ8.Location = new System.Drawing.Point(326, 58);
             this.labelQJ8.Name = "labelQJ8";
             this.labelQJ8.Size = new System.Drawing.Size(26, 12);
             this.labelQJ8.Text = "简码";
             // 
             // tbCZJM
             // 
-            this.tbCZJM.Location = new System.Drawing.Point(352, 31);
+            this.tbCZJM.Location = new System.Drawing.Point(352, 54);
             this.tbCZJM.Name = "tbCZJM";
             this.tbCZJM.Size = new System.Drawing.Size(40, 21);
             this.tbCZJM.TabIndex = 7;
@@ -1547,16 +1548,16 @@ namespace Ixvonix.Client.CalraLio
             // labelQJ9
             // 
             this.labelQJ9.AutoSize = true;
-            this.labelQJ9.Location = new System.Drawing.Point(4, 62);
+            this.labelQJ9.Location = new System.Drawing.Point(4, 83);
             this.labelQJ9.Name = "labelQJ9";
             this.labelQJ9.Size = new System.Drawing.Size(50, 12);
             this.labelQJ9.Text = "到达车次";
             // 
             // tbDDCC
             // 
-            this.tbDDCC.Location = new System.Drawing.Point(54, 58);
+            this.tbDDCC.Location = new System.Drawing.Point(54, 79);
             this.tbDDCC.Name = "tbDDCC";
-            this.tbDDCC.Size = new System.Drawing.Size(80, 21);
+            this.tbDDCC.Size = new System.Drawing.Size(70, 21);
             this.tbDDCC.TabIndex = 8;
             this.tbDDCC.Enter += new System.EventHandler(this.AllControls_Enter);
             this.tbDDCC.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.AllControls_KeyPress);
@@ -1565,14 +1566,14 @@ namespace Ixvonix.Client.CalraLio
             // labelQJ10
             // 
             this.labelQJ10.AutoSize = true;
-            this.labelQJ10.Location = new System.Drawing.Point(138, 62);
+            this.labelQJ10.Location = new System.Drawing.Point(128, 83);
             this.labelQJ10.Name = "labelQJ10";
-            this.labelQJ10.Size = new System.Drawing.Size(50, 12);
-            this.labelQJ10.Text = "到达日期";
+            this.labelQJ10.Size = new System.Drawing.Size(26, 12);
+            this.labelQJ10.Text = "到达";
             // 
             // mtbDDRQ
             // 
-            this.mtbDDRQ.Location = new System.Drawing.Point(188, 58);
+            this.mtbDDRQ.Location = new System.Drawing.Point(154, 79);
             this.mtbDDRQ.Mask = "0000-00-00";
             this.mtbDDRQ.Name = "mtbDDRQ";
             this.mtbDDRQ.Size = new System.Drawing.Size(80, 21);
@@ -1581,17 +1582,9 @@ namespace Ixvonix.Client.CalraLio
             this.mtbDDRQ.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.AllControls_KeyPress);
             this.mtbDDRQ.Validating += new System.ComponentModel.CancelEventHandler(this.AllControls_Validating);
             // 
-            // labelQJ11
-            // 
-            this.labelQJ11.AutoSize = true;
-            this.labelQJ11.Location = new System.Drawing.Point(272, 62);
-            this.labelQJ11.Name = "labelQJ11";
-            this.labelQJ11.Size = new System.Drawing.Size(26, 12);
-            this.labelQJ11.Text = "时间";
-            // 
             // mtbDDSJ
             // 
-            this.mtbDDSJ.Location = new System.Drawing.Point(298, 58);
+            this.mtbDDSJ.Location = new System.Drawing.Point(238, 79);
             this.mtbDDSJ.Mask = "00:00";
             this.mtbDDSJ.Name = "mtbDDSJ";
             this.mtbDDSJ.Size = new System.Drawing.Size(50, 21);
@@ -1600,17 +1593,17 @@ namespace Ixvonix.Client.CalraLio
             this.mtbDDSJ.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.AllControls_KeyPress);
             this.mtbDDSJ.Validating += new System.ComponentModel.CancelEventHandler(this.AllControls_Validating);
             // 
-            // labelQJ12
+            // labelQJ11
             // 
-            this.labelQJ12.AutoSize = true;
-            this.labelQJ12.Location = new System.Drawing.Point(352, 62);
-            this.labelQJ12.Name = "labelQJ12";
-            this.labelQJ12.Size = new System.Drawing.Size(38, 12);
-            this.labelQJ12.Text = "计划号";
+            this.labelQJ11.AutoSize = true;
+            this.labelQJ11.Location = new System.Drawing.Point(4, 108);
+            this.labelQJ11.Name = "labelQJ11";
+            this.labelQJ11.Size = new System.Drawing.Size(38, 12);
+            this.labelQJ11.Text = "计划号";
             // 
             // tbJHH
             // 
-            this.tbJHH.Location = new System.Drawing.Point(390, 58);
+            this.tbJHH.Location = new System.Drawing.Point(42, 104);
             this.tbJHH.Name = "tbJHH";
             this.tbJHH.Size = new System.Drawing.Size(100, 21);
             this.tbJHH.TabIndex = 11;
@@ -1618,35 +1611,35 @@ namespace Ixvonix.Client.CalraLio
             this.tbJHH.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.AllControls_KeyPress);
             this.tbJHH.Validating += new System.ComponentModel.CancelEventHandler(this.AllControls_Validating);
             // 
-            // labelQJ13
+            // labelQJ12
             // 
-            this.labelQJ13.AutoSize = true;
-            this.labelQJ13.Location = new System.Drawing.Point(494, 62);
-            this.labelQJ13.Name = "labelQJ13";
-            this.labelQJ13.Size = new System.Drawing.Size(50, 12);
-            this.labelQJ13.Text = "JHID";
+            this.labelQJ12.AutoSize = true;
+            this.labelQJ12.Location = new System.Drawing.Point(146, 108);
+            this.labelQJ12.Name = "labelQJ12";
+            this.labelQJ12.Size = new System.Drawing.Size(50, 12);
+            this.labelQJ12.Text = "JHID";
             // 
             // tbJHID
             // 
-            this.tbJHID.Location = new System.Drawing.Point(544, 58);
+            this.tbJHID.Location = new System.Drawing.Point(196, 104);
             this.tbJHID.Name = "tbJHID";
-            this.tbJHID.Size = new System.Drawing.Size(80, 21);
+            this.tbJHID.Size = new System.Drawing.Size(100, 21);
             this.tbJHID.TabIndex = 12;
             this.tbJHID.Enter += new System.EventHandler(this.AllControls_Enter);
             this.tbJHID.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.AllControls_KeyPress);
             this.tbJHID.Validating += new System.ComponentModel.CancelEventHandler(this.AllControls_Validating);
             // 
-            // labelQJ14
+            // labelQJ13
             // 
-            this.labelQJ14.AutoSize = true;
-            this.labelQJ14.Location = new System.Drawing.Point(4, 89);
-            this.labelQJ14.Name = "labelQJ14";
-            this.labelQJ14.Size = new System.Drawing.Size(26, 12);
-            this.labelQJ14.Text = "发站";
+            this.labelQJ13.AutoSize = true;
+            this.labelQJ13.Location = new System.Drawing.Point(4, 133);
+            this.labelQJ13.Name = "labelQJ13";
+            this.labelQJ13.Size = new System.Drawing.Size(26, 12);
+            this.labelQJ13.Text = "发站";
             // 
             // tbFZH
             // 
-            this.tbFZH.Location = new System.Drawing.Point(30, 85);
+            this.tbFZH.Location = new System.Drawing.Point(30, 129);
             this.tbFZH.Name = "tbFZH";
             this.tbFZH.Size = new System.Drawing.Size(40, 21);
             this.tbFZH.TabIndex = 13;
@@ -1656,7 +1649,7 @@ namespace Ixvonix.Client.CalraLio
             // 
             // tbFZM
             // 
-            this.tbFZM.Location = new System.Drawing.Point(74, 85);
+            this.tbFZM.Location = new System.Drawing.Point(74, 129);
             this.tbFZM.Name = "tbFZM";
             this.tbFZM.Size = new System.Drawing.Size(80, 21);
             this.tbFZM.TabIndex = 14;
@@ -1666,7 +1659,7 @@ namespace Ixvonix.Client.CalraLio
             // 
             // tbFJM
             // 
-            this.tbFJM.Location = new System.Drawing.Point(158, 85);
+            this.tbFJM.Location = new System.Drawing.Point(158, 129);
             this.tbFJM.Name = "tbFJM";
             this.tbFJM.Size = new System.Drawing.Size(25, 21);
             this.tbFJM.TabIndex = 15;
@@ -1676,7 +1669,7 @@ namespace Ixvonix.Client.CalraLio
             // 
             // tbFJHZ
             // 
-            this.tbFJHZ.Location = new System.Drawing.Point(187, 85);
+            this.tbFJHZ.Location = new System.Drawing.Point(187, 129);
             this.tbFJHZ.Name = "tbFJHZ";
             this.tbFJHZ.Size = new System.Drawing.Size(40, 21);
             this.tbFJHZ.TabIndex = 16;
@@ -1686,7 +1679,7 @@ namespace Ixvonix.Client.CalraLio
             // 
             // tbFFJM
             // 
-            this.tbFFJM.Location = new System.Drawing.Point(231, 85);
+            this.tbFFJM.Location = new System.Drawing.Point(231, 129);
             this.tbFFJM.Name = "tbFFJM";
             this.tbFFJM.Size = new System.Drawing.Size(25, 21);
             this.tbFFJM.TabIndex = 17;
@@ -1694,17 +1687,17 @@ namespace Ixvonix.Client.CalraLio
             this.tbFFJM.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.AllControls_KeyPress);
             this.tbFFJM.Validating += new System.ComponentModel.CancelEventHandler(this.AllControls_Validating);
             // 
-            // labelQJ15
+            // labelQJ14
             // 
-            this.labelQJ15.AutoSize = true;
-            this.labelQJ15.Location = new System.Drawing.Point(4, 116);
-            this.labelQJ15.Name = "labelQJ15";
-            this.labelQJ15.Size = new System.Drawing.Size(26, 12);
-            this.labelQJ15.Text = "到站";
+            this.labelQJ14.AutoSize = true;
+            this.labelQJ14.Location = new System.Drawing.Point(4, 158);
+            this.labelQJ14.Name = "labelQJ14";
+            this.labelQJ14.Size = new System.Drawing.Size(26, 12);
+            this.labelQJ14.Text = "到站";
             // 
             // tbDZH
             // 
-            this.tbDZH.Location = new System.Drawing.Point(30, 112);
+            this.tbDZH.Location = new System.Drawing.Point(30, 154);
             this.tbDZH.Name = "tbDZH";
             this.tbDZH.Size = new System.Drawing.Size(40, 21);
             this.tbDZH.TabIndex = 18;
@@ -1714,7 +1707,7 @@ namespace Ixvonix.Client.CalraLio
             // 
             // tbDZM
             // 
-            this.tbDZM.Location = new System.Drawing.Point(74, 112);
+            this.tbDZM.Location = new System.Drawing.Point(74, 154);
             this.tbDZM.Name = "tbDZM";
             this.tbDZM.Size = new System.Drawing.Size(80, 21);
             this.tbDZM.TabIndex = 19;
@@ -1724,7 +1717,7 @@ namespace Ixvonix.Client.CalraLio
             // 
             // tbDJM
             // 
-            this.tbDJM.Location = new System.Drawing.Point(158, 112);
+            this.tbDJM.Location = new System.Drawing.Point(158, 154);
             this.tbDJM.Name = "tbDJM";
             this.tbDJM.Size = new System.Drawing.Size(25, 21);
             this.tbDJM.TabIndex = 20;
@@ -1734,7 +1727,7 @@ namespace Ixvonix.Client.CalraLio
             // 
             // tbDJHZ
             // 
-            this.tbDJHZ.Location = new System.Drawing.Point(187, 112);
+            this.tbDJHZ.Location = new System.Drawing.Point(187, 154);
             this.tbDJHZ.Name = "tbDJHZ";
             this.tbDJHZ.Size = new System.Drawing.Size(40, 21);
             this.tbDJHZ.TabIndex = 21;
@@ -1744,7 +1737,7 @@ namespace Ixvonix.Client.CalraLio
             // 
             // tbDFJM
             // 
-            this.tbDFJM.Location = new System.Drawing.Point(231, 112);
+            this.tbDFJM.Location = new System.Drawing.Point(231, 154);
             this.tbDFJM.Name = "tbDFJM";
             this.tbDFJM.Size = new System.Drawing.Size(25, 21);
             this.tbDFJM.TabIndex = 22;
@@ -1752,17 +1745,17 @@ namespace Ixvonix.Client.CalraLio
             this.tbDFJM.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.AllControls_KeyPress);
             this.tbDFJM.Validating += new System.ComponentModel.CancelEventHandler(this.AllControls_Validating);
             // 
-            // labelQJ16
+            // labelQJ15
             // 
-            this.labelQJ16.AutoSize = true;
-            this.labelQJ16.Location = new System.Drawing.Point(4, 143);
-            this.labelQJ16.Name = "labelQJ16";
-            this.labelQJ16.Size = new System.Drawing.Size(26, 12);
-            this.labelQJ16.Text = "品名";
+            this.labelQJ15.AutoSize = true;
+            this.labelQJ15.Location = new System.Drawing.Point(4, 183);
+            this.labelQJ15.Name = "labelQJ15";
+            this.labelQJ15.Size = new System.Drawing.Size(26, 12);
+            this.labelQJ15.Text = "品名";
             // 
             // tbPMDM
             // 
-            this.tbPMDM.Location = new System.Drawing.Point(30, 139);
+            this.tbPMDM.Location = new System.Drawing.Point(30, 179);
             this.tbPMDM.Name = "tbPMDM";
             this.tbPMDM.Size = new System.Drawing.Size(70, 21);
             this.tbPMDM.TabIndex = 23;
@@ -1772,7 +1765,7 @@ namespace Ixvonix.Client.CalraLio
             // 
             // tbPM
             // 
-            this.tbPM.Location = new System.Drawing.Point(104, 139);
+            this.tbPM.Location = new System.Drawing.Point(104, 179);
             this.tbPM.Name = "tbPM";
             this.tbPM.Size = new System.Drawing.Size(110, 21);
             this.tbPM.TabIndex = 24;
@@ -1780,17 +1773,17 @@ namespace Ixvonix.Client.CalraLio
             this.tbPM.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.AllControls_KeyPress);
             this.tbPM.Validating += new System.ComponentModel.CancelEventHandler(this.AllControls_Validating);
             // 
-            // labelQJ17
+            // labelQJ16
             // 
-            this.labelQJ17.AutoSize = true;
-            this.labelQJ17.Location = new System.Drawing.Point(218, 143);
-            this.labelQJ17.Name = "labelQJ17";
-            this.labelQJ17.Size = new System.Drawing.Size(26, 12);
-            this.labelQJ17.Text = "品类";
+            this.labelQJ16.AutoSize = true;
+            this.labelQJ16.Location = new System.Drawing.Point(218, 183);
+            this.labelQJ16.Name = "labelQJ16";
+            this.labelQJ16.Size = new System.Drawing.Size(26, 12);
+            this.labelQJ16.Text = "品类";
             // 
             // tbHZPL
             // 
-            this.tbHZPL.Location = new System.Drawing.Point(244, 139);
+            this.tbHZPL.Location = new System.Drawing.Point(244, 179);
             this.tbHZPL.Name = "tbHZPL";
             this.tbHZPL.Size = new System.Drawing.Size(70, 21);
             this.tbHZPL.TabIndex = 25;
@@ -1798,53 +1791,53 @@ namespace Ixvonix.Client.CalraLio
             this.tbHZPL.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.AllControls_KeyPress);
             this.tbHZPL.Validating += new System.ComponentModel.CancelEventHandler(this.AllControls_Validating);
             // 
-            // labelQJ18
+            // labelQJ17
             // 
-            this.labelQJ18.AutoSize = true;
-            this.labelQJ18.Location = new System.Drawing.Point(4, 170);
-            this.labelQJ18.Name = "labelQJ18";
-            this.labelQJ18.Size = new System.Drawing.Size(38, 12);
-            this.labelQJ18.Text = "发货人";
+            this.labelQJ17.AutoSize = true;
+            this.labelQJ17.Location = new System.Drawing.Point(4, 208);
+            this.labelQJ17.Name = "labelQJ17";
+            this.labelQJ17.Size = new System.Drawing.Size(38, 12);
+            this.labelQJ17.Text = "发货人";
             // 
             // tbFHR
             // 
-            this.tbFHR.Location = new System.Drawing.Point(42, 166);
+            this.tbFHR.Location = new System.Drawing.Point(42, 204);
             this.tbFHR.Name = "tbFHR";
-            this.tbFHR.Size = new System.Drawing.Size(160, 21);
+            this.tbFHR.Size = new System.Drawing.Size(300, 21);
             this.tbFHR.TabIndex = 26;
             this.tbFHR.Enter += new System.EventHandler(this.AllControls_Enter);
             this.tbFHR.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.AllControls_KeyPress);
             this.tbFHR.Validating += new System.ComponentModel.CancelEventHandler(this.AllControls_Validating);
             // 
-            // labelQJ19
+            // labelQJ18
             // 
-            this.labelQJ19.AutoSize = true;
-            this.labelQJ19.Location = new System.Drawing.Point(206, 170);
-            this.labelQJ19.Name = "labelQJ19";
-            this.labelQJ19.Size = new System.Drawing.Size(38, 12);
-            this.labelQJ19.Text = "收货人";
+            this.labelQJ18.AutoSize = true;
+            this.labelQJ18.Location = new System.Drawing.Point(4, 233);
+            this.labelQJ18.Name = "labelQJ18";
+            this.labelQJ18.Size = new System.Drawing.Size(38, 12);
+            this.labelQJ18.Text = "收货人";
             // 
             // tbSHR
             // 
-            this.tbSHR.Location = new System.Drawing.Point(244, 166);
+            this.tbSHR.Location = new System.Drawing.Point(42, 229);
             this.tbSHR.Name = "tbSHR";
-            this.tbSHR.Size = new System.Drawing.Size(160, 21);
+            this.tbSHR.Size = new System.Drawing.Size(300, 21);
             this.tbSHR.TabIndex = 27;
             this.tbSHR.Enter += new System.EventHandler(this.AllControls_Enter);
             this.tbSHR.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.AllControls_KeyPress);
             this.tbSHR.Validating += new System.ComponentModel.CancelEventHandler(this.AllControls_Validating);
             // 
-            // labelQJ20
+            // labelQJ19
             // 
-            this.labelQJ20.AutoSize = true;
-            this.labelQJ20.Location = new System.Drawing.Point(4, 197);
-            this.labelQJ20.Name = "labelQJ20";
-            this.labelQJ20.Size = new System.Drawing.Size(26, 12);
-            this.labelQJ20.Text = "载重";
+            this.labelQJ19.AutoSize = true;
+            this.labelQJ19.Location = new System.Drawing.Point(4, 258);
+            this.labelQJ19.Name = "labelQJ19";
+            this.labelQJ19.Size = new System.Drawing.Size(26, 12);
+            this.labelQJ19.Text = "载重";
             // 
             // mtbZL
             // 
-            this.mtbZL.Location = new System.Drawing.Point(30, 193);
+            this.mtbZL.Location = new System.Drawing.Point(30, 254);
             this.mtbZL.Mask = "99.9";
             this.mtbZL.Name = "mtbZL";
             this.mtbZL.Size = new System.Drawing.Size(50, 21);
@@ -1853,17 +1846,17 @@ namespace Ixvonix.Client.CalraLio
             this.mtbZL.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.AllControls_KeyPress);
             this.mtbZL.Validating += new System.ComponentModel.CancelEventHandler(this.AllControls_Validating);
             // 
-            // labelQJ21
+            // labelQJ20
             // 
-            this.labelQJ21.AutoSize = true;
-            this.labelQJ21.Location = new System.Drawing.Point(84, 197);
-            this.labelQJ21.Name = "labelQJ21";
-            this.labelQJ21.Size = new System.Drawing.Size(26, 12);
-            this.labelQJ21.Text = "件数";
+            this.labelQJ20.AutoSize = true;
+            this.labelQJ20.Location = new System.Drawing.Point(84, 258);
+            this.labelQJ20.Name = "labelQJ20";
+            this.labelQJ20.Size = new System.Drawing.Size(26, 12);
+            this.labelQJ20.Text = "件数";
             // 
             // mtbJS
             // 
-            this.mtbJS.Location = new System.Drawing.Point(110, 193);
+            this.mtbJS.Location = new System.Drawing.Point(110, 254);
             this.mtbJS.Mask = "9999";
             this.mtbJS.Name = "mtbJS";
             this.mtbJS.Size = new System.Drawing.Size(50, 21);
@@ -1872,17 +1865,17 @@ namespace Ixvonix.Client.CalraLio
             this.mtbJS.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.AllControls_KeyPress);
             this.mtbJS.Validating += new System.ComponentModel.CancelEventHandler(this.AllControls_Validating);
             // 
-            // labelQJ22
+            // labelQJ21
             // 
-            this.labelQJ22.AutoSize = true;
-            this.labelQJ22.Location = new System.Drawing.Point(164, 197);
-            this.labelQJ22.Name = "labelQJ22";
-            this.labelQJ22.Size = new System.Drawing.Size(38, 12);
-            this.labelQJ22.Text = "施封数";
+            this.labelQJ21.AutoSize = true;
+            this.labelQJ21.Location = new System.Drawing.Point(164, 258);
+            this.labelQJ21.Name = "labelQJ21";
+            this.labelQJ21.Size = new System.Drawing.Size(38, 12);
+            this.labelQJ21.Text = "施封数";
             // 
             // mtbSFPBS
             // 
-            this.mtbSFPBS.Location = new System.Drawing.Point(202, 193);
+            this.mtbSFPBS.Location = new System.Drawing.Point(202, 254);
             this.mtbSFPBS.Mask = "99";
             this.mtbSFPBS.Name = "mtbSFPBS";
             this.mtbSFPBS.Size = new System.Drawing.Size(40, 21);
@@ -1891,38 +1884,56 @@ namespace Ixvonix.Client.CalraLio
             this.mtbSFPBS.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.AllControls_KeyPress);
             this.mtbSFPBS.Validating += new System.ComponentModel.CancelEventHandler(this.AllControls_Validating);
             // 
-            // labelQJ23
+            // labelQJ22
             // 
-            this.labelQJ23.AutoSize = true;
-            this.labelQJ23.Location = new System.Drawing.Point(246, 197);
-            this.labelQJ23.Name = "labelQJ23";
-            this.labelQJ23.Size = new System.Drawing.Size(38, 12);
-            this.labelQJ23.Text = "施封号";
+            this.labelQJ22.AutoSize = true;
+            this.labelQJ22.Location = new System.Drawing.Point(4, 283);
+            this.labelQJ22.Name = "labelQJ22";
+            this.labelQJ22.Size = new System.Drawing.Size(38, 12);
+            this.labelQJ22.Text = "施封号";
             // 
             // tbSFPBH
             // 
-            this.tbSFPBH.Location = new System.Drawing.Point(284, 193);
+            this.tbSFPBH.Location = new System.Drawing.Point(42, 279);
             this.tbSFPBH.Name = "tbSFPBH";
-            this.tbSFPBH.Size = new System.Drawing.Size(120, 21);
+            this.tbSFPBH.Size = new System.Drawing.Size(150, 21);
             this.tbSFPBH.TabIndex = 31;
             this.tbSFPBH.Enter += new System.EventHandler(this.AllControls_Enter);
             this.tbSFPBH.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.AllControls_KeyPress);
             this.tbSFPBH.Validating += new System.ComponentModel.CancelEventHandler(this.AllControls_Validating);
             // 
+            // labelQJ23
+            // 
+            this.labelQJ23.AutoSize = true;
+            this.labelQJ23.Location = new System.Drawing.Point(196, 283);
+            this.labelQJ23.Name = "labelQJ23";
+            this.labelQJ23.Size = new System.Drawing.Size(26, 12);
+            this.labelQJ23.Text = "货位";
+            // 
+            // tbHW
+            // 
+            this.tbHW.Location = new System.Drawing.Point(222, 279);
+            this.tbHW.Name = "tbHW";
+            this.tbHW.Size = new System.Drawing.Size(60, 21);
+            this.tbHW.TabIndex = 32;
+            this.tbHW.Enter += new System.EventHandler(this.AllControls_Enter);
+            this.tbHW.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.AllControls_KeyPress);
+            this.tbHW.Validating += new System.ComponentModel.CancelEventHandler(this.AllControls_Validating);
+            // 
             // labelQJ24
             // 
             this.labelQJ24.AutoSize = true;
-            this.labelQJ24.Location = new System.Drawing.Point(4, 224);
+            this.labelQJ24.Location = new System.Drawing.Point(4, 308);
             this.labelQJ24.Name = "labelQJ24";
             this.labelQJ24.Size = new System.Drawing.Size(38, 12);
             this.labelQJ24.Text = "货票号";
             // 
             // tbHPH
             // 
-            this.tbHPH.Location = new System.Drawing.Point(42, 220);
+            this.tbHPH.Location = new System.Drawing.Point(42, 304);
             this.tbHPH.Name = "tbHPH";
             this.tbHPH.Size = new System.Drawing.Size(90, 21);
-            this.tbHPH.TabIndex = 32;
+            this.tbHPH.TabIndex = 33;
             this.tbHPH.Enter += new System.EventHandler(this.AllControls_Enter);
             this.tbHPH.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.AllControls_KeyPress);
             this.tbHPH.Validating += new System.ComponentModel.CancelEventHandler(this.AllControls_Validating);
@@ -1930,17 +1941,17 @@ namespace Ixvonix.Client.CalraLio
             // labelQJ25
             // 
             this.labelQJ25.AutoSize = true;
-            this.labelQJ25.Location = new System.Drawing.Point(136, 224);
+            this.labelQJ25.Location = new System.Drawing.Point(136, 308);
             this.labelQJ25.Name = "labelQJ25";
             this.labelQJ25.Size = new System.Drawing.Size(50, 12);
             this.labelQJ25.Text = "HPID";
             // 
             // tbHPID
             // 
-            this.tbHPID.Location = new System.Drawing.Point(186, 220);
+            this.tbHPID.Location = new System.Drawing.Point(186, 304);
             this.tbHPID.Name = "tbHPID";
             this.tbHPID.Size = new System.Drawing.Size(90, 21);
-            this.tbHPID.TabIndex = 33;
+            this.tbHPID.TabIndex = 34;
             this.tbHPID.Enter += new System.EventHandler(this.AllControls_Enter);
             this.tbHPID.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.AllControls_KeyPress);
             this.tbHPID.Validating += new System.ComponentModel.CancelEventHandler(this.AllControls_Validating);
@@ -1948,32 +1959,14 @@ namespace Ixvonix.Client.CalraLio
             // labelQJ26
             // 
             this.labelQJ26.AutoSize = true;
-            this.labelQJ26.Location = new System.Drawing.Point(280, 224);
+            this.labelQJ26.Location = new System.Drawing.Point(4, 333);
             this.labelQJ26.Name = "labelQJ26";
             this.labelQJ26.Size = new System.Drawing.Size(26, 12);
-            this.labelQJ26.Text = "货位";
-            // 
-            // tbHW
-            // 
-            this.tbHW.Location = new System.Drawing.Point(306, 220);
-            this.tbHW.Name = "tbHW";
-            this.tbHW.Size = new System.Drawing.Size(60, 21);
-            this.tbHW.TabIndex = 34;
-            this.tbHW.Enter += new System.EventHandler(this.AllControls_Enter);
-            this.tbHW.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.AllControls_KeyPress);
-            this.tbHW.Validating += new System.ComponentModel.CancelEventHandler(this.AllControls_Validating);
-            // 
-            // labelQJ27
-            // 
-            this.labelQJ27.AutoSize = true;
-            this.labelQJ27.Location = new System.Drawing.Point(4, 251);
-            this.labelQJ27.Name = "labelQJ27";
-            this.labelQJ27.Size = new System.Drawing.Size(26, 12);
-            this.labelQJ27.Text = "调入";
+            this.labelQJ26.Text = "调入";
             // 
             // mtbDRRQ
             // 
-            this.mtbDRRQ.Location = new System.Drawing.Point(30, 247);
+            this.mtbDRRQ.Location = new System.Drawing.Point(30, 329);
             this.mtbDRRQ.Mask = "0000-00-00";
             this.mtbDRRQ.Name = "mtbDRRQ";
             this.mtbDRRQ.Size = new System.Drawing.Size(80, 21);
@@ -1984,7 +1977,7 @@ namespace Ixvonix.Client.CalraLio
             // 
             // mtbDRSJ
             // 
-            this.mtbDRSJ.Location = new System.Drawing.Point(114, 247);
+            this.mtbDRSJ.Location = new System.Drawing.Point(114, 329);
             this.mtbDRSJ.Mask = "00:00";
             this.mtbDRSJ.Name = "mtbDRSJ";
             this.mtbDRSJ.Size = new System.Drawing.Size(50, 21);
@@ -1993,17 +1986,17 @@ namespace Ixvonix.Client.CalraLio
             this.mtbDRSJ.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.AllControls_KeyPress);
             this.mtbDRSJ.Validating += new System.ComponentModel.CancelEventHandler(this.AllControls_Validating);
             // 
-            // labelQJ28
+            // labelQJ27
             // 
-            this.labelQJ28.AutoSize = true;
-            this.labelQJ28.Location = new System.Drawing.Point(168, 251);
-            this.labelQJ28.Name = "labelQJ28";
-            this.labelQJ28.Size = new System.Drawing.Size(26, 12);
-            this.labelQJ28.Text = "开始";
+            this.labelQJ27.AutoSize = true;
+            this.labelQJ27.Location = new System.Drawing.Point(168, 333);
+            this.labelQJ27.Name = "labelQJ27";
+            this.labelQJ27.Size = new System.Drawing.Size(26, 12);
+            this.labelQJ27.Text = "开始";
             // 
             // mtbKSRQ
             // 
-            this.mtbKSRQ.Location = new System.Drawing.Point(194, 247);
+            this.mtbKSRQ.Location = new System.Drawing.Point(194, 329);
             this.mtbKSRQ.Mask = "0000-00-00";
             this.mtbKSRQ.Name = "mtbKSRQ";
             this.mtbKSRQ.Size = new System.Drawing.Size(80, 21);
@@ -2014,7 +2007,7 @@ namespace Ixvonix.Client.CalraLio
             // 
             // mtbKSSJ
             // 
-            this.mtbKSSJ.Location = new System.Drawing.Point(278, 247);
+            this.mtbKSSJ.Location = new System.Drawing.Point(278, 329);
             this.mtbKSSJ.Mask = "00:00";
             this.mtbKSSJ.Name = "mtbKSSJ";
             this.mtbKSSJ.Size = new System.Drawing.Size(50, 21);
@@ -2023,17 +2016,17 @@ namespace Ixvonix.Client.CalraLio
             this.mtbKSSJ.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.AllControls_KeyPress);
             this.mtbKSSJ.Validating += new System.ComponentModel.CancelEventHandler(this.AllControls_Validating);
             // 
-            // labelQJ29
+            // labelQJ28
             // 
-            this.labelQJ29.AutoSize = true;
-            this.labelQJ29.Location = new System.Drawing.Point(4, 278);
-            this.labelQJ29.Name = "labelQJ29";
-            this.labelQJ29.Size = new System.Drawing.Size(26, 12);
-            this.labelQJ29.Text = "结束";
+            this.labelQJ28.AutoSize = true;
+            this.labelQJ28.Location = new System.Drawing.Point(4, 358);
+            this.labelQJ28.Name = "labelQJ28";
+            this.labelQJ28.Size = new System.Drawing.Size(26, 12);
+            this.labelQJ28.Text = "结束";
             // 
             // mtbJSRQ
             // 
-            this.mtbJSRQ.Location = new System.Drawing.Point(30, 274);
+            this.mtbJSRQ.Location = new System.Drawing.Point(30, 354);
             this.mtbJSRQ.Mask = "0000-00-00";
             this.mtbJSRQ.Name = "mtbJSRQ";
             this.mtbJSRQ.Size = new System.Drawing.Size(80, 21);
@@ -2044,7 +2037,7 @@ namespace Ixvonix.Client.CalraLio
             // 
             // mtbJSSJ
             // 
-            this.mtbJSSJ.Location = new System.Drawing.Point(114, 274);
+            this.mtbJSSJ.Location = new System.Drawing.Point(114, 354);
             this.mtbJSSJ.Mask = "00:00";
             this.mtbJSSJ.Name = "mtbJSSJ";
             this.mtbJSSJ.Size = new System.Drawing.Size(50, 21);
@@ -2053,17 +2046,17 @@ namespace Ixvonix.Client.CalraLio
             this.mtbJSSJ.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.AllControls_KeyPress);
             this.mtbJSSJ.Validating += new System.ComponentModel.CancelEventHandler(this.AllControls_Validating);
             // 
-            // labelQJ30
+            // labelQJ29
             // 
-            this.labelQJ30.AutoSize = true;
-            this.labelQJ30.Location = new System.Drawing.Point(168, 278);
-            this.labelQJ30.Name = "labelQJ30";
-            this.labelQJ30.Size = new System.Drawing.Size(26, 12);
-            this.labelQJ30.Text = "调出";
+            this.labelQJ29.AutoSize = true;
+            this.labelQJ29.Location = new System.Drawing.Point(168, 358);
+            this.labelQJ29.Name = "labelQJ29";
+            this.labelQJ29.Size = new System.Drawing.Size(26, 12);
+            this.labelQJ29.Text = "调出";
             // 
             // mtbDCRQ
             // 
-            this.mtbDCRQ.Location = new System.Drawing.Point(194, 274);
+            this.mtbDCRQ.Location = new System.Drawing.Point(194, 354);
             this.mtbDCRQ.Mask = "0000-00-00";
             this.mtbDCRQ.Name = "mtbDCRQ";
             this.mtbDCRQ.Size = new System.Drawing.Size(80, 21);
@@ -2074,7 +2067,7 @@ namespace Ixvonix.Client.CalraLio
             // 
             // mtbDCSJ
             // 
-            this.mtbDCSJ.Location = new System.Drawing.Point(278, 274);
+            this.mtbDCSJ.Location = new System.Drawing.Point(278, 354);
             this.mtbDCSJ.Mask = "00:00";
             this.mtbDCSJ.Name = "mtbDCSJ";
             this.mtbDCSJ.Size = new System.Drawing.Size(50, 21);
@@ -2083,17 +2076,17 @@ namespace Ixvonix.Client.CalraLio
             this.mtbDCSJ.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.AllControls_KeyPress);
             this.mtbDCSJ.Validating += new System.ComponentModel.CancelEventHandler(this.AllControls_Validating);
             // 
-            // labelQJ31
+            // labelQJ30
             // 
-            this.labelQJ31.AutoSize = true;
-            this.labelQJ31.Location = new System.Drawing.Point(4, 305);
-            this.labelQJ31.Name = "labelQJ31";
-            this.labelQJ31.Size = new System.Drawing.Size(26, 12);
-            this.labelQJ31.Text = "篷布";
+            this.labelQJ30.AutoSize = true;
+            this.labelQJ30.Location = new System.Drawing.Point(4, 383);
+            this.labelQJ30.Name = "labelQJ30";
+            this.labelQJ30.Size = new System.Drawing.Size(26, 12);
+            this.labelQJ30.Text = "篷布";
             // 
             // mtbPBRQ
             // 
-            this.mtbPBRQ.Location = new System.Drawing.Point(30, 301);
+            this.mtbPBRQ.Location = new System.Drawing.Point(30, 379);
             this.mtbPBRQ.Mask = "0000-00-00";
             this.mtbPBRQ.Name = "mtbPBRQ";
             this.mtbPBRQ.Size = new System.Drawing.Size(80, 21);
@@ -2104,7 +2097,7 @@ namespace Ixvonix.Client.CalraLio
             // 
             // mtbPBSJ
             // 
-            this.mtbPBSJ.Location = new System.Drawing.Point(114, 301);
+            this.mtbPBSJ.Location = new System.Drawing.Point(114, 379);
             this.mtbPBSJ.Mask = "00:00";
             this.mtbPBSJ.Name = "mtbPBSJ";
             this.mtbPBSJ.Size = new System.Drawing.Size(50, 21);
@@ -2113,17 +2106,17 @@ namespace Ixvonix.Client.CalraLio
             this.mtbPBSJ.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.AllControls_KeyPress);
             this.mtbPBSJ.Validating += new System.ComponentModel.CancelEventHandler(this.AllControls_Validating);
             // 
-            // labelQJ32
+            // labelQJ31
             // 
-            this.labelQJ32.AutoSize = true;
-            this.labelQJ32.Location = new System.Drawing.Point(168, 305);
-            this.labelQJ32.Name = "labelQJ32";
-            this.labelQJ32.Size = new System.Drawing.Size(38, 12);
-            this.labelQJ32.Text = "方案号";
+            this.labelQJ31.AutoSize = true;
+            this.labelQJ31.Location = new System.Drawing.Point(168, 383);
+            this.labelQJ31.Name = "labelQJ31";
+            this.labelQJ31.Size = new System.Drawing.Size(38, 12);
+            this.labelQJ31.Text = "方案号";
             // 
             // tbZZFAH
             // 
-            this.tbZZFAH.Location = new System.Drawing.Point(206, 301);
+            this.tbZZFAH.Location = new System.Drawing.Point(206, 379);
             this.tbZZFAH.Name = "tbZZFAH";
             this.tbZZFAH.Size = new System.Drawing.Size(100, 21);
             this.tbZZFAH.TabIndex = 45;
@@ -2131,17 +2124,17 @@ namespace Ixvonix.Client.CalraLio
             this.tbZZFAH.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.AllControls_KeyPress);
             this.tbZZFAH.Validating += new System.ComponentModel.CancelEventHandler(this.AllControls_Validating);
             // 
-            // labelQJ33
+            // labelQJ32
             // 
-            this.labelQJ33.AutoSize = true;
-            this.labelQJ33.Location = new System.Drawing.Point(4, 332);
-            this.labelQJ33.Name = "labelQJ33";
-            this.labelQJ33.Size = new System.Drawing.Size(50, 12);
-            this.labelQJ33.Text = "装卸标志";
+            this.labelQJ32.AutoSize = true;
+            this.labelQJ32.Location = new System.Drawing.Point(4, 408);
+            this.labelQJ32.Name = "labelQJ32";
+            this.labelQJ32.Size = new System.Drawing.Size(50, 12);
+            this.labelQJ32.Text = "装卸标志";
             // 
             // tbZXBZ
             // 
-            this.tbZXBZ.Location = new System.Drawing.Point(54, 328);
+            this.tbZXBZ.Location = new System.Drawing.Point(54, 404);
             this.tbZXBZ.Name = "tbZXBZ";
             this.tbZXBZ.Size = new System.Drawing.Size(60, 21);
             this.tbZXBZ.TabIndex = 46;
@@ -2149,19 +2142,19 @@ namespace Ixvonix.Client.CalraLio
             this.tbZXBZ.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.AllControls_KeyPress);
             this.tbZXBZ.Validating += new System.ComponentModel.CancelEventHandler(this.AllControls_Validating);
             // 
-            // labelQJ34
+            // labelQJ33
             // 
-            this.labelQJ34.AutoSize = true;
-            this.labelQJ34.Location = new System.Drawing.Point(118, 332);
-            this.labelQJ34.Name = "labelQJ34";
-            this.labelQJ34.Size = new System.Drawing.Size(26, 12);
-            this.labelQJ34.Text = "备注";
+            this.labelQJ33.AutoSize = true;
+            this.labelQJ33.Location = new System.Drawing.Point(118, 408);
+            this.labelQJ33.Name = "labelQJ33";
+            this.labelQJ33.Size = new System.Drawing.Size(26, 12);
+            this.labelQJ33.Text = "备注";
             // 
             // tbJSL
             // 
-            this.tbJSL.Location = new System.Drawing.Point(144, 328);
+            this.tbJSL.Location = new System.Drawing.Point(144, 404);
             this.tbJSL.Name = "tbJSL";
-            this.tbJSL.Size = new System.Drawing.Size(250, 21);
+            this.tbJSL.Size = new System.Drawing.Size(200, 21);
             this.tbJSL.TabIndex = 47;
             this.tbJSL.Enter += new System.EventHandler(this.AllControls_Enter);
             this.tbJSL.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.AllControls_KeyPress);
@@ -2343,67 +2336,66 @@ namespace Ixvonix.Client.CalraLio
         private System.Windows.Forms.TextBox tbDDCC;
         private System.Windows.Forms.Label labelQJ10;
         private System.Windows.Forms.MaskedTextBox mtbDDRQ;
-        private System.Windows.Forms.Label labelQJ11;
         private System.Windows.Forms.MaskedTextBox mtbDDSJ;
-        private System.Windows.Forms.Label labelQJ12;
+        private System.Windows.Forms.Label labelQJ11;
         private System.Windows.Forms.TextBox tbJHH;
-        private System.Windows.Forms.Label labelQJ13;
+        private System.Windows.Forms.Label labelQJ12;
         private System.Windows.Forms.TextBox tbJHID;
-        private System.Windows.Forms.Label labelQJ14;
+        private System.Windows.Forms.Label labelQJ13;
         private System.Windows.Forms.TextBox tbFZH;
         private System.Windows.Forms.TextBox tbFZM;
         private System.Windows.Forms.TextBox tbFJM;
         private System.Windows.Forms.TextBox tbFJHZ;
         private System.Windows.Forms.TextBox tbFFJM;
-        private System.Windows.Forms.Label labelQJ15;
+        private System.Windows.Forms.Label labelQJ14;
         private System.Windows.Forms.TextBox tbDZH;
         private System.Windows.Forms.TextBox tbDZM;
         private System.Windows.Forms.TextBox tbDJM;
         private System.Windows.Forms.TextBox tbDJHZ;
         private System.Windows.Forms.TextBox tbDFJM;
-        private System.Windows.Forms.Label labelQJ16;
+        private System.Windows.Forms.Label labelQJ15;
         private System.Windows.Forms.TextBox tbPMDM;
         private System.Windows.Forms.TextBox tbPM;
-        private System.Windows.Forms.Label labelQJ17;
+        private System.Windows.Forms.Label labelQJ16;
         private System.Windows.Forms.TextBox tbHZPL;
-        private System.Windows.Forms.Label labelQJ18;
+        private System.Windows.Forms.Label labelQJ17;
         private System.Windows.Forms.TextBox tbFHR;
-        private System.Windows.Forms.Label labelQJ19;
+        private System.Windows.Forms.Label labelQJ18;
         private System.Windows.Forms.TextBox tbSHR;
-        private System.Windows.Forms.Label labelQJ20;
+        private System.Windows.Forms.Label labelQJ19;
         private System.Windows.Forms.MaskedTextBox mtbZL;
-        private System.Windows.Forms.Label labelQJ21;
+        private System.Windows.Forms.Label labelQJ20;
         private System.Windows.Forms.MaskedTextBox mtbJS;
-        private System.Windows.Forms.Label labelQJ22;
+        private System.Windows.Forms.Label labelQJ21;
         private System.Windows.Forms.MaskedTextBox mtbSFPBS;
-        private System.Windows.Forms.Label labelQJ23;
+        private System.Windows.Forms.Label labelQJ22;
         private System.Windows.Forms.TextBox tbSFPBH;
+        private System.Windows.Forms.Label labelQJ23;
+        private System.Windows.Forms.TextBox tbHW;
         private System.Windows.Forms.Label labelQJ24;
         private System.Windows.Forms.TextBox tbHPH;
         private System.Windows.Forms.Label labelQJ25;
         private System.Windows.Forms.TextBox tbHPID;
         private System.Windows.Forms.Label labelQJ26;
-        private System.Windows.Forms.TextBox tbHW;
-        private System.Windows.Forms.Label labelQJ27;
         private System.Windows.Forms.MaskedTextBox mtbDRRQ;
         private System.Windows.Forms.MaskedTextBox mtbDRSJ;
-        private System.Windows.Forms.Label labelQJ28;
+        private System.Windows.Forms.Label labelQJ27;
         private System.Windows.Forms.MaskedTextBox mtbKSRQ;
         private System.Windows.Forms.MaskedTextBox mtbKSSJ;
-        private System.Windows.Forms.Label labelQJ29;
+        private System.Windows.Forms.Label labelQJ28;
         private System.Windows.Forms.MaskedTextBox mtbJSRQ;
         private System.Windows.Forms.MaskedTextBox mtbJSSJ;
-        private System.Windows.Forms.Label labelQJ30;
+        private System.Windows.Forms.Label labelQJ29;
         private System.Windows.Forms.MaskedTextBox mtbDCRQ;
         private System.Windows.Forms.MaskedTextBox mtbDCSJ;
-        private System.Windows.Forms.Label labelQJ31;
+        private System.Windows.Forms.Label labelQJ30;
         private System.Windows.Forms.MaskedTextBox mtbPBRQ;
         private System.Windows.Forms.MaskedTextBox mtbPBSJ;
-        private System.Windows.Forms.Label labelQJ32;
+        private System.Windows.Forms.Label labelQJ31;
         private System.Windows.Forms.TextBox tbZZFAH;
-        private System.Windows.Forms.Label labelQJ33;
+        private System.Windows.Forms.Label labelQJ32;
         private System.Windows.Forms.TextBox tbZXBZ;
-        private System.Windows.Forms.Label labelQJ34;
+        private System.Windows.Forms.Label labelQJ33;
         private System.Windows.Forms.TextBox tbJSL;
         private string hd_zmlm;
         private string hd_qjrq;
