@@ -300,26 +300,52 @@ namespace CalraLio.Tests
             f.Close();
         }
 
+        /// <summary>Runs the action and gives the rows of the grid of the form of type T it opens, then closes that form.</summary>
+        static string[] Shown<T>(Action action, string grid) where T : Form
+        {
+            string[] rows = null;
+            Timer t = new Timer { Interval = 20 };
+            t.Tick += delegate
+            {
+                T d = Application.OpenForms.OfType<T>().FirstOrDefault();
+                if (d == null) return;
+                t.Dispose();
+                rows = Ui.Get<DataGridView>(d, grid).Rows.Cast<DataGridViewRow>()
+                    .Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))).ToArray();
+                d.Close();
+            };
+            t.Start();
+            action();
+            for (int i = 0; i < 100 && rows == null; i++) { System.Threading.Thread.Sleep(20); Application.DoEvents(); }
+            return rows;
+        }
+
         [Fact]
         public void Car_statistics_count_the_open_rows_by_direction_and_job_type()
         {
             HD_Zxjh f = Open();
             Ui.Sql("UPDATE hy_zxqj SET state = '02' WHERE pk = 'A2'");
             Ui.Click(f, "toolStripButtonRefresh");
-            string[] rows = null;
-            Timer t = new Timer { Interval = 20 };
-            t.Tick += delegate
-            {
-                HD_18Dtj d = Application.OpenForms.OfType<HD_18Dtj>().FirstOrDefault();
-                if (d == null) return;
-                t.Dispose();
-                rows = Ui.Get<DataGridView>(d, "dgvTJ").Rows.Cast<DataGridViewRow>()
-                    .Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))).ToArray();
-                d.Close();
-            };
-            t.Start();
-            Ui.Click(f, "toolStripButtonHBTJ");
-            Assert.Equal(new[] { "装车|自装|1|0|0|0|0", "装车|合计|1|0|0|0|0", "卸车|卸车|1|0|1|0|0", "卸车|合计|1|0|1|0|0" }, rows);
+            Assert.Equal(new[] { "装车|自装|1|0|0|0|0", "装车|合计|1|0|0|0|0", "卸车|卸车|1|0|1|0|0", "卸车|合计|1|0|1|0|0" },
+                Shown<HD_18Dtj>(() => Ui.Click(f, "toolStripButtonHBTJ"), "dgvTJ"));
+            f.Close();
+        }
+
+        [Fact]
+        public void Analysis_opens_with_the_open_loading_rows()
+        {
+            HD_Zxjh f = Open();
+            Assert.NotEmpty(Shown<HD_ZXFX>(() => Ui.Click(f, "toolStripButtonZXFX"), "dgvZC"));
+            f.Close();
+        }
+
+        [Fact]
+        public void Print_opens_the_daily_table()
+        {
+            HD_Zxjh f = Open();
+            Ui.Click(f, "toolStripButtonPrint");
+            HD_Zxqj_print p = Application.OpenForms.OfType<HD_Zxqj_print>().Single();
+            p.Close();
             f.Close();
         }
 
