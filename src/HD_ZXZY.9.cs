@@ -1,22 +1,12 @@
 using System.Windows.Forms;
 
 using Ixvonix.Common;
-using Ixvonix.Argument;
 
 using Ixvonix.Client.PresentationService;
-using Ixvonix.Client.AppControls;
 using Ixvonix.Client.Controls;
-using Ixvonix.Client.AppPages_TJ;
-using C1.Win.C1FlexGrid;
 
-using C1.Win.C1Chart;
-using TrueDBGrid = C1.Win.C1TrueDBGrid.C1TrueDBGrid;
-using C1.Win.C1TrueDBGrid;
-using Microsoft.Office.Interop.Excel;
 
 using Microsoft.Win32;
-using Ixvonix.Client.AppPages_CX;
-using System.Management;
 namespace Ixvonix.Client.CalraLio
 {
     public partial class HD_Zxzy : Form
@@ -28,6 +18,5 @@ namespace Ixvonix.Client.CalraLio
         /// </summary>
         public static string hd_zmlm = Srv.OnlineUser.StationCode;
         #endregion
-        private delegate void UNExcute();
     }
 }

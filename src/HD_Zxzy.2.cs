@@ -3,17 +3,10 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Printing;
-using System.Management;
 using System.Windows.Forms;
-using C1.Win.C1Chart;
-using C1.Win.C1FlexGrid;
-using C1.Win.C1TrueDBGrid;
-using Microsoft.Office.Interop.Excel;
-using Ixvonix.Client.AppControls;
 using Ixvonix.Client.PresentationService;
 using Smis.Common;
 using DataTable = System.Data.DataTable;
-using JProgressBar;
 
 namespace Ixvonix.Client.CalraLio
 {

@@ -3,14 +3,10 @@ using System.Data;
 using System.Drawing;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using System.Management;
 using Smis.Common;
 using Ixvonix.Client.PresentationService;
 using System.Drawing.Printing;
 using Ixvonix.Client.Controls;
-using SmisCore.PresentationService.Service.Message;
-using C1.Win.C1FlexGrid;
-using C1.Win.C1Chart;
 namespace Ixvonix.Client.CalraLio
 {
     public partial class HD_Zxzy : Form
@@ -377,7 +373,7 @@ namespace Ixvonix.Client.CalraLio
                                 DataRow drTemp = dt_zxqj_add.NewRow();
                                 drTemp["QJRQ"] = this.hd_qjrq;
                                 drTemp["ZXBZ"] = 'Z';
-                                drTemp["ZMLM"] = this.hd_zmlm;
+                                drTemp["ZMLM"] = hd_zmlm;
                                 if (dr.Cells["JHH11"].Value != null)
                                 {
                                     // The plan cell holds the 11-character plan number, then a

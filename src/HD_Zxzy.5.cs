@@ -5,12 +5,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 
-using Smis.Ctrs;
-using Smis.UC;
 using Ixvonix.Client.PresentationService;
-using InterfaceAPI;
-using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Columns;
 using Smis.Common;
 namespace Ixvonix.Client.CalraLio
 {

@@ -4,18 +4,9 @@ using System.Resources;
 using System.Data;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using System.Management;
-using C1.Win.C1FlexGrid;
 
 using Ixvonix.Client.PresentationService;
-using Ixvonix.Client.Code;
-using Ixvonix.Client.AppControls;
 using Smis.Common;
-using Ixvonix.Client.AppPages_TJ;
-using C1.Win.C1TrueDBGrid;
-using Ixvonix.Client.AppPages_CX;
-using Ixvonix.Client.JProgressBar;
-using C1.Win.C1Chart;
 
 
 
