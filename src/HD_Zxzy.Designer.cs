@@ -145,8 +145,6 @@
             this.DDRQ11 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.HPH11 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.HPID11 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.HPH = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.HPID = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.DZH211 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.DZM11 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.FZH211 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -1342,8 +1340,6 @@
             this.DDRQ11,
             this.HPH11,
             this.HPID11,
-            this.HPH,
-            this.HPID,
             this.DZH211,
             this.DZM11,
             this.FZH211,
@@ -1467,20 +1463,6 @@
             this.HPID11.HeaderText = "货票ID";
             this.HPID11.Width = 80;
             this.HPID11.Name = "HPID11";
-            // 
-            // HPH
-            // 
-            this.HPH.HeaderText = "票号";
-            this.HPH.Visible = false;
-            this.HPH.Width = 60;
-            this.HPH.Name = "HPH";
-            // 
-            // HPID
-            // 
-            this.HPID.HeaderText = "票ID";
-            this.HPID.Visible = false;
-            this.HPID.Width = 60;
-            this.HPID.Name = "HPID";
             // 
             // DZH211
             // 
@@ -3156,8 +3138,6 @@
         private System.Windows.Forms.DataGridViewTextBoxColumn DDRQ11;
         private System.Windows.Forms.DataGridViewTextBoxColumn HPH11;
         private System.Windows.Forms.DataGridViewTextBoxColumn HPID11;
-        private System.Windows.Forms.DataGridViewTextBoxColumn HPH;
-        private System.Windows.Forms.DataGridViewTextBoxColumn HPID;
         private System.Windows.Forms.DataGridViewTextBoxColumn DZH211;
         private System.Windows.Forms.DataGridViewTextBoxColumn DZM11;
         private System.Windows.Forms.DataGridViewTextBoxColumn FZH211;
