@@ -942,6 +942,7 @@
             this.DQBpanel.Location = new System.Drawing.Point(414, 47);
             this.DQBpanel.Size = new System.Drawing.Size(850, 634);
             this.DQBpanel.TabIndex = 3;
+            this.DQBpanel.Visible = false;
             this.DQBpanel.Name = "DQBpanel";
             // 
             // dataGridView4
@@ -1322,6 +1323,7 @@
             this.t_pan.Location = new System.Drawing.Point(44, 47);
             this.t_pan.Size = new System.Drawing.Size(1220, 634);
             this.t_pan.TabIndex = 4;
+            this.t_pan.Visible = false;
             this.t_pan.Name = "t_pan";
             // 
             // t_dgxc
@@ -1574,6 +1576,7 @@
             this.left_pan.Location = new System.Drawing.Point(0, 49);
             this.left_pan.Size = new System.Drawing.Size(140, 300);
             this.left_pan.TabIndex = 5;
+            this.left_pan.Visible = false;
             this.left_pan.Name = "left_pan";
             // 
             // t_lst
@@ -1653,6 +1656,7 @@
             this.panel2.Location = new System.Drawing.Point(1, 0);
             this.panel2.Size = new System.Drawing.Size(680, 330);
             this.panel2.TabIndex = 6;
+            this.panel2.Visible = false;
             this.panel2.Name = "panel2";
             // 
             // label1
@@ -2168,6 +2172,7 @@
             this.panel3.Location = new System.Drawing.Point(300, 120);
             this.panel3.Size = new System.Drawing.Size(300, 40);
             this.panel3.TabIndex = 6;
+            this.panel3.Visible = false;
             this.panel3.Name = "panel3";
             // 
             // label27
@@ -2219,6 +2224,7 @@
             this.YH5panel.Location = new System.Drawing.Point(633, 0);
             this.YH5panel.Size = new System.Drawing.Size(460, 200);
             this.YH5panel.TabIndex = 6;
+            this.YH5panel.Visible = false;
             this.YH5panel.Name = "YH5panel";
             // 
             // label28
@@ -2441,6 +2447,7 @@
             this.panel4.Location = new System.Drawing.Point(300, 60);
             this.panel4.Size = new System.Drawing.Size(260, 70);
             this.panel4.TabIndex = 6;
+            this.panel4.Visible = false;
             this.panel4.Name = "panel4";
             // 
             // label39
@@ -2481,6 +2488,7 @@
             this.panel5.Location = new System.Drawing.Point(300, 60);
             this.panel5.Size = new System.Drawing.Size(260, 70);
             this.panel5.TabIndex = 6;
+            this.panel5.Visible = false;
             this.panel5.Name = "panel5";
             // 
             // label40
@@ -2523,6 +2531,7 @@
             this.panel6.Location = new System.Drawing.Point(300, 60);
             this.panel6.Size = new System.Drawing.Size(260, 98);
             this.panel6.TabIndex = 6;
+            this.panel6.Visible = false;
             this.panel6.Name = "panel6";
             // 
             // label41
@@ -2589,6 +2598,7 @@
             this.panel7.Location = new System.Drawing.Point(300, 60);
             this.panel7.Size = new System.Drawing.Size(260, 206);
             this.panel7.TabIndex = 6;
+            this.panel7.Visible = false;
             this.panel7.Name = "panel7";
             // 
             // label43
@@ -2728,6 +2738,7 @@
             this.BDPanel.Location = new System.Drawing.Point(300, 60);
             this.BDPanel.Size = new System.Drawing.Size(300, 190);
             this.BDPanel.TabIndex = 6;
+            this.BDPanel.Visible = false;
             this.BDPanel.Name = "BDPanel";
             // 
             // label21

@@ -17,6 +17,7 @@ namespace Ixvonix.Client.CalraLio
         {
             Screen(nameof(HD_Jdjhcx), "阶段计划查询", () => new HD_Jdjhcx()),
             Screen(nameof(HD_Zxjh), "装卸七甲", () => new HD_Zxjh()),
+            Screen(nameof(HD_Zxzy), "装卸作业大表", () => new HD_Zxzy()),
         };
 
         static Tuple<string, string, Func<Control>> Screen(string name, string text, Func<Control> make)

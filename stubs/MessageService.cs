@@ -28,6 +28,12 @@ namespace Ixvonix.MessageService
             lock (open) open.Remove(this);
         }
 
+        /// <summary>Leaves the bus, as Close does (the name HD_Zxzy calls).</summary>
+        public void Unregister()
+        {
+            Close();
+        }
+
         /// <summary>The ids of the clients on the bus now.</summary>
         public static string[] Listeners()
         {

@@ -281,3 +281,45 @@ ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS yz varchar(10);
 ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS bz varchar(200);
 ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zcbz varchar(10);
 ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS xcbz varchar(10);
+-- <issue 8>: the loading/unloading work sheet 装卸作业大表 (HD_Zxzy): its columns of the ledger
+-- hy_zxqj (times as text), of the cars b_clk and their tracks b_gdsy, of the tickets hy_hp (by car)
+-- and of the plans hy_yh5.
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS state varchar(10);
+ALTER TABLE hy_zxqj ALTER COLUMN state TYPE varchar(10);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS pmdm varchar(10);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS pldm varchar(10);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS fzh varchar(10);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS dzh varchar(10);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zjs varchar(10);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS sfpbh varchar(100);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS sfpbs varchar(4);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS hpid varchar(30);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zxzl varchar(40);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zzfzh varchar(10);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS xjhbz varchar(1);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS gxcbz varchar(1);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zyzxbz varchar(20);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zyzxbz2 varchar(1);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS hwdm varchar(20);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS ddsj varchar(30);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS drsj varchar(30);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zykssj varchar(30);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zyjssj varchar(30);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS dcsj varchar(30);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zypbsj varchar(30);
+ALTER TABLE hy_zxqj ALTER COLUMN ddsj TYPE varchar(30), ALTER COLUMN drsj TYPE varchar(30), ALTER COLUMN zykssj TYPE varchar(30),
+  ALTER COLUMN zyjssj TYPE varchar(30), ALTER COLUMN dcsj TYPE varchar(30), ALTER COLUMN zypbsj TYPE varchar(30);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS blzd1 varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS js varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS sfpbh varchar(100);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS sfpbs varchar(4);
+CREATE TABLE IF NOT EXISTS b_gdsy (cid varchar(30) PRIMARY KEY);
+ALTER TABLE b_gdsy ADD COLUMN IF NOT EXISTS zmlm varchar(10);
+ALTER TABLE b_gdsy ADD COLUMN IF NOT EXISTS gdm varchar(10);
+ALTER TABLE b_gdsy ADD COLUMN IF NOT EXISTS gdmc varchar(20);
+ALTER TABLE b_gdsy ADD COLUMN IF NOT EXISTS swh integer;
+ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS ch varchar(10);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS qqlx varchar(1);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pzcz varchar(10);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pzds varchar(10);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS djhz varchar(20);
