@@ -1,0 +1,106 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using Ixvonix.Client.CalraLio;
+using Ixvonix.Client.PresentationService;
+using Xunit;
+
+namespace CalraLio.Tests
+{
+    /// <summary>
+    /// The work sheet 装卸作业大表 of a station of its own (T8, ledger date 20300105), so that no
+    /// other test's rows count. Message boxes are answered OK and their texts kept.
+    /// </summary>
+    public class HD_ZxzyTests : IDisposable
+    {
+        const string Date = "20300105";
+        readonly string station;
+        readonly List<string> boxes = new List<string>();
+        readonly Timer answer = new Timer { Interval = 50 };
+        HD_Zxzy f;
+
+        public HD_ZxzyTests()
+        {
+            foreach (string t in new[] { "hy_zxqj", "b_clk", "b_gdsy", "b_gdml", "gjh_lock" })
+                Ui.Sql("DELETE FROM " + t + " WHERE zmlm = 'T8'");
+            Ui.Sql("DELETE FROM hy_yh5 WHERE fz = 'T8'");
+            Ui.Sql("DELETE FROM hy_hp WHERE hpid LIKE 'T8%'");
+            Ui.Sql("DELETE FROM configuration WHERE ckey = 'T8.QJRQ'");
+            Ui.Sql("INSERT INTO configuration (ckey, cvalue) VALUES ('T8.QJRQ', @p0)", Date);
+            Ui.Sql("INSERT INTO b_gdml (zmlm, gdm, gdmc) VALUES ('T8','01','货1道'),('T8','02','货2道')");
+            station = Srv.OnlineUser.StationCode;
+            Srv.OnlineUser.StationCode = "T8";
+            answer.Tick += delegate
+            {
+                foreach (Form b in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    boxes.Add((string)b.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(b));
+                    b.DialogResult = DialogResult.OK;
+                }
+            };
+            answer.Start();
+            Application.ThreadException += (s, e) => Console.WriteLine("TE " + e.Exception.ToString().Replace("  at ", "AT "));
+        }
+
+        public void Dispose()
+        {
+            if (f != null && !f.IsDisposed) f.Close();
+            answer.Stop();
+            Srv.OnlineUser.StationCode = station;
+        }
+
+        /// <summary>Made in a method of its own, after the station is set (HD_Zxzy reads it once, statically).</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        HD_Zxzy Open()
+        {
+            f = Ui.Open(new HD_Zxzy());
+            return f;
+        }
+
+        static void Ledger(string pk, string zxbz, string ch, string cid, string extra = "", string values = "")
+        {
+            Ui.Sql("INSERT INTO hy_zxqj (pk, zmlm, qjrq, zxbz, ch, cid, state" + extra + ") VALUES (@p0, 'T8', @p1, @p2, @p3, @p4, @p5" + values + ")",
+                pk, Date, zxbz, ch, cid, zxbz == "Z" ? "待装" : "待卸");
+        }
+
+        static void Car(string cid, string ch, string kzbz, string track, string dzh = "")
+        {
+            Ui.Sql("INSERT INTO b_clk (cid, zmlm, ch, cz, czjm, xzc, kzbz, dzh, dzm, fzh, fzm, pm, pmdm, pldm, zaiz, blzd1) VALUES " +
+                   "(@p0, 'T8', @p1, 'C64', 'C', '1', @p2, @p3, '', 'GZQ', '广州', @p4, @p5, @p6, '60', '')",
+                   cid, ch, kzbz, dzh, kzbz == "1" ? "原煤" : "空", kzbz == "1" ? "0110001" : "", kzbz == "1" ? "01" : "");
+            Ui.Sql("INSERT INTO b_gdsy (cid, zmlm, gdm, gdmc, swh) VALUES (@p0, 'T8', @p1, @p2, 1)", cid, track == "货1道" ? "01" : "02", track);
+        }
+
+        static string[] Column(DataGridView g, string column)
+        {
+            return g.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[column].Value)).ToArray();
+        }
+
+        static string Value(string sql, params object[] values)
+        {
+            DataTable t = Ui.Query(sql, values);
+            return t.Rows.Count == 0 ? null : Convert.ToString(t.Rows[0][0]);
+        }
+
+        DataGridView Grid(string name) { return Ui.Get<DataGridView>(f, name); }
+
+        [Fact]
+        public void Opens_the_loading_rows_of_the_ledger_and_switches_to_unloading()
+        {
+            Ledger("T8A", "Z", "1500001", "");
+            Ledger("T8B", "X", "3000002", "");
+            Ledger("T8C", "Z", "1500003", "");
+            Open();
+            Assert.Equal(new[] { "1500003", "1500001" }, Column(Grid("dataGridView1"), "CH1"));
+            Assert.Contains("七甲日期：" + Date, Ui.Get<Label>(f, "t_login").Text);
+            Assert.Contains("装车 2 卸车 1", Ui.Get<Label>(f, "t_login").Text);
+            Ui.Click(f, "FLtoolStripButtonXC");
+            Assert.Equal(new[] { "3000002" }, Column(Grid("dataGridView1"), "CH1"));
+            Assert.False(Ui.Get<ToolStripButton>(f, "FLtoolStripButtonZC").Checked);
+            Assert.True(Ui.Get<ToolStripButton>(f, "toolStripButtonDQB").Enabled);
+        }
+    }
+}
