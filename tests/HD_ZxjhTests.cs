@@ -377,14 +377,15 @@ namespace CalraLio.Tests
             HD_AppYHW p = Ui.Get<HD_AppYHW>(f, "ucYHW");
             Application.DoEvents();
             DataGridView g = Ui.Get<DataGridView>(p, "dgvYH5");
-            Assert.Equal("3", g.Rows[0].Cells["cSYCS"].Value.ToString());
-            g.Rows[0].Cells["cZCS"].Value = "2";
-            g.Rows[0].Cells["cGDDM"].Value = "货1道";
+            DataGridViewRow y1 = g.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["cPK"].Value.ToString() == "Y1");
+            Assert.Equal("3", y1.Cells["cSYCS"].Value.ToString());
+            y1.Cells["cZCS"].Value = "2";
+            y1.Cells["cGDDM"].Value = "货1道";
             Ui.Click(p, "btnSave");
             DataTable t = Ui.Query("SELECT zxdm, jhh, jhid, dzm, pm, gddm FROM hy_zxqj WHERE jhid = 'Y1'");
             Assert.Equal(2, t.Rows.Count);
             Assert.Equal(new object[] { "11", "JH001", "Y1", "上海", "小麦", "货1道" }, t.Rows[0].ItemArray);
-            Assert.Equal("1", g.Rows[0].Cells["cSYCS"].Value.ToString());
+            Assert.Equal("1", g.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["cPK"].Value.ToString() == "Y1").Cells["cSYCS"].Value.ToString());
             f.Close();
         }
 
