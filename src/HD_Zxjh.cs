@@ -156,6 +156,8 @@ namespace Ixvonix.Client.CalraLio
             toolStripComboBoxSHR.Text = "";
             toolStripComboBoxFHR.Text = "";
             toolStripComboBoxGD.Text = "";
+            toolStripComboBoxYZ.Text = "";
+            toolStripComboBoxSTATE.Text = "";
             if (FLtoolStripButtonZC.Checked) { 
                 toolStripButtonDYB.Enabled = false ; toolStripButtonDQB.Enabled = false; toolStripButtonXC.Enabled = true; toolStripButtonYH5.Enabled = true;
                 dgvZXQJ.Columns["cJHH"].Visible = true ; dgvZXQJ.Columns["cFHR"].Visible = true; dgvZXQJ.Columns["cDJHZ"].Visible = true;
@@ -311,6 +313,7 @@ namespace Ixvonix.Client.CalraLio
                 panelSX.Visible = false;
                 toolStripButtonXC.Checked = false;
                 toolStripButtonUpdate.Checked = false;
+                toolStripButtonAppend.Checked = false;
                 toolStripButtonDQB.Checked = false;
                 toolStripButtonDYB.Checked = false;
                 if (FLtoolStripButtonZC.Checked) FLtoolStripButtonXC.Checked = false; else FLtoolStripButtonXC.Checked = true;
@@ -330,6 +333,7 @@ namespace Ixvonix.Client.CalraLio
                 panelSX.Visible = false;
                 toolStripButtonXC.Checked = false;
                 toolStripButtonUpdate.Checked = false;
+                toolStripButtonAppend.Checked = false;
                 toolStripButtonDQB.Checked = false;
                 toolStripButtonDYB.Checked = false;
                 if (FLtoolStripButtonXC.Checked) FLtoolStripButtonZC.Checked = false; else FLtoolStripButtonZC.Checked = true;
