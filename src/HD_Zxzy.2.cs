@@ -652,11 +652,11 @@ namespace Ixvonix.Client.CalraLio
                     }
                 }
                 // All date fields for a new load entry start at today.
-                dtDRRQ.Text = DateTime.Today.ToShortDateString();
-                dtKSRQ.Text = DateTime.Today.ToShortDateString();
-                dtJSRQ.Text = DateTime.Today.ToShortDateString();
-                dtDCRQ.Text = DateTime.Today.ToShortDateString();
-                dtPBRQ.Text = DateTime.Today.ToShortDateString();
+                dtDRRQ.Text = DateTime.Today.ToString("yyyy-MM-dd");
+                dtKSRQ.Text = DateTime.Today.ToString("yyyy-MM-dd");
+                dtJSRQ.Text = DateTime.Today.ToString("yyyy-MM-dd");
+                dtDCRQ.Text = DateTime.Today.ToString("yyyy-MM-dd");
+                dtPBRQ.Text = DateTime.Today.ToString("yyyy-MM-dd");
                 zxbz = 'Z';
                 // For a load, this station is the origin; for an unload (in the other branch), it
                 // is the destination.

@@ -89,7 +89,7 @@ namespace Ixvonix.Client.CalraLio
                     }
                     else 
                     {
-                        dtDRRQ.Text = DateTime.Today.ToShortDateString();
+                        dtDRRQ.Text = DateTime.Today.ToString("yyyy-MM-dd");
                     }
                     if (drqj["ZYKSSJ"].ToString() != "")
                     {
@@ -98,7 +98,7 @@ namespace Ixvonix.Client.CalraLio
                     }
                     else
                     {
-                        dtKSRQ.Text = DateTime.Today.ToShortDateString();
+                        dtKSRQ.Text = DateTime.Today.ToString("yyyy-MM-dd");
                     }
                     if (drqj["ZYJSSJ"].ToString() != "")
                     {
@@ -107,7 +107,7 @@ namespace Ixvonix.Client.CalraLio
                     }
                     else
                     {
-                        dtJSRQ.Text = DateTime.Today.ToShortDateString();
+                        dtJSRQ.Text = DateTime.Today.ToString("yyyy-MM-dd");
                     }
                     if (drqj["DCSJ"].ToString() != "")
                     {
@@ -116,7 +116,7 @@ namespace Ixvonix.Client.CalraLio
                     }
                     else
                     {
-                        dtDCRQ.Text = DateTime.Today.ToShortDateString();
+                        dtDCRQ.Text = DateTime.Today.ToString("yyyy-MM-dd");
                     }
                     if (drqj["ZYPBSJ"].ToString() != "")
                     {
@@ -125,7 +125,7 @@ namespace Ixvonix.Client.CalraLio
                     }
                     else
                     {
-                        dtPBRQ.Text = DateTime.Today.ToShortDateString();
+                        dtPBRQ.Text = DateTime.Today.ToString("yyyy-MM-dd");
                     }
                     tbZXBZ1.Text = drqj["ZYZXBZ"].ToString();
 
@@ -275,11 +275,11 @@ namespace Ixvonix.Client.CalraLio
                             dr["ZZFZH"] = tbZZFAH.Text;
                             if (mtbDRSJ1.Text != "  :")
                             {
-                                dr["DRSJ"] = DateTime.Parse(dtDRRQ.Text + mtbDRSJ1.Text);
+                                dr["DRSJ"] = DateTime.Parse(dtDRRQ.Text + ' ' + mtbDRSJ1.Text);
                             }
                             if (mtbZYKSSJ1.Text != "  :")
                             {
-                                dr["ZYKSSJ"] = DateTime.Parse(dtKSRQ.Text + mtbZYKSSJ1.Text);
+                                dr["ZYKSSJ"] = DateTime.Parse(dtKSRQ.Text + ' ' + mtbZYKSSJ1.Text);
                                 if (FLtoolStripButtonZC.Checked)
                                 {
                                     dr["STATE"] = "正在装";
@@ -306,7 +306,7 @@ namespace Ixvonix.Client.CalraLio
                              }
                             if (mtbZYJSSJ1.Text != "  :")
                             {
-                                dr["ZYJSSJ"] = DateTime.Parse(dtJSRQ.Text + mtbZYJSSJ1.Text);
+                                dr["ZYJSSJ"] = DateTime.Parse(dtJSRQ.Text + ' ' + mtbZYJSSJ1.Text);
                                 if (FLtoolStripButtonZC.Checked)
                                 {
                                     dr["STATE"] = "装完";
@@ -318,11 +318,11 @@ namespace Ixvonix.Client.CalraLio
                             }
                             if (mtbDCSJ1.Text != "  :")
                             {
-                                dr["DCSJ"] = DateTime.Parse(dtDCRQ.Text + mtbDCSJ1.Text);
+                                dr["DCSJ"] = DateTime.Parse(dtDCRQ.Text + ' ' + mtbDCSJ1.Text);
                             }
                             if (mtbPBSJ1.Text != "  :")
                             {
-                                dr["ZYPBSJ"] = DateTime.Parse(dtPBRQ.Text + mtbPBSJ1.Text);
+                                dr["ZYPBSJ"] = DateTime.Parse(dtPBRQ.Text + ' ' + mtbPBSJ1.Text);
                             }
                             if (tbDZH.Text != "")
                             {
@@ -451,7 +451,7 @@ namespace Ixvonix.Client.CalraLio
                         drqj["SFPBS"] = a.Length;
                         if (mtbDRSJ1.Text != "  :")
                         {
-                            drqj["DRSJ"] = DateTime.Parse(mtbDRSJ1.Text);
+                            drqj["DRSJ"] = DateTime.Parse(dtDRRQ.Text + ' ' + mtbDRSJ1.Text);
                             
                         }
                         else 
@@ -460,7 +460,7 @@ namespace Ixvonix.Client.CalraLio
                         }
                         if (mtbZYKSSJ1.Text != "  :")
                         {
-                            drqj["ZYKSSJ"] = DateTime.Parse(mtbZYKSSJ1.Text);
+                            drqj["ZYKSSJ"] = DateTime.Parse(dtKSRQ.Text + ' ' + mtbZYKSSJ1.Text);
                             if (FLtoolStripButtonZC.Checked)
                             {
                                 ct = "50";
@@ -487,7 +487,7 @@ namespace Ixvonix.Client.CalraLio
                         }
                         if (mtbZYJSSJ1.Text != "  :")
                         {
-                            drqj["ZYJSSJ"] =DateTime.Parse(mtbZYJSSJ1.Text);
+                            drqj["ZYJSSJ"] =DateTime.Parse(dtJSRQ.Text + ' ' + mtbZYJSSJ1.Text);
                             if (FLtoolStripButtonZC.Checked)
                             {
                                 ct = "60";
@@ -533,7 +533,7 @@ namespace Ixvonix.Client.CalraLio
                         }
                         if (mtbDCSJ1.Text != "  :")
                         {
-                            drqj["DCSJ"] = DateTime.Parse(mtbDCSJ1.Text);
+                            drqj["DCSJ"] = DateTime.Parse(dtDCRQ.Text + ' ' + mtbDCSJ1.Text);
                         }
                         else
                         {
@@ -541,7 +541,7 @@ namespace Ixvonix.Client.CalraLio
                         }
                         if (mtbPBSJ1.Text != "  :")
                         {
-                            drqj["ZYPBSJ"] = DateTime.Parse(mtbPBSJ1.Text);
+                            drqj["ZYPBSJ"] = DateTime.Parse(dtPBRQ.Text + ' ' + mtbPBSJ1.Text);
                         }
                         else
                         {

@@ -102,5 +102,70 @@ namespace CalraLio.Tests
             Assert.False(Ui.Get<ToolStripButton>(f, "FLtoolStripButtonZC").Checked);
             Assert.True(Ui.Get<ToolStripButton>(f, "toolStripButtonDQB").Enabled);
         }
+
+        void Key(Keys key)
+        {
+            typeof(HD_Zxzy).GetMethod("HD_Zxzy_KeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(f, new object[] { f, new KeyEventArgs(key) });
+            Application.DoEvents();
+        }
+
+        static void Plan(string pk, string number, int cars)
+        {
+            Ui.Sql("INSERT INTO hy_yh5 (pk, zcrq, pzycfh, qqlx, fz, fzhzzm, dz, dzhzzm, djhz, fhdwmc, shdwmc, pm, hzpm, pzcs) VALUES " +
+                   "(@p0, @p1, @p2, '0', 'T8', '本站', 'SHH', '上海', '上海', '广州煤炭公司', '上海煤炭公司', '0110001', '原煤', @p3)", pk, Date, number, cars);
+        }
+
+        [Fact]
+        public void New_loading_record_on_a_plan_is_saved_by_F3_and_F4_cancels()
+        {
+            Plan("T8P1", "20300105001", 2);
+            Open();
+            Ui.Click(f, "toolStripButton5");
+            Assert.True(Ui.Get<Panel>(f, "panel2").Visible);
+            ComboBox plan = Ui.Get<ComboBox>(f, "cbJHH1");
+            Assert.Equal(new object[] { "20300105001日T8P1" }, plan.Items.Cast<object>().ToArray());
+            plan.Text = "20300105001日T8P1";
+            Ui.Get<TextBox>(f, "tbCH1").Text = "1500009";
+            Ui.Get<TextBox>(f, "tbZL1").Text = "58";
+            Ui.Get<MaskedTextBox>(f, "mtbZYKSSJ1").Text = "0830";
+            Key(Keys.F3);
+            Assert.Contains("Z七甲添加成功！", boxes);
+            DataRow r = Ui.Query("SELECT * FROM hy_zxqj WHERE zmlm = 'T8'").Rows[0];
+            Assert.Equal(new object[] { Date, "Z", "20300105001", "T8P1", "1500009", "58", "正在装", "装车", "T8" },
+                new[] { r["QJRQ"], r["ZXBZ"], r["JHH"], r["JHID"], r["CH"], r["ZAZ"], r["STATE"], r["ZXZL"], r["FZH"] });
+            Assert.Equal(DateTime.Today.AddMinutes(510), DateTime.Parse(r["ZYKSSJ"].ToString()));
+            Assert.Equal(new[] { "1500009" }, Column(Grid("dataGridView1"), "CH1"));
+            Ui.Click(f, "toolStripButton5");
+            Ui.Get<TextBox>(f, "tbCH1").Text = "1500010";
+            Key(Keys.F4);
+            Assert.False(Ui.Get<Panel>(f, "panel2").Visible);
+            Assert.Equal("", Ui.Get<TextBox>(f, "tbCH1").Text);
+            Assert.Equal("1", Value("SELECT count(*) FROM hy_zxqj WHERE zmlm = 'T8'"));
+        }
+
+        [Fact]
+        public void Edit_by_row_header_double_click_locks_the_record_and_saves_it()
+        {
+            Ledger("T8A", "X", "3000002", "", ", shr", ", '旧收货人'");
+            Open();
+            Ui.Click(f, "FLtoolStripButtonXC");
+            DataGridView g = Grid("dataGridView1");
+            g.Rows[0].Selected = true;
+            typeof(HD_Zxzy).GetMethod("dataGridView1_RowHeaderMouseDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(f, new object[] { g, new DataGridViewCellMouseEventArgs(-1, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)) });
+            Application.DoEvents();
+            Assert.Equal("T8A", Value("SELECT item FROM gjh_lock WHERE zmlm = 'T8' AND kind = 'HD'"));
+            Assert.Equal("旧收货人", Ui.Get<TextBox>(f, "tbSHR1").Text);
+            Ui.Get<TextBox>(f, "tbSHR1").Text = "新收货人";
+            Ui.Get<MaskedTextBox>(f, "mtbDRSJ1").Text = "0915";
+            Ui.Get<DateTimePicker>(f, "dtDRRQ").Value = new DateTime(2030, 1, 4);
+            Key(Keys.F3);
+            DataRow r = Ui.Query("SELECT * FROM hy_zxqj WHERE pk = 'T8A'").Rows[0];
+            Assert.Equal("新收货人", r["SHR"]);
+            Assert.Equal(new DateTime(2030, 1, 4, 9, 15, 0), DateTime.Parse(r["DRSJ"].ToString()));
+            Assert.Null(Value("SELECT item FROM gjh_lock WHERE zmlm = 'T8'"));
+            Assert.False(Ui.Get<Panel>(f, "panel2").Visible);
+        }
     }
 }
