@@ -735,7 +735,7 @@ namespace Ixvonix.Client.CalraLio
                 // selection. Indexing by i would skip rows.
                 for (int i = 0; i < tempnum; i++)
                 {
-                    dataGridView1.Rows.Remove(dataGridView1.SelectedRows[0]);
+                    ((DataRowView)dataGridView1.SelectedRows[0].DataBoundItem).Delete();
                 }
             }
             // The save runs whether or not the delete was confirmed. With no changes it only

@@ -45,9 +45,14 @@ namespace Ixvonix.MessageService
         {
             MessageClient[] targets;
             lock (open) targets = open.Where(c => receivers.Contains(c.ClientId)).ToArray();
+            // As from the message server, a message sent on a screen's thread arrives after the
+            // sender's own work, through that thread's message loop (at once where there is none).
+            System.Threading.SynchronizationContext ui = System.Threading.SynchronizationContext.Current;
             foreach (MessageClient c in targets)
             {
-                c.Receive(msgType, data);
+                MessageClient target = c;
+                if (ui != null) ui.Post(delegate { target.Receive(msgType, data); }, null);
+                else target.Receive(msgType, data);
             }
         }
 

@@ -167,5 +167,73 @@ namespace CalraLio.Tests
             Assert.Null(Value("SELECT item FROM gjh_lock WHERE zmlm = 'T8'"));
             Assert.False(Ui.Get<Panel>(f, "panel2").Visible);
         }
+
+        [Fact]
+        public void Save_writes_the_edited_track_and_puts_the_car_on_it()
+        {
+            Car("T8C1", "1500001", "0", "货1道");
+            Ledger("T8A", "Z", "1500001", "T8C1");
+            Open();
+            Ui.Click(f, "toolStripButton9");
+            Assert.Equal(new[] { "货1道" }, Column(Grid("dataGridView1"), "XCGD"));
+            Grid("dataGridView1").Rows[0].Cells["GDDM1"].Value = "货2道";
+            ((DataRowView)Grid("dataGridView1").Rows[0].DataBoundItem).EndEdit();
+            Ui.Click(f, "toolStripButton13");
+            Assert.Equal("货2道", Value("SELECT gddm FROM hy_zxqj WHERE pk = 'T8A'"));
+            Assert.Equal("货2道|1", Value("SELECT xgd || '|' || blzd1 FROM b_clk WHERE cid = 'T8C1'"));
+            Assert.Null(Value("SELECT item FROM gjh_lock WHERE zmlm = 'T8'"));
+            Ui.Click(f, "toolStripButton13");
+            Assert.Equal("没有修改", boxes.Last());
+        }
+
+        [Fact]
+        public void Delete_removes_the_selected_record_and_frees_its_car()
+        {
+            Car("T8C1", "1500001", "0", "货1道");
+            Ui.Sql("UPDATE b_clk SET blzd1 = '1' WHERE cid = 'T8C1'");
+            Ledger("T8A", "Z", "1500001", "T8C1");
+            Ledger("T8B", "Z", "1500002", "");
+            Open();
+            DataGridView g = Grid("dataGridView1");
+            g.ClearSelection();
+            g.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["PK"].Value == "T8A").Selected = true;
+            Ui.Click(f, "toolStripButton6");
+            Assert.StartsWith("确定删除第", boxes[0]);
+            Assert.Equal("T8B", Value("SELECT string_agg(pk, ',') FROM hy_zxqj WHERE zmlm = 'T8'"));
+            Assert.Equal("", Value("SELECT blzd1 FROM b_clk WHERE cid = 'T8C1'"));
+            Assert.Equal(new[] { "1500002" }, Column(g, "CH1"));
+        }
+
+        [Fact]
+        public void Issue_marks_the_selected_records_and_needs_a_track()
+        {
+            Ledger("T8A", "Z", "1500001", "", ", gddm", ", '货1道'");
+            Ledger("T8B", "Z", "1500002", "");
+            Open();
+            DataGridView g = Grid("dataGridView1");
+            g.ClearSelection();
+            g.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["PK"].Value == "T8A").Selected = true;
+            Ui.Click(f, "miEdit");
+            Assert.Equal("下达成功！", boxes.Last());
+            Assert.Equal("1", Value("SELECT xjhbz FROM hy_zxqj WHERE pk = 'T8A'"));
+            g.ClearSelection();
+            g.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["PK"].Value == "T8B").Selected = true;
+            Ui.Click(f, "miEdit");
+            Assert.Equal("请先选择作业股道!", boxes.Last());
+            Assert.Equal("", Value("SELECT xjhbz FROM hy_zxqj WHERE pk = 'T8B'"));
+        }
+
+        [Fact]
+        public void Records_are_locked_and_unlocked()
+        {
+            Ledger("T8A", "Z", "1500001", "");
+            Open();
+            Grid("dataGridView1").Rows[0].Selected = true;
+            Ui.Click(f, "七甲记录加锁ToolStripMenuItem");
+            Assert.Equal("1", Value("SELECT zyzxbz2 FROM hy_zxqj WHERE pk = 'T8A'"));
+            Grid("dataGridView1").Rows[0].Selected = true;
+            Ui.Click(f, "七甲记录解锁ToolStripMenuItem");
+            Assert.Equal("", Value("SELECT zyzxbz2 FROM hy_zxqj WHERE pk = 'T8A'"));
+        }
     }
 }
