@@ -276,6 +276,7 @@ namespace Ixvonix.Client.CalraLio
             this._Ctrl_tBZzhm.Name = "_Ctrl_tBZzhm";
             this._Ctrl_tBZzhm.Size = new System.Drawing.Size(117, 23);
             this._Ctrl_tBZzhm.TabIndex = 5;
+            this._Ctrl_tBZzhm.KeyDown += new System.Windows.Forms.KeyEventHandler(this._Ctrl_tBZzhm_KeyDown);
             this._Ctrl_tBZzhm.Leave += new System.EventHandler(this._Ctrl_tBZzhm_Leave);
             // 
             // _Ctrl_tBQshm
@@ -284,6 +285,7 @@ namespace Ixvonix.Client.CalraLio
             this._Ctrl_tBQshm.Name = "_Ctrl_tBQshm";
             this._Ctrl_tBQshm.Size = new System.Drawing.Size(117, 23);
             this._Ctrl_tBQshm.TabIndex = 4;
+            this._Ctrl_tBQshm.KeyDown += new System.Windows.Forms.KeyEventHandler(this._Ctrl_tBQshm_KeyDown);
             this._Ctrl_tBQshm.Leave += new System.EventHandler(this._Ctrl_tBQshm_Leave);
             // 
             // _Ctrl_dTEdtPicker

@@ -527,16 +527,16 @@ namespace Ixvonix.Client.CalraLio
 
         #region  DATA GRID VIEW
         /// <summary>
-        /// This reloads both tables from the service, using the clicked row's column 8, which in
-        /// this layout is the list date, as the filter argument. Only the seal grid is rebuilt, so
-        /// the list grid keeps its old binding, and any unsaved changes are replaced.
+        /// This reloads both tables from the service, using the clicked row's column 9, the list
+        /// key, as the filter argument. Only the seal grid is rebuilt, so the list grid keeps its
+        /// old binding, and any unsaved changes are replaced.
         /// </summary>
         private void _Ctrl_c1DBGridJcd_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             int _row; int _col;
             if (this._Ctrl_c1DBGridJcd.CellContaining(e.X, e.Y, out _row, out _col))
             {
-                this._rs = Srv.bcf.Get("HYSfhMgr", Srv.OnlineUser.StationCode, this._Ctrl_c1DBGridJcd[_row, 8].ToString(), "");
+                this._rs = Srv.bcf.Get("HYSfhMgr", Srv.OnlineUser.StationCode, this._Ctrl_c1DBGridJcd[_row, 9].ToString(), "");
                 _dtSfgl = ((List<DataTable>)_rs.Data)[0];
                 _dtSfjcd = ((List<DataTable>)_rs.Data)[1];
 

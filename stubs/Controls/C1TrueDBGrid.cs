@@ -51,10 +51,28 @@ namespace C1.Win.C1TrueDBGrid
         /// <summary>The saved layout of the grid; the stand-in lays the columns out from the data source.</summary>
         public string PropBag { get; set; }
 
+        int rowHeight = 16;
+
+        /// <summary>The rows' height; no less than the text of the grid's font needs, as Mono draws no text that does not fit.</summary>
         public int RowHeight
         {
-            get { return RowTemplate.Height; }
-            set { RowTemplate.Height = value; }
+            get { return rowHeight; }
+            set
+            {
+                rowHeight = value;
+                FitRows();
+            }
+        }
+
+        void FitRows()
+        {
+            RowTemplate.Height = Math.Max(rowHeight, TextRenderer.MeasureText("Ag", Font).Height + 4);
+        }
+
+        protected override void OnFontChanged(EventArgs e)
+        {
+            base.OnFontChanged(e);
+            FitRows();
         }
 
         public SplitCollection Splits { get; private set; }
@@ -100,17 +118,46 @@ namespace C1.Win.C1TrueDBGrid
             return c != null ? c.Index : 0;
         }
 
+        // The settings of the columns by name: the grid makes its columns anew when it binds, so
+        // they are kept here and laid on again (see OnDataBindingComplete) until the next DataSource.
+        readonly Dictionary<string, C1DataColumn> columns = new Dictionary<string, C1DataColumn>();
+
         internal C1DataColumn Column(DataGridViewColumn c)
         {
-            if (!(c.Tag is C1DataColumn)) c.Tag = new C1DataColumn(this, c);
-            return (C1DataColumn)c.Tag;
+            C1DataColumn d;
+            if (!columns.TryGetValue(c.Name, out d)) columns[c.Name] = d = new C1DataColumn(this, c.Name);
+            return d;
+        }
+
+        internal DataGridViewColumn Live(string name)
+        {
+            return base.Columns[name];
         }
 
         ValueItems CheckBoxItems(int col)
         {
             if (col < 0) return null;
-            C1DataColumn c = base.Columns[col].Tag as C1DataColumn;
+            C1DataColumn c;
+            columns.TryGetValue(base.Columns[col].Name, out c);
             return c != null && c.ValueItems.Presentation == PresentationEnum.CheckBox ? c.ValueItems : null;
+        }
+
+        bool HasButton(int col)
+        {
+            C1DataColumn c;
+            return col >= 0 && columns.TryGetValue(base.Columns[col].Name, out c) && c.Button;
+        }
+
+        protected override void OnDataSourceChanged(EventArgs e)
+        {
+            columns.Clear();
+            base.OnDataSourceChanged(e);
+        }
+
+        protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
+        {
+            base.OnDataBindingComplete(e);
+            foreach (C1DataColumn c in columns.Values) c.Apply();
         }
 
         /// <summary>Draws a check box in the cells of a check-box column and a button in the cells of a button column.</summary>
@@ -119,7 +166,6 @@ namespace C1.Win.C1TrueDBGrid
             base.OnCellPainting(e);
             if (e.Handled || e.RowIndex < 0 || e.ColumnIndex < 0) return;
             ValueItems items = CheckBoxItems(e.ColumnIndex);
-            C1DataColumn c = base.Columns[e.ColumnIndex].Tag as C1DataColumn;
             if (items != null)
             {
                 e.PaintBackground(e.ClipBounds, (e.State & DataGridViewElementStates.Selected) != 0);
@@ -129,7 +175,7 @@ namespace C1.Win.C1TrueDBGrid
                 ControlPaint.DrawCheckBox(e.Graphics, r.X + (r.Width - 13) / 2, r.Y + (r.Height - 13) / 2, 13, 13, s | ButtonState.Flat);
                 e.Handled = true;
             }
-            else if (c != null && c.Button)
+            else if (HasButton(e.ColumnIndex))
             {
                 e.Paint(e.ClipBounds, DataGridViewPaintParts.All);
                 Rectangle r = e.CellBounds;
@@ -138,21 +184,26 @@ namespace C1.Win.C1TrueDBGrid
             }
         }
 
+        /// <summary>A check-box cell changes by clicks only, not by typing.</summary>
+        protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
+        {
+            if (CheckBoxItems(e.ColumnIndex) != null) e.Cancel = true;
+            base.OnCellBeginEdit(e);
+        }
+
         /// <summary>A click cycles a check-box cell to its next value; a click on a cell's button raises ButtonClick.</summary>
         protected override void OnCellMouseClick(DataGridViewCellMouseEventArgs e)
         {
             base.OnCellMouseClick(e);
             if (e.RowIndex < 0 || e.ColumnIndex < 0 || e.Button != MouseButtons.Left) return;
             ValueItems items = CheckBoxItems(e.ColumnIndex);
-            C1DataColumn c = base.Columns[e.ColumnIndex].Tag as C1DataColumn;
             if (items != null && items.CycleOnClick && !ReadOnly)
             {
                 DataGridViewCell cell = Rows[e.RowIndex].Cells[e.ColumnIndex];
                 cell.Value = Convert.ChangeType(items.Next(cell.Value), cell.ValueType ?? typeof(string));
-                EndEdit();
                 InvalidateCell(cell);
             }
-            else if (c != null && c.Button && e.X >= GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false).Width - ButtonWidth - 1)
+            else if (HasButton(e.ColumnIndex) && e.X >= GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false).Width - ButtonWidth - 1)
             {
                 if (ButtonClick != null) ButtonClick(this, new ColEventArgs(e.ColumnIndex));
             }
@@ -210,43 +261,50 @@ namespace C1.Win.C1TrueDBGrid
 
     public partial class C1DisplayColumn
     {
-        readonly C1TrueDBGrid grid;
-        readonly DataGridViewColumn column;
+        readonly C1DataColumn column;
 
         internal C1DisplayColumn(C1TrueDBGrid grid, DataGridViewColumn column)
         {
-            this.grid = grid;
-            this.column = column;
+            this.column = grid.Column(column);
         }
 
         public int Width
         {
-            get { return column.Width; }
-            set { column.Width = value; }
+            get { return column.Live.Width; }
+            set
+            {
+                column.Width = value;
+                column.Apply();
+            }
         }
 
         public bool Frozen
         {
-            get { return column.Frozen; }
-            set { column.Frozen = value; }
+            get { return column.Live.Frozen; }
+            set
+            {
+                column.Frozen = value;
+                column.Apply();
+            }
         }
 
         /// <summary>Shows a button at the right of the column's cells, whose click raises the grid's ButtonClick.</summary>
         public bool Button
         {
-            get { return grid.Column(column).Button; }
+            get { return column.Button; }
             set
             {
-                grid.Column(column).Button = value;
-                grid.InvalidateColumn(column.Index);
+                column.Button = value;
+                column.Apply();
             }
         }
 
         /// <summary>Fits the column's width to its header and cells.</summary>
         public void AutoSize()
         {
-            grid.AutoResizeColumn(column.Index, DataGridViewAutoSizeColumnMode.AllCells);
-            if (Button) column.Width += 16;
+            column.Width = null;
+            column.AutoSized = true;
+            column.Apply();
         }
     }
 
@@ -266,14 +324,34 @@ namespace C1.Win.C1TrueDBGrid
     public partial class C1DataColumn
     {
         readonly C1TrueDBGrid grid;
-        readonly DataGridViewColumn column;
+        readonly string name;
         internal bool Button;
+        internal int? Width;
+        internal bool? Frozen;
+        internal bool AutoSized;
 
-        internal C1DataColumn(C1TrueDBGrid grid, DataGridViewColumn column)
+        internal C1DataColumn(C1TrueDBGrid grid, string name)
         {
             this.grid = grid;
-            this.column = column;
+            this.name = name;
             ValueItems = new ValueItems(grid);
+        }
+
+        internal DataGridViewColumn Live { get { return grid.Live(name); } }
+
+        /// <summary>Lays the column's settings on the grid's column of that name.</summary>
+        internal void Apply()
+        {
+            DataGridViewColumn c = Live;
+            if (c == null) return;
+            if (Frozen.HasValue) c.Frozen = Frozen.Value;
+            if (Width.HasValue) c.Width = Width.Value;
+            else if (AutoSized)
+            {
+                grid.AutoResizeColumn(c.Index, DataGridViewAutoSizeColumnMode.AllCells);
+                if (Button) c.Width += 16;
+            }
+            grid.InvalidateColumn(c.Index);
         }
 
         public ValueItems ValueItems { get; private set; }
@@ -284,13 +362,13 @@ namespace C1.Win.C1TrueDBGrid
             get
             {
                 if (grid.Row < 0) return "";
-                return Convert.ToString(grid[grid.Row, column.Index]);
+                return Convert.ToString(grid[grid.Row, Live.Index]);
             }
             set
             {
                 if (grid.Row < 0) return;
-                grid[grid.Row, column.Index] = value;
                 grid.EndEdit();
+                grid[grid.Row, Live.Index] = value;
             }
         }
     }

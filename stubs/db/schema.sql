@@ -17,3 +17,14 @@ CREATE TABLE hd_jdjh (
 CREATE TABLE gjh_lock (
   zmlm varchar(10), kind varchar(10), item varchar(60), session_id varchar(60), gwmc varchar(40),
   PRIMARY KEY (zmlm, kind, item));
+
+-- <issue 11>: 货运施封管理 (HY_SFGL, HYSfhMgr)
+-- 施封号: one row a seal number; FHLX 出发/到达, ZT 正常/损坏/使用, JCDID the in/out list (hy_sfjcd.pk).
+CREATE TABLE IF NOT EXISTS hy_sfgl (
+  pk varchar(60) PRIMARY KEY, zmlm varchar(10), fh varchar(40), fhlx varchar(10), zt varchar(10),
+  rkgw varchar(40), rkrq timestamp(0), ckgw varchar(40), ckrq timestamp(0), qlr varchar(40),
+  syrq timestamp(0), syr varchar(40), ch varchar(20), jcdid varchar(60));
+-- 施封号进出单: the in/out lists; JCBZ 进/出/到达, QSHM-ZZHM the range, SL the count, SYSL the count issued.
+CREATE TABLE IF NOT EXISTS hy_sfjcd (
+  pk varchar(60) PRIMARY KEY, zmlm varchar(10), jcbz varchar(10), qshm varchar(40), zzhm varchar(40),
+  sl integer, sysl integer, blr varchar(40), blgw varchar(40), jcrq timestamp(0));
