@@ -188,7 +188,7 @@ namespace Ixvonix.Client.CalraLio
                     _Jc["ZZHM"] = _Ctrl_tBZzhm.Text;
                     // FNumMgr has a side effect here: it sets _qsh and _zzh from the digits of
                     // both boxes. The loop below relies on _qsh, so this call must run first.
-                    _Jc["SL"] = FNumMgr(_Ctrl_tBQshm.Text, _Ctrl_tBZzhm.Text);
+                    _Jc["SL"] = (decimal)FNumMgr(_Ctrl_tBQshm.Text, _Ctrl_tBZzhm.Text) + 1;
                     _Jc["SYSL"] = 0;
                     _Jc["BLR"] = Srv.OnlineUser.UserName;
                     _Jc["BLGW"] = Srv.OnlineUser.Gwmc;

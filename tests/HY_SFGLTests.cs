@@ -109,9 +109,8 @@ namespace CalraLio.Tests
             Ui.Click(f, "_Ctrl_btnAdd");
             Assert.Equal(new[] { "B3001", "B3002", "B3003" }, Column(Seals(f), 1).Skip(5));
             Assert.Equal("保存成功!", Save(f));
-            DataTable list = Ui.Query("SELECT pk, jcbz, qshm, zzhm, blr FROM hy_sfjcd WHERE qshm = 'B3001'");
-            Assert.Equal("进", list.Rows[0]["JCBZ"]);
-            Assert.Equal("B3003", list.Rows[0]["ZZHM"]);
+            DataTable list = Ui.Query("SELECT pk, jcbz, zzhm, sl FROM hy_sfjcd WHERE qshm = 'B3001'");
+            Assert.Equal(new object[] { "进", "B3003", 3 }, list.Rows[0].ItemArray.Skip(1));
             Assert.Equal(new[] { "B3001", "B3002", "B3003" }, Ui.Query("SELECT fh FROM hy_sfgl WHERE jcdid = @p0 AND fhlx = '出发' AND zt = '正常' ORDER BY fh", list.Rows[0]["PK"])
                 .Rows.Cast<DataRow>().Select(r => r[0]));
             f.Close();

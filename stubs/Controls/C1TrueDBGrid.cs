@@ -89,13 +89,12 @@ namespace C1.Win.C1TrueDBGrid
         public int Row
         {
             get { return CurrentCell != null ? CurrentCell.RowIndex : -1; }
-            set { CurrentCell = Rows[value].Cells[CurrentCell != null ? CurrentCell.ColumnIndex : FirstDisplayedColumn()]; }
         }
 
+        /// <summary>The width of the row headers (record selectors).</summary>
         public int RecordSelectorWidth
         {
             get { return RowHeadersVisible ? RowHeadersWidth : 0; }
-            set { RowHeadersWidth = value; }
         }
 
         /// <summary>The top of the row, from the top of the grid.</summary>
@@ -110,12 +109,6 @@ namespace C1.Win.C1TrueDBGrid
             rowIndex = h.RowIndex;
             colIndex = h.ColumnIndex;
             return h.Type == DataGridViewHitTestType.Cell;
-        }
-
-        int FirstDisplayedColumn()
-        {
-            DataGridViewColumn c = base.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
-            return c != null ? c.Index : 0;
         }
 
         // The settings of the columns by name: the grid makes its columns anew when it binds, so
