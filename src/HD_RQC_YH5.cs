@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Ixvonix.Client.PresentationService;
-using Ixvonix.Controls;
 
 namespace Ixvonix.Client.CalraLio
 {
@@ -23,7 +22,7 @@ namespace Ixvonix.Client.CalraLio
             InitializeComponent();
         }
 
-        public HD_RQC_YH5(string mlh, DataTable dt, HD_RQC mainF)
+        public HD_RQC_YH5(string mlh, DataTable dt, JH_YH5 mainF)
         {
             this.mlh = mlh;
             this.mainF = mainF;
@@ -66,7 +65,7 @@ namespace Ixvonix.Client.CalraLio
 
 
         private System.Windows.Forms.ListBox listBox1;
-        private HD_RQC mainF;
+        private JH_YH5 mainF;
         /// <summary> 
         /// 必需的设计器变量。
         /// </summary>

@@ -366,6 +366,10 @@ namespace Ixvonix.Client.CalraLio
                         lstJXJH.Add(dr);
                     }
                 }
+                if (lstJXJH.Count > 0)
+                {
+                    new JH_YH5_ChooseJH(lstJXJH, this).ShowDialog();
+                }
                 // panel1 reflects the last waybill processed. The lists are rebuilt only when that
                 // waybill did not need a new wagon type, which leaves the checked items in place
                 // for btnSC.
@@ -413,11 +417,10 @@ namespace Ixvonix.Client.CalraLio
                 foreach (ListViewItem lvi1 in lvYH5.SelectedItems)
                 {
                     DataRow dr = (DataRow)lvi1.Tag;
-                    // Delete marks each row rather than removing it. The ListView items still hold
-                    // references to these rows until the refresh.
+                    // Delete marks each row rather than removing it, so that 上报 sends the deletion.
                     dr.Delete();
                 }
-                btnRFS.PerformClick();
+                initYH5();
             }
         }
 
@@ -503,6 +506,7 @@ namespace Ixvonix.Client.CalraLio
                         {
                             ((DataRow)lvi.Tag)["QQDS"] = 60 * Convert.ToInt32(tbCS.Text.Trim());
                         }
+                        lvi.SubItems[8].Text = ((DataRow)lvi.Tag)["QQDS"].ToString();
                     }
                     else
                     {

@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Ixvonix.Client.PresentationService;
-using Ixvonix.Controls;
 
 namespace Ixvonix.Client.CalraLio 
 {
@@ -32,7 +31,7 @@ namespace Ixvonix.Client.CalraLio
             lstJXJH = lst;
             foreach (DataRow dr in lst)
             {
-                ListViewItem lvi = new ListViewItem(dr["CZ"].ToString());
+                ListViewItem lvi = new ListViewItem(dr["GKZM"].ToString());
                 lvi.SubItems.Add(dr["PM"].ToString());
                 lvi.SubItems.Add(dr["FRHZ"].ToString());
                 lvi.SubItems.Add(dr["FZM"].ToString());
@@ -79,6 +78,14 @@ namespace Ixvonix.Client.CalraLio
             lvi.SubItems.Add(tbCS.Text);
             lvi.SubItems.Add(tbDS.Text);
             lvJH.Items.Add(lvi);
+        }
+
+        private void btnDEL_Click(object sender, EventArgs e)
+        {
+            while (lvJH.SelectedItems.Count > 0)
+            {
+                lvJH.Items.Remove(lvJH.SelectedItems[0]);
+            }
         }
         #endregion
 
@@ -298,6 +305,7 @@ namespace Ixvonix.Client.CalraLio
             this.btnDEL.TabIndex = 11;
             this.btnDEL.Text = "删除";
             this.btnDEL.UseVisualStyleBackColor = true;
+            this.btnDEL.Click += new System.EventHandler(this.btnDEL_Click);
             // 
             // JH_YH5_ChooseJH
             // 

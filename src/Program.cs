@@ -16,6 +16,7 @@ namespace Ixvonix.Client.CalraLio
         public static readonly List<Tuple<string, string, Func<Control>>> Screens = new List<Tuple<string, string, Func<Control>>>
         {
             Screen(nameof(HD_Jdjhcx), "阶段计划查询", () => new HD_Jdjhcx()),
+            Screen(nameof(JH_YH5), "运货五请求车", () => new JH_YH5()),
         };
 
         static Tuple<string, string, Func<Control>> Screen(string name, string text, Func<Control> make)

@@ -17,3 +17,37 @@ CREATE TABLE hd_jdjh (
 CREATE TABLE gjh_lock (
   zmlm varchar(10), kind varchar(10), item varchar(60), session_id varchar(60), gwmc varchar(40),
   PRIMARY KEY (zmlm, kind, item));
+
+-- <issue 10>: 运货五 car requests (JH_YH5): waybills, requests, plan numbers, request numbers.
+-- 运单: a station's waybills of a date; GKZH "1" once a request is made from it; PZ Z or J.
+CREATE TABLE IF NOT EXISTS hy_zypk (
+  hpid varchar(20) PRIMARY KEY, zmlm varchar(10), rq varchar(8), jhyh varchar(20), gkzm varchar(4),
+  pm varchar(40), pmdm varchar(10), frhz varchar(100), srhz varchar(100), fzh varchar(10),
+  fzm varchar(40), dzh varchar(10), dzm varchar(40), pz varchar(1), hjzl integer, gkzh varchar(1));
+-- 运货五: the car requests (QQ*) of a loading date ZCRQ and their approvals (PZ*); SBBZ "1" once reported.
+CREATE TABLE IF NOT EXISTS hy_yh5 (pk varchar(60) PRIMARY KEY);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pzycfh varchar(20);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS sbbz varchar(1);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS qqlx varchar(1);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS fzhzzm varchar(40);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS fhdwmc varchar(100);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS dzhzzm varchar(40);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS shdwmc varchar(100);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS qqcz varchar(4);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS qqcs integer;
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS qqds integer;
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pzcz varchar(4);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pzcs integer;
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pzds integer;
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS zcrq varchar(8);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS lwdw varchar(10);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS seqnum integer;
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS sbxh integer;
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS fz varchar(10);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS dz varchar(10);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pm varchar(10);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS hzpm varchar(40);
+-- 月计划: a station's plan numbers (NYSLH).
+CREATE TABLE IF NOT EXISTS hy_yjh (nyslh varchar(20) PRIMARY KEY, zmlm varchar(10));
+-- The numbers of the requests (SEQNUM).
+CREATE SEQUENCE IF NOT EXISTS yh5_seqnum;
