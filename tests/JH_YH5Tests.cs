@@ -19,8 +19,7 @@ namespace CalraLio.Tests
         {
             oldQjrq = Ui.Query("SELECT cvalue FROM configuration WHERE ckey = 'GDW.QJRQ'");
             SetQjrq(Qjrq);
-            Ui.Sql("DELETE FROM hy_yh5 WHERE zcrq LIKE '203001%'");
-            Ui.Sql("DELETE FROM hy_zypk WHERE rq LIKE '203001%'");
+            Clear();
             Ui.Sql("INSERT INTO hy_zypk (hpid, zmlm, rq, jhyh, gkzm, pm, pmdm, frhz, srhz, fzh, fzm, dzh, dzm, pz, hjzl, gkzh) VALUES " +
                    "('T10A1','GDW',@p0,'J100','C','煤','0110','甲煤矿','乙电厂','GDW','示例站','XYZ','乙站','Z',60,'0')," +
                    "('T10A2','GDW',@p0,'J100','C','煤','0110','甲煤矿','乙电厂','GDW','示例站','XYZ','乙站','Z',58,NULL)," +
@@ -29,8 +28,16 @@ namespace CalraLio.Tests
                    "('T10A5','GDW',@p0,'J300','C','钢材','2010','庚钢厂','辛公司','GDW','示例站','ABC','丁站','Z',61,'1')", Qjrq);
         }
 
+        static void Clear()
+        {
+            Ui.Sql("DELETE FROM hy_yh5 WHERE zcrq LIKE '203001%'");
+            Ui.Sql("DELETE FROM hy_zypk WHERE rq LIKE '203001%'");
+            Ui.Sql("DELETE FROM hy_yjh WHERE nyslh LIKE 'T10%'");
+        }
+
         public void Dispose()
         {
+            Clear();
             SetQjrq(oldQjrq.Rows.Count > 0 ? oldQjrq.Rows[0][0].ToString() : null);
         }
 
@@ -240,7 +247,7 @@ namespace CalraLio.Tests
         [Fact]
         public void Choose_plan_lists_the_J_waybills_and_plan_numbers_and_OK_hands_them_back()
         {
-            Ui.Sql("INSERT INTO hy_yjh (nyslh, zmlm) VALUES ('T10J1', 'GDW'), ('T10J2', 'GDW') ON CONFLICT DO NOTHING");
+            Ui.Sql("INSERT INTO hy_yjh (nyslh, zmlm) VALUES ('T10J1', 'GDW'), ('T10J2', 'GDW')");
             JH_YH5 f = Open();
             Check(f, "T10A4");
             string[] waybills = null, plans = null, lines = null;
