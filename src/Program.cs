@@ -17,6 +17,7 @@ namespace Ixvonix.Client.CalraLio
         {
             Screen(nameof(HD_Jdjhcx), "阶段计划查询", () => new HD_Jdjhcx()),
             Screen(nameof(HY_SFGL), "货运施封管理", () => new HY_SFGL()),
+            Screen(nameof(JH_YH5), "运货五请求车", () => new JH_YH5()),
         };
 
         static Tuple<string, string, Func<Control>> Screen(string name, string text, Func<Control> make)
