@@ -387,3 +387,46 @@ ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS qqlx varchar(1);
 ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pzcz varchar(10);
 ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pzds varchar(10);
 ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS djhz varchar(20);
+-- <issue 11>: 货运施封管理 (HY_SFGL, HYSfhMgr)
+-- 施封号: one row a seal number; FHLX 出发/到达, ZT 正常/损坏/使用, JCDID the in/out list (hy_sfjcd.pk).
+CREATE TABLE IF NOT EXISTS hy_sfgl (
+  pk varchar(60) PRIMARY KEY, zmlm varchar(10), fh varchar(40), fhlx varchar(10), zt varchar(10),
+  rkgw varchar(40), rkrq timestamp(0), ckgw varchar(40), ckrq timestamp(0), qlr varchar(40),
+  syrq timestamp(0), syr varchar(40), ch varchar(20), jcdid varchar(60));
+-- 施封号进出单: the in/out lists; JCBZ 进/出/到达, QSHM-ZZHM the range, SL the count, SYSL the count issued.
+CREATE TABLE IF NOT EXISTS hy_sfjcd (
+  pk varchar(60) PRIMARY KEY, zmlm varchar(10), jcbz varchar(10), qshm varchar(40), zzhm varchar(40),
+  sl integer, sysl integer, blr varchar(40), blgw varchar(40), jcrq timestamp(0));
+-- <issue 10>: 运货五 car requests (JH_YH5): waybills, requests, plan numbers, request numbers.
+-- 运单: a station's waybills of a date; GKZH "1" once a request is made from it; PZ Z or J.
+CREATE TABLE IF NOT EXISTS hy_zypk (
+  hpid varchar(20) PRIMARY KEY, zmlm varchar(10), rq varchar(8), jhyh varchar(20), gkzm varchar(4),
+  pm varchar(40), pmdm varchar(10), frhz varchar(100), srhz varchar(100), fzh varchar(10),
+  fzm varchar(40), dzh varchar(10), dzm varchar(40), pz varchar(1), hjzl integer, gkzh varchar(1));
+-- 运货五: the car requests (QQ*) of a loading date ZCRQ and their approvals (PZ*); SBBZ "1" once reported.
+CREATE TABLE IF NOT EXISTS hy_yh5 (pk varchar(60) PRIMARY KEY);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pzycfh varchar(20);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS sbbz varchar(1);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS qqlx varchar(1);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS fzhzzm varchar(40);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS fhdwmc varchar(100);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS dzhzzm varchar(40);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS shdwmc varchar(100);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS qqcz varchar(4);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS qqcs integer;
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS qqds integer;
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pzcz varchar(4);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pzcs integer;
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pzds integer;
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS zcrq varchar(8);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS lwdw varchar(10);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS seqnum integer;
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS sbxh integer;
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS fz varchar(10);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS dz varchar(10);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pm varchar(10);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS hzpm varchar(40);
+-- 月计划: a station's plan numbers (NYSLH).
+CREATE TABLE IF NOT EXISTS hy_yjh (nyslh varchar(20) PRIMARY KEY, zmlm varchar(10));
+-- The numbers of the requests (SEQNUM).
+CREATE SEQUENCE IF NOT EXISTS yh5_seqnum;
