@@ -60,17 +60,11 @@ namespace Ixvonix.Client.CalraLio
 
         private void CarShow()
         {
-            Result rs;
-            if (DataLY == "QB" || DataLY == "YB")
-            {
-                // The pending-unload reports, as HD_Zxzy lists them: [1] holds the cars.
-                rs = Srv.bcf.Remove("zdMgr", zmlm, DataLY == "QB" ? "LSDB" : "YSDB");
-                if (rs.Status) rs.Data = ((System.Collections.Generic.List<DataTable>)rs.Data)[1];
-            }
-            else
-                rs = Srv.bcf.Get("HyzyMgr", zmlm, "SQL", "TEMP_GDXC", "select a.gdmc,b.* from b_gdsy a,b_clk b where a.zmlm='" + zmlm +
-                    "' and a.cid=b.cid and b.xzc='1' and nvl(b.kzbz,'0')='" + (zxbz == "Z" ? "0" : "1") + "' and b.cid not in (select cid from hy_zxqj where zmlm='" +
-                    zmlm + "' and zxbz='" + zxbz + "' and cid is not null and bdsj is null) order by a.gdm,a.swh");
+            // The cars as HD_Zxzy lists them: on site to load (XZCZ) or unload (XZCX), or the
+            // pending-unload reports (LSDB, YSDB), whose [1] holds the cars.
+            string op = DataLY == "QB" ? "LSDB" : DataLY == "YB" ? "YSDB" : zxbz == "Z" ? "XZCZ" : "XZCX";
+            Result rs = Srv.bcf.Remove("zdMgr", zmlm, op);
+            if (rs.Status) rs.Data = ((System.Collections.Generic.List<DataTable>)rs.Data)[op.EndsWith("DB") ? 1 : 0];
             if (!rs.Status)
             {
                 toolStripStatusLabel1.Text = rs.Text;

@@ -357,8 +357,9 @@ namespace CalraLio.Tests
             HD_GDXC p = Ui.Get<HD_GDXC>(f, "ucGDXC");
             Application.DoEvents();
             DataGridView cars = Ui.Get<DataGridView>(p, "dgvCar");
-            Assert.Equal(new[] { "1500003" }, cars.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["cCH"].Value.ToString()));
-            cars.Rows[0].Selected = true;
+            Assert.Equal(new[] { "1500001", "1500002", "1500003" }, cars.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["cCH"].Value.ToString()).OrderBy(c => c));
+            cars.ClearSelection();
+            cars.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["cCH"].Value.ToString() == "1500003").Selected = true;
             Ui.Get<ComboBox>(p, "cbGD").SelectedItem = "02-货2道";
             Ui.Click(p, "btnSave");
             Assert.Equal(new object[] { "Z", "1500003", "货2道", "00" }, Ui.Query("SELECT zxbz, ch, gddm, state FROM hy_zxqj WHERE cid = 'C3'").Rows[0].ItemArray);
