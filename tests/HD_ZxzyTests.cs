@@ -235,5 +235,96 @@ namespace CalraLio.Tests
             Ui.Click(f, "七甲记录解锁ToolStripMenuItem");
             Assert.Equal("", Value("SELECT zyzxbz2 FROM hy_zxqj WHERE pk = 'T8A'"));
         }
+
+        void Select(params string[] pks)
+        {
+            DataGridView g = Grid("dataGridView1");
+            g.ClearSelection();
+            foreach (DataGridViewRow r in g.Rows)
+                if (pks.Contains((string)r.Cells["PK"].Value)) r.Selected = true;
+        }
+
+        [Fact]
+        public void Report_with_car_change_ends_the_unloading_and_empties_the_car()
+        {
+            Car("T8C2", "3000002", "1", "货2道", "T8");
+            Ledger("T8A", "X", "3000002", "T8C2");
+            Open();
+            Ui.Click(f, "FLtoolStripButtonXC");
+            Select("T8A");
+            Ui.Click(f, "tsmiBD");
+            Assert.True(Ui.Get<Panel>(f, "BDPanel").Visible);
+            Ui.Get<DateTimePicker>(f, "dateTimePicker2").Value = new DateTime(2030, 1, 5);
+            Ui.Get<MaskedTextBox>(f, "maskedTextBox2").Text = "0900";
+            Ui.Get<DateTimePicker>(f, "dateTimePicker3").Value = new DateTime(2030, 1, 5);
+            Ui.Get<MaskedTextBox>(f, "maskedTextBox3").Text = "1030";
+            Ui.Click(f, "btnBD");
+            DataRow r = Ui.Query("SELECT * FROM hy_zxqj WHERE pk = 'T8A'").Rows[0];
+            Assert.Equal(new object[] { "卸完", "1" }, new[] { r["STATE"], r["GXCBZ"] });
+            Assert.Equal(new DateTime(2030, 1, 5, 10, 30, 0), DateTime.Parse(r["ZYJSSJ"].ToString()));
+            Assert.Equal("30|0|空|", Value("SELECT ct || '|' || kzbz || '|' || pm || '|' || coalesce(dzh, '') FROM b_clk WHERE cid = 'T8C2'"));
+            Assert.Null(Value("SELECT item FROM gjh_lock WHERE zmlm = 'T8'"));
+        }
+
+        [Fact]
+        public void Batch_report_sets_the_times_of_all_selected_records()
+        {
+            Ledger("T8A", "X", "3000002", "");
+            Ledger("T8B", "X", "3000003", "");
+            Open();
+            Ui.Click(f, "FLtoolStripButtonXC");
+            Select("T8A", "T8B");
+            Ui.Click(f, "tsmiPLBD");
+            Ui.Get<DateTimePicker>(f, "dateTimePicker1").Value = new DateTime(2030, 1, 5);
+            Ui.Get<MaskedTextBox>(f, "maskedTextBox1").Text = "0700";
+            Ui.Get<DateTimePicker>(f, "dateTimePicker2").Value = new DateTime(2030, 1, 5);
+            Ui.Get<MaskedTextBox>(f, "maskedTextBox2").Text = "0800";
+            Ui.Click(f, "btnBD");
+            DataTable t = Ui.Query("SELECT state, drsj, gxcbz FROM hy_zxqj WHERE zmlm = 'T8' ORDER BY pk");
+            Assert.All(t.Rows.Cast<DataRow>(), r => Assert.Equal("正在卸", r["STATE"]));
+            Assert.All(t.Rows.Cast<DataRow>(), r => Assert.Equal(new DateTime(2030, 1, 5, 7, 0, 0), DateTime.Parse(r["DRSJ"].ToString())));
+            Assert.All(t.Rows.Cast<DataRow>(), r => Assert.Equal(DBNull.Value, r["GXCBZ"]));
+        }
+
+        [Fact]
+        public void Batch_change_of_the_plan_number()
+        {
+            Plan("T8P1", "20300105001", 3);
+            Ledger("T8A", "Z", "1500001", "");
+            Ledger("T8B", "Z", "1500002", "");
+            Open();
+            Select("T8A", "T8B");
+            Ui.Click(f, "tsmiPLGJHH");
+            Assert.True(Ui.Get<Panel>(f, "panel7").Visible);
+            Ui.Get<ComboBox>(f, "cbJHH2").Text = "20300105001日T8P1";
+            typeof(HD_Zxzy).GetMethod("cbJHH2_Leave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(f, new object[] { f, EventArgs.Empty });
+            Assert.Equal("上海", Ui.Get<TextBox>(f, "tbDZ2").Text);
+            Ui.Click(f, "btn_JHH");
+            DataTable t = Ui.Query("SELECT jhh, jhid, dzm, fhr FROM hy_zxqj WHERE zmlm = 'T8'");
+            Assert.All(t.Rows.Cast<DataRow>(), r => Assert.Equal(new object[] { "20300105001", "T8P1", "上海", "广州煤炭公司" }, r.ItemArray));
+        }
+
+        [Fact]
+        public void Batch_change_of_work_type_track_and_pieces_and_weight()
+        {
+            Ledger("T8A", "Z", "1500001", "");
+            Ledger("T8B", "Z", "1500002", "");
+            Open();
+            Select("T8A", "T8B");
+            Ui.Click(f, "tsmiPLGZXZL");
+            Ui.Get<ComboBox>(f, "cbZXZL").Text = "增使用";
+            Ui.Click(f, "btn_ZXZL");
+            Select("T8A", "T8B");
+            Ui.Click(f, "tsmiPLGGD");
+            Ui.Get<ComboBox>(f, "cbGD2").Text = "货2道";
+            Ui.Click(f, "btn_GD");
+            Select("T8B");
+            Ui.Click(f, "tsmiPLGJSZL");
+            Ui.Get<TextBox>(f, "tbJS2").Text = "100";
+            Ui.Get<TextBox>(f, "tbZL2").Text = "60";
+            Ui.Click(f, "btn_JSZL");
+            Assert.Equal("T8A|增使用|货2道||;T8B|增使用|货2道|100|60",
+                Value("SELECT string_agg(pk || '|' || zxzl || '|' || gddm || '|' || coalesce(zjs, '') || '|' || coalesce(zaz, ''), ';' ORDER BY pk) FROM hy_zxqj WHERE zmlm = 'T8'"));
+        }
     }
 }
