@@ -1503,14 +1503,12 @@
             // 
             // HPH11
             // 
-            this.HPH11.DataPropertyName = "HPH";
             this.HPH11.HeaderText = "货票号";
             this.HPH11.Width = 60;
             this.HPH11.Name = "HPH11";
             // 
             // HPID11
             // 
-            this.HPID11.DataPropertyName = "HPID";
             this.HPID11.HeaderText = "货票ID";
             this.HPID11.Width = 80;
             this.HPID11.Name = "HPID11";

@@ -326,5 +326,61 @@ namespace CalraLio.Tests
             Assert.Equal("T8A|增使用|货2道||;T8B|增使用|货2道|100|60",
                 Value("SELECT string_agg(pk || '|' || zxzl || '|' || gddm || '|' || coalesce(zjs, '') || '|' || coalesce(zaz, ''), ';' ORDER BY pk) FROM hy_zxqj WHERE zmlm = 'T8'"));
         }
+
+        void Cars()
+        {
+            Ui.Click(f, "toolStripButtonXC");
+        }
+
+        [Fact]
+        public void Cars_on_site_by_track_and_loading_from_them()
+        {
+            Plan("T8P1", "20300105001", 2);
+            Car("T8C1", "1500001", "0", "货1道");
+            Car("T8C3", "1500003", "0", "货2道");
+            Car("T8C2", "3000002", "1", "货2道", "T8");
+            Open();
+            Cars();
+            DataGridView g = Grid("t_dgxc");
+            Assert.True(Ui.Get<Panel>(f, "t_pan").Visible);
+            Assert.Equal(new[] { "1500001", "1500003", "3000002" }, Column(g, "CH11"));
+            ListView tracks = Ui.Get<ListView>(f, "t_lst");
+            Assert.Contains(tracks.Items.Cast<ListViewItem>(), x => x.Text == "货2道" && x.SubItems[1].Text.EndsWith("/2"));
+            tracks.Items.Cast<ListViewItem>().First(x => x.Text == "货2道").Selected = true;
+            typeof(HD_Zxzy).GetMethod("t_lst_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(f, new object[] { tracks, EventArgs.Empty });
+            Assert.Equal(new[] { "1500003", "3000002" }, Column(g, "CH11"));
+            g.ClearSelection();
+            g.Rows[0].Cells["JHH11"].Value = "20300105001日T8P1";
+            g.Rows[0].Selected = true;
+            Ui.Click(f, "tsmiZC");
+            Assert.Equal("装七甲添加成功！", boxes.Last());
+            Assert.Equal("Z|1500003|T8C3|20300105001|T8P1|装车|待装", Value("SELECT zxbz || '|' || ch || '|' || cid || '|' || jhh || '|' || jhid || '|' || zxzl || '|' || state FROM hy_zxqj WHERE zmlm = 'T8'"));
+            g.Rows[0].Selected = true;
+            Ui.Click(f, "装车增使ToolStripMenuItem");
+            Assert.Equal("装七甲里已有1500003的数据！请重新选择！", boxes.Last());
+        }
+
+        [Fact]
+        public void Ticket_check_then_unloading_from_cars_on_site()
+        {
+            Car("T8C2", "3000002", "1", "货2道", "T8");
+            Ui.Sql("INSERT INTO hy_hp (hpid, hph, ch, fzh, dzh, pmdm, pm, hjjs, hjzl, srhz, sfpbs, sfpb1, sfpb2) VALUES " +
+                   "('T8HP1', 'A0001', '3000002', 'GZQ', 'GDW', '1110001', '小麦', '1200', '58', '示例收货人', '2', 'F1', 'F2')");
+            Open();
+            Ui.Click(f, "FLtoolStripButtonXC");
+            Cars();
+            DataGridView g = Grid("t_dgxc");
+            Assert.Equal(new[] { "3000002" }, Column(g, "CH11"));
+            g.Rows[0].Selected = true;
+            Ui.Click(f, "tsmtHP");
+            Assert.Equal(new[] { "A0001", "小麦", "示例收货人", "F1,F2", "58" },
+                new[] { "HPH11", "PM211", "SHR11", "SFPBH11", "ZAIZ11" }.Select(c => Convert.ToString(g.Rows[0].Cells[c].Value)));
+            g.Rows[0].Selected = true;
+            Ui.Click(f, "tsmtXC");
+            Assert.Equal("卸七甲添加成功！", boxes.Last());
+            Assert.Equal("X|T8C2|A0001|小麦|1200|卸车|待卸", Value("SELECT zxbz || '|' || cid || '|' || hph || '|' || pm || '|' || zjs || '|' || zxzl || '|' || state FROM hy_zxqj WHERE zmlm = 'T8'"));
+            Assert.Equal("1", Value("SELECT blzd1 FROM b_clk WHERE cid = 'T8C2'"));
+            Assert.Equal(new[] { "3000002" }, Column(Grid("dataGridView1"), "CH1"));
+        }
     }
 }
