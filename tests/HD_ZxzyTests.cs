@@ -382,5 +382,43 @@ namespace CalraLio.Tests
             Assert.Equal("1", Value("SELECT blzd1 FROM b_clk WHERE cid = 'T8C2'"));
             Assert.Equal(new[] { "3000002" }, Column(Grid("dataGridView1"), "CH1"));
         }
+
+        [Fact]
+        public void Pending_unload_lists_show_the_reports_and_their_cars()
+        {
+            foreach (string t in new[] { "ls", "ys" })
+            {
+                Ui.Sql("DELETE FROM cch_" + t + "dbzw WHERE qbid LIKE 'T8%'");
+                Ui.Sql("DELETE FROM cch_" + t + "dbml WHERE qbid LIKE 'T8%'");
+                Ui.Sql("INSERT INTO cch_" + t + "dbml (qbid, fbzmlm, cc, dfbrq) VALUES ('T8Q" + t + "', 'T8', '4100" + t + "', '2030-01-05 06:00')");
+                Ui.Sql("INSERT INTO cch_" + t + "dbzw (qbid, swh, ch, cz, pm) VALUES ('T8Q" + t + "', 2, '300000" + t + "', 'P64', '小麦'), ('T8Q" + t + "', 1, '150000" + t + "', 'C64', '原煤')");
+            }
+            Open();
+            Ui.Click(f, "FLtoolStripButtonXC");
+            Ui.Click(f, "toolStripButtonDQB");
+            Assert.True(Ui.Get<Panel>(f, "DQBpanel").Visible);
+            Assert.Equal(new[] { "4100ls" }, Column(Grid("dataGridView2"), "CC"));
+            Assert.Equal(new[] { "150000ls", "300000ls" }, Column(Grid("dataGridView3"), "CH"));
+            Ui.Click(f, "toolStripButtonDYB");
+            Assert.Equal(new[] { "4100ys" }, Column(Grid("dataGridView2"), "CC"));
+            Assert.Equal(new[] { "150000ys", "300000ys" }, Column(Grid("dataGridView3"), "CH"));
+        }
+
+        [Fact]
+        public void Plans_show_the_cars_left_and_add_their_rows()
+        {
+            Plan("T8P1", "20300105001", 3);
+            Ledger("T8A", "Z", "1500001", "", ", jhid", ", 'T8P1'");
+            Open();
+            Ui.Click(f, "toolStripButtonYH5");
+            DataGridView g = Grid("dataGridView4");
+            Assert.Equal(new[] { "2" }, Column(g, "LRCS"));
+            g.Rows[0].Cells["ZX"].Value = "货1道";
+            g.Rows[0].Selected = true;
+            Ui.Click(f, "tsmiYH5ZC");
+            Assert.Equal("装七甲添加成功！", boxes.Last());
+            Assert.Equal("2", Value("SELECT count(*) FROM hy_zxqj WHERE zmlm = 'T8' AND jhid = 'T8P1' AND gddm = '货1道' AND dzm = '上海' AND zxzl = '装车'"));
+            Assert.Equal(3, Grid("dataGridView1").Rows.Count);
+        }
     }
 }

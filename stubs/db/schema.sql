@@ -323,3 +323,15 @@ ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS qqlx varchar(1);
 ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pzcz varchar(10);
 ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pzds varchar(10);
 ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS djhz varchar(20);
+-- The arrival (到报 cch_lsdbml) and confirmed (确报 cch_ysdbml) reports for a station fbzmlm, and
+-- their cars by position swh.
+CREATE TABLE IF NOT EXISTS cch_lsdbml (qbid varchar(40) PRIMARY KEY);
+CREATE TABLE IF NOT EXISTS cch_ysdbml (qbid varchar(40) PRIMARY KEY);
+CREATE TABLE IF NOT EXISTS cch_lsdbzw (qbid varchar(40), swh integer, PRIMARY KEY (qbid, swh));
+CREATE TABLE IF NOT EXISTS cch_ysdbzw (qbid varchar(40), swh integer, PRIMARY KEY (qbid, swh));
+ALTER TABLE cch_lsdbml ADD COLUMN IF NOT EXISTS fbzmlm varchar(10), ADD COLUMN IF NOT EXISTS cc varchar(20), ADD COLUMN IF NOT EXISTS dfbrq timestamp;
+ALTER TABLE cch_ysdbml ADD COLUMN IF NOT EXISTS fbzmlm varchar(10), ADD COLUMN IF NOT EXISTS cc varchar(20), ADD COLUMN IF NOT EXISTS dfbrq timestamp;
+ALTER TABLE cch_lsdbzw ADD COLUMN IF NOT EXISTS ch varchar(10), ADD COLUMN IF NOT EXISTS cz varchar(10), ADD COLUMN IF NOT EXISTS dzh varchar(10),
+  ADD COLUMN IF NOT EXISTS dzm varchar(20), ADD COLUMN IF NOT EXISTS pm varchar(40), ADD COLUMN IF NOT EXISTS fzm varchar(20), ADD COLUMN IF NOT EXISTS zaiz numeric(8,1);
+ALTER TABLE cch_ysdbzw ADD COLUMN IF NOT EXISTS ch varchar(10), ADD COLUMN IF NOT EXISTS cz varchar(10), ADD COLUMN IF NOT EXISTS dzh varchar(10),
+  ADD COLUMN IF NOT EXISTS dzm varchar(20), ADD COLUMN IF NOT EXISTS pm varchar(40), ADD COLUMN IF NOT EXISTS fzm varchar(20), ADD COLUMN IF NOT EXISTS zaiz numeric(8,1);
