@@ -1,5 +1,4 @@
 using Ixvonix.Client.PresentationService;
-using Ixvonix.Client.AppControls;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -472,8 +471,9 @@ namespace Ixvonix.Client.CalraLio
             {
                 listView1.BeginUpdate();
                 listView1.Items.Clear();
-                // Each tally item's Tag is the DataRow it was built from.
-                DataRow dr = (DataRow)lvTJ.SelectedItems[0].Tag;
+                // Each tally item's Tag is the DataRow it was built from. 总重/总换长 have none; an
+                // empty row matches no check, so all wagons are listed.
+                DataRow dr = (DataRow)lvTJ.SelectedItems[0].Tag ?? dtXZCTJ.NewRow();
                 string dr1 = "";
                 string dr2 = "";
                 string str1593 = "广铁昆明南宁";
@@ -531,7 +531,7 @@ namespace Ixvonix.Client.CalraLio
                 }
                 if (dr["level1"].ToString().Contains("计"))
                 {
-                    dr1 = "fybz = '1' and fyym='0'";
+                    dr1 = "(fybz is null or fybz = '0') and kzbz='" + (dr["level1"].ToString() == "空车计" ? "0" : "1") + "'";
                     dr2 = "FYYM";
                 }
                 if (dr["level1"].ToString().Contains("总车数"))

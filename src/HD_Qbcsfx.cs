@@ -523,8 +523,8 @@ namespace Ixvonix.Client.CalraLio
         /// <summary>
         /// Lists the cars behind the activated summary row, filtered from YSDBZW. The checks run in
         /// order and each match replaces the filter, so the last matching check wins. For example,
-        /// any row whose level1 holds the subtotal mark ends up with the out-of-service filter on
-        /// fyym '0'.
+        /// a row whose level1 holds the subtotal mark lists the in-service empty or loaded cars.
+        /// The 总重/总换长 rows hold no row, so no check matches and every car is listed.
         /// </summary>
         private void lvTJ_ItemActivate(object sender, EventArgs e)
         {
@@ -534,7 +534,7 @@ namespace Ixvonix.Client.CalraLio
             }
             listView1.BeginUpdate();
             listView1.Items.Clear();
-            DataRow dr = (DataRow)lvTJ.SelectedItems[0].Tag;
+            DataRow dr = (DataRow)lvTJ.SelectedItems[0].Tag ?? dtXZCTJ.NewRow();
             string filter = "";
             string sort = "";
             // Each of these three destination names has its own branch below. The first branch
@@ -589,7 +589,7 @@ namespace Ixvonix.Client.CalraLio
             }
             if (dr["level1"].ToString().Contains("计"))
             {
-                filter = "fybz = '1' and fyym='0'";
+                filter = "(fybz is null or fybz = '0') and kzbz='" + (dr["level1"].ToString() == "空车计" ? "0" : "1") + "'";
                 sort = "FYYM";
             }
             // The grand-total row clears both filter and sort, so Select returns every car in
@@ -1175,7 +1175,7 @@ namespace Ixvonix.Client.CalraLio
                     lvl0text = ndr["level1"].ToString();
                 }
                 // The weight and length lines are appended after the sorted rows and have no Tag.
-                // Activating them finds no matching filter key.
+                // Activating them finds no matching filter key, so every car is listed.
                 ListViewItem lvi2 = new ListViewItem("总重");
                 lvi2.SubItems.Add(zongzhong.ToString("0.0"));
                 ListViewItem lvi3 = new ListViewItem("总换长");

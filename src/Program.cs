@@ -16,6 +16,8 @@ namespace Ixvonix.Client.CalraLio
         public static readonly List<Tuple<string, string, Func<Control>>> Screens = new List<Tuple<string, string, Func<Control>>>
         {
             Screen(nameof(HD_Jdjhcx), "阶段计划查询", () => new HD_Jdjhcx()),
+            Screen(nameof(HD_Qbcsfx), "确报车数分析", () => new HD_Qbcsfx()),
+            Screen(nameof(HD_Dbcsfx), "到报车数分析", () => new HD_Dbcsfx()),
         };
 
         static Tuple<string, string, Func<Control>> Screen(string name, string text, Func<Control> make)
