@@ -17,3 +17,7 @@ CREATE TABLE hd_jdjh (
 CREATE TABLE gjh_lock (
   zmlm varchar(10), kind varchar(10), item varchar(60), session_id varchar(60), gwmc varchar(40),
   PRIMARY KEY (zmlm, kind, item));
+
+-- <issue 12>: car dashboards (FreightDyInfo, FreightDyInfoVer2).
+-- Directions of a station (DirectionMgr): a car's direction code FXH and the direction's name.
+CREATE TABLE IF NOT EXISTS b_fx (zmlm varchar(10), fxh varchar(10), fxmc varchar(40), PRIMARY KEY (zmlm, fxh));
