@@ -47,3 +47,6 @@ DO $$ DECLARE t text; BEGIN
       ' ADD COLUMN IF NOT EXISTS kzbz varchar(2), ADD COLUMN IF NOT EXISTS fyym varchar(4)';
   END LOOP;
 END $$;
+-- <issue 12>: car dashboards (FreightDyInfo, FreightDyInfoVer2).
+-- Directions of a station (DirectionMgr): a car's direction code FXH and the direction's name.
+CREATE TABLE IF NOT EXISTS b_fx (zmlm varchar(10), fxh varchar(10), fxmc varchar(40), PRIMARY KEY (zmlm, fxh));
