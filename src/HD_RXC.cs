@@ -4,9 +4,7 @@ using System.Data;
 using System.Windows.Forms;
 using Smis.Common;
 using Ixvonix.Client.PresentationService;
-using Ixvonix.Client.AppPages_TJ;
 using Excel = Microsoft.Office.Interop.Excel;
-using Ixvonix.Client.AppPages_CX;
 
 namespace Ixvonix.Client.CalraLio
 {
@@ -266,9 +264,8 @@ namespace Ixvonix.Client.CalraLio
                         _dtDxc.Rows.Add(_drDxc);
 
                         // The key is the car type and the value is {period hour, car count}.
-                        // Dictionary.Add throws if the same car type was already added for an
-                        // earlier period.
-                        _dxcscnums.Add(_pRow["CZJM"].ToString(), new List<object> { n * 6, _pRow["NUM"] });
+                        // A car type found again in a later period keeps that later period.
+                        _dxcscnums[_pRow["CZJM"].ToString()] = new List<object> { n * 6, _pRow["NUM"] };
                     }
                 }
 

@@ -18,7 +18,7 @@ namespace Ixvonix.Server
             {
                 DataTable t = Db.Oracle(args[2].ToString());
                 t.TableName = args[1].ToString();
-                return Ok(t);
+                return Ok(new System.Collections.Generic.List<DataTable> { t });
             }
             return Dispatch("LoadTempTable" + mode, station, args) ?? Unknown("Find", "LoadTempTable " + mode);
         }

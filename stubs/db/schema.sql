@@ -50,3 +50,28 @@ END $$;
 -- <issue 12>: car dashboards (FreightDyInfo, FreightDyInfoVer2).
 -- Directions of a station (DirectionMgr): a car's direction code FXH and the direction's name.
 CREATE TABLE IF NOT EXISTS b_fx (zmlm varchar(10), fxh varchar(10), fxmc varchar(40), PRIMARY KEY (zmlm, fxh));
+-- <issue 13>: HD_RXC. The ledger of cars to load/unload (the columns HD_RXC reads), and the
+-- daily unloading summaries: waiting cars by period (X_DXC) and unloaded cars by car type (X_XCRBJH).
+CREATE TABLE IF NOT EXISTS hy_zxqj (pk varchar(40) PRIMARY KEY);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS qjrq varchar(8), ADD COLUMN IF NOT EXISTS zmlm varchar(10),
+  ADD COLUMN IF NOT EXISTS zxbz varchar(1), ADD COLUMN IF NOT EXISTS tjbz varchar(1), ADD COLUMN IF NOT EXISTS state varchar(10),
+  ADD COLUMN IF NOT EXISTS gxcbz varchar(1), ADD COLUMN IF NOT EXISTS ch varchar(10), ADD COLUMN IF NOT EXISTS cz varchar(10),
+  ADD COLUMN IF NOT EXISTS czjm varchar(10), ADD COLUMN IF NOT EXISTS dzh varchar(10), ADD COLUMN IF NOT EXISTS dzm varchar(40),
+  ADD COLUMN IF NOT EXISTS pm varchar(40), ADD COLUMN IF NOT EXISTS shr varchar(100), ADD COLUMN IF NOT EXISTS zjs integer,
+  ADD COLUMN IF NOT EXISTS zaz varchar(10), ADD COLUMN IF NOT EXISTS gddm varchar(20), ADD COLUMN IF NOT EXISTS hph varchar(20),
+  ADD COLUMN IF NOT EXISTS zxzl varchar(10), ADD COLUMN IF NOT EXISTS ddcc varchar(20), ADD COLUMN IF NOT EXISTS ddsj varchar(20),
+  ADD COLUMN IF NOT EXISTS drsj varchar(20), ADD COLUMN IF NOT EXISTS dcsj varchar(20),
+  ADD COLUMN IF NOT EXISTS zykssj timestamp, ADD COLUMN IF NOT EXISTS zyjssj timestamp;
+-- Oracle's SUM of a text column of numbers (SUM(ZAZ)).
+CREATE OR REPLACE FUNCTION ora_sum_text(numeric, varchar) RETURNS numeric
+  AS $$ SELECT CASE WHEN $2 IS NULL OR $2 = '' THEN $1 ELSE coalesce($1, 0) + $2::numeric END $$ LANGUAGE sql IMMUTABLE;
+CREATE OR REPLACE AGGREGATE sum(varchar) (SFUNC = ora_sum_text, STYPE = numeric);
+CREATE TABLE IF NOT EXISTS x_dxc (
+  pk varchar(60) PRIMARY KEY, dxrq varchar(8), lbbs varchar(4), jdbs integer, czdm varchar(10), cz varchar(10),
+  czhz varchar(40), shdwmc varchar(100), pmhz varchar(100), dxcs integer, dxds numeric(10,1), dxyyhz varchar(100));
+CREATE TABLE IF NOT EXISTS x_xcrbjh (
+  pk varchar(60) PRIMARY KEY, xcrq varchar(8), xczdm varchar(10), xccz varchar(10), xczhz varchar(40),
+  xcrjh integer, dybxcjh integer, xccs0 integer, dxccs0 integer, yjxccs0 integer, xccs6 integer, dxccs6 integer,
+  yjxccs6 integer, tzxccs6 integer, xcjh12 integer, xccs12 integer, dxccs12 integer, yjxccs12 integer, xccs18 integer,
+  dxccs18 integer, yjxccs18 integer, yjcrxccs integer, yjxc16 integer, yjdxc16 integer, sbbz varchar(2), th varchar(20),
+  rksj timestamp);
