@@ -137,7 +137,7 @@ namespace C1.Win.C1FlexGrid
             e.Handled = true;
         }
 
-        public class Row
+        public partial class Row
         {
             public bool AllowMerging;
         }

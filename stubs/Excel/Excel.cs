@@ -1,8 +1,8 @@
 // Stand-in for Microsoft.Office.Interop.Excel (Excel driven through COM). A workbook is the cells
 // of its sheet: Workbooks.Open reads the template, which is kept as comma-separated text, and each
 // write saves the workbook as <name>.csv (UTF-8) in the folder Excel of the user's home, where the
-// user opens it. A Windows path (C:\TxtFiles\x.xls) opens C:/TxtFiles/x.xls under the working
-// directory. Only the members the screens call.
+// user opens it. A Windows path (C:\TxtFiles\x.xls) opens C:/TxtFiles/x.xls in the program's
+// folder. Only the members the screens call.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -32,7 +32,7 @@ namespace Microsoft.Office.Interop.Excel
             object Delimiter = null, object Editable = null, object Notify = null, object Converter = null,
             object AddToMru = null, object Local = null, object CorruptLoad = null)
         {
-            string path = Filename.Replace('\\', '/');
+            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Filename.Replace('\\', '/'));
             Workbook book = new Workbook(Path.GetFileNameWithoutExtension(path));
             string[] lines = File.ReadAllLines(path, Encoding.UTF8);
             for (int r = 0; r < lines.Length; r++)
