@@ -31,3 +31,7 @@ INSERT INTO hy_hp (hpid, hph, ch, fzh, dzh, pmdm, pm, hjjs, hjzl, srhz, sfpbs, s
 INSERT INTO hy_yh5 (pk, zcrq, pzycfh, qqlx, fz, fzhzzm, dz, dzhzzm, djhz, fhdwmc, shdwmc, pm, hzpm, pzcs) VALUES
   ('8YH50001', to_char(current_date, 'YYYYMMDD'), '20261213001', '0', 'GDW', '示例站', 'SHH', '上海', '上海', '广州煤炭公司', '上海煤炭公司', '0110001', '原煤', 2)
   ON CONFLICT DO NOTHING;
+-- <issue 13>: the station whose report lists the car analyses show (this machine's station).
+INSERT INTO configuration (ckey, cvalue) VALUES ('FBZMLM', 'GDW') ON CONFLICT DO NOTHING;
+-- <issue 12>: car dashboards. Directions of the station.
+INSERT INTO b_fx (zmlm, fxh, fxmc) VALUES ('GDW','1','成都'), ('GDW','2','重庆'), ('GDW','3','本') ON CONFLICT DO NOTHING;
