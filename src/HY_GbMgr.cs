@@ -266,7 +266,7 @@ namespace Ixvonix.Client.CalraLio
         /// row is added and an existing one is overwritten. TJRQ is stamped with _rq. Only the
         /// actual table is saved, so the plan table is left unchanged on the server.
         /// </summary>
-        public object FHyJInGB(string _rq, List<DataTable> _dts, object[] _objs)
+        public object FHyJInGB(string _rq, List<DataTable> _dts, params object[] _objs)
         {
             _dtJh = _dts[0];
             _dtRk = _dts[1];

@@ -8,7 +8,6 @@ using System.Text;
 using System.Management;//win32操作类
 using System.Windows.Forms;
 using Ixvonix.Client.AppControls;
-using Ixvonix.Client.AppPages.TJ.TJControls;
 using Ixvonix.Client.PresentationService;
 using Ixvonix.Common;
 using Ixvonix.Core;

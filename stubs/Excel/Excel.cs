@@ -11,7 +11,7 @@ using System.Text;
 
 namespace Microsoft.Office.Interop.Excel
 {
-    public class Application
+    public partial class Application
     {
         readonly Workbooks _workbooks = new Workbooks();
 
@@ -131,7 +131,7 @@ namespace Microsoft.Office.Interop.Excel
         }
     }
 
-    public class Worksheet
+    public partial class Worksheet
     {
         internal readonly Workbook Book;
         internal readonly Dictionary<Tuple<int, int>, object> Cells = new Dictionary<Tuple<int, int>, object>();
@@ -148,7 +148,7 @@ namespace Microsoft.Office.Interop.Excel
         }
     }
 
-    public class Range
+    public partial class Range
     {
         readonly Worksheet _sheet;
         readonly int _row, _col, _rows, _cols;
