@@ -74,7 +74,7 @@ namespace Ixvonix.Client.CalraLio
         {
             // A report code that contains "1" uses the XB1 layout with 63 columns. Every other
             // code uses the XB2 layout with 66 columns.
-            if (FFindRptCode(_Ctrl_cBRpt.Text).Contains("1"))
+            if (FFindRptCode(FFindRptChCode(_Ctrl_cBRpt.Text)).Contains("1"))
             {
                 FLoadRptTitle(_Ctrl_jDGV, new List<string>() { @"C:\TxtFiles\XB1.JTLE", "63" });
             }
@@ -92,7 +92,7 @@ namespace Ixvonix.Client.CalraLio
             // DaysInMonth gives the length of the end month for the chosen year.
             _tms[1] = new DateTime(Convert.ToInt32(_Ctrl_nUpDown.Value), 3, DateTime.DaysInMonth(Convert.ToInt32(_Ctrl_nUpDown.Value), 3), 18, 0, 0);
             // The heading combines the report code, the year and the quarter text.
-            _Ctrl_lBMon.Text = FFindRptCode(_Ctrl_cBRpt.Text) + " " + _Ctrl_nUpDown.Value.ToString() + "年 " + _Ctrl_rB1.Text + "汇总";
+            _Ctrl_lBMon.Text = FFindRptCode(FFindRptChCode(_Ctrl_cBRpt.Text)) + " " + _Ctrl_nUpDown.Value.ToString() + "年 " + _Ctrl_rB1.Text + "汇总";
         }
 
         private void _Ctrl_rB2_CheckedChanged(object sender, EventArgs e)
@@ -100,7 +100,7 @@ namespace Ixvonix.Client.CalraLio
             _tms = new DateTime[2];
             _tms[0] = new DateTime(Convert.ToInt32(_Ctrl_nUpDown.Value), 4, 1, 18, 0, 0);
             _tms[1] = new DateTime(Convert.ToInt32(_Ctrl_nUpDown.Value), 6, DateTime.DaysInMonth(Convert.ToInt32(_Ctrl_nUpDown.Value), 6), 18, 0, 0);
-            _Ctrl_lBMon.Text = FFindRptCode(_Ctrl_cBRpt.Text) + " " + _Ctrl_nUpDown.Value.ToString() + "年 " + _Ctrl_rB2.Text + "汇总";
+            _Ctrl_lBMon.Text = FFindRptCode(FFindRptChCode(_Ctrl_cBRpt.Text)) + " " + _Ctrl_nUpDown.Value.ToString() + "年 " + _Ctrl_rB2.Text + "汇总";
         }
 
         private void _Ctrl_rB3_CheckedChanged(object sender, EventArgs e)
@@ -108,7 +108,7 @@ namespace Ixvonix.Client.CalraLio
             _tms = new DateTime[2];
             _tms[0] = new DateTime(Convert.ToInt32(_Ctrl_nUpDown.Value), 7, 1, 18, 0, 0);
             _tms[1] = new DateTime(Convert.ToInt32(_Ctrl_nUpDown.Value), 9, DateTime.DaysInMonth(Convert.ToInt32(_Ctrl_nUpDown.Value), 9), 18, 0, 0);
-            _Ctrl_lBMon.Text = FFindRptCode(_Ctrl_cBRpt.Text) + " " + _Ctrl_nUpDown.Value.ToString() + "年 " + _Ctrl_rB3.Text + "汇总";
+            _Ctrl_lBMon.Text = FFindRptCode(FFindRptChCode(_Ctrl_cBRpt.Text)) + " " + _Ctrl_nUpDown.Value.ToString() + "年 " + _Ctrl_rB3.Text + "汇总";
         }
 
         private void _Ctrl_rB4_CheckedChanged(object sender, EventArgs e)
@@ -116,16 +116,16 @@ namespace Ixvonix.Client.CalraLio
             _tms = new DateTime[2];
             _tms[0] = new DateTime(Convert.ToInt32(_Ctrl_nUpDown.Value), 10, 1, 18, 0, 0);
             _tms[1] = new DateTime(Convert.ToInt32(_Ctrl_nUpDown.Value), 12, DateTime.DaysInMonth(Convert.ToInt32(_Ctrl_nUpDown.Value), 12), 18, 0, 0);
-            _Ctrl_lBMon.Text = FFindRptCode(_Ctrl_cBRpt.Text) + " " + _Ctrl_nUpDown.Value.ToString() + "年 " + _Ctrl_rB4.Text + "汇总";
+            _Ctrl_lBMon.Text = FFindRptCode(FFindRptChCode(_Ctrl_cBRpt.Text)) + " " + _Ctrl_nUpDown.Value.ToString() + "年 " + _Ctrl_rB4.Text + "汇总";
         }
 
         private void _Ctrl_btn_Click(object sender, EventArgs e)
         {
-            if (FFindRptCode(_Ctrl_cBRpt.Text) != "" && FFindRptCode(_Ctrl_cBRpt.Text) != null)
+            if (FFindRptCode(FFindRptChCode(_Ctrl_cBRpt.Text)) != "" && FFindRptCode(FFindRptChCode(_Ctrl_cBRpt.Text)) != null)
             {
                 // _tms holds the start and end of the chosen quarter, and it is sent together with
                 // the report code.
-                Result _rs = Srv.bcf.Find("EighteenTJViewMgr", Srv.OnlineUser.StationCode, "Data_Date_MONTH", new object[] { _tms, FFindRptCode(_Ctrl_cBRpt.Text) });
+                Result _rs = Srv.bcf.Find("EighteenTJViewMgr", Srv.OnlineUser.StationCode, "Data_Date_MONTH", new object[] { _tms, FFindRptCode(FFindRptChCode(_Ctrl_cBRpt.Text)) });
                 _jBar = new JDefaultBar();
                 FSummationGrid(_Ctrl_jDGV, ((List<DataTable>)_rs.Data)[0]);
             }

@@ -101,9 +101,9 @@ namespace Ixvonix.Client.CalraLio
                 {
                     Result rs = Srv.bcf.Find("EighteenTJViewMgr", Srv.OnlineUser.StationCode, "Data_Date_HB", new object[] { _tms });
                     // Both day grids are filled from the first returned table, with rows for BX1,
-                    // QX1 and ZX1.
+                    // QX1 and ZX1 (XB-1) and BX2, QX2 and ZX2 (XB-2).
                     FLoadRptData(_Ctrl_jDGVHB1, (rs.Data as List<DataTable>)[0], new List<string> { "BX1", "QX1", "ZX1" });
-                    FLoadRptData(_Ctrl_jDGVHB2, (rs.Data as List<DataTable>)[0], new List<string> { "BX1", "QX1", "ZX1" });
+                    FLoadRptData(_Ctrl_jDGVHB2, (rs.Data as List<DataTable>)[0], new List<string> { "BX2", "QX2", "ZX2" });
                 }
             }
             catch (Exception ex)
@@ -124,11 +124,11 @@ namespace Ixvonix.Client.CalraLio
                         new object[] { _tms });
 
                     FLoadRptData(_Ctrl_jDGVHB1, (rs.Data as List<DataTable>)[0], new List<string> { "BX1", "QX1", "ZX1" });
-                    FLoadRptData(_Ctrl_jDGVHB2, (rs.Data as List<DataTable>)[0], new List<string> { "BX1", "QX1", "ZX1" });
+                    FLoadRptData(_Ctrl_jDGVHB2, (rs.Data as List<DataTable>)[0], new List<string> { "BX2", "QX2", "ZX2" });
                 }
                 else
                 {
-                    if (FFindRptCode(_Ctrl_cBRpt.Text) != "" && FFindRptCode(_Ctrl_cBRpt.Text) != null)
+                    if (FFindRptCode(FFindRptChCode(_Ctrl_cBRpt.Text)) != "" && FFindRptCode(FFindRptChCode(_Ctrl_cBRpt.Text)) != null)
                     {
                         // Period mode builds its own bounds at 18:00 on the start and end days,
                         // without the one-day shift that FConvertTime applies.
@@ -142,7 +142,7 @@ namespace Ixvonix.Client.CalraLio
                                                                         _Ctrl_dTPEnd.Value.Day,
                                                                         18,0,0)
                                                          },
-                                                         FFindRptCode(_Ctrl_cBRpt.Text) });
+                                                         FFindRptCode(FFindRptChCode(_Ctrl_cBRpt.Text)) });
 
                         FSummationGrid(_Ctrl_jDGV, (rs.Data as List<DataTable>)[0]);
                     }
@@ -162,7 +162,7 @@ namespace Ixvonix.Client.CalraLio
         {
             // Codes containing "1" use the 71-column layout; every other code, including an empty
             // one, uses the 66-column layout.
-            if (FFindRptCode(_Ctrl_cBRpt.Text).Contains("1"))
+            if (FFindRptCode(FFindRptChCode(_Ctrl_cBRpt.Text)).Contains("1"))
             {
                 FLoadRptTitle(_Ctrl_jDGV, new List<string> { @"C:\TxtFiles\XB1.JTLE", "71" });
             }
@@ -171,7 +171,7 @@ namespace Ixvonix.Client.CalraLio
                 FLoadRptTitle(_Ctrl_jDGV, new List<string> { @"C:\TxtFiles\XB2.JTLE", "66" });
             }
 
-            _Ctrl_lBMon.Text = FFindRptCode(_Ctrl_cBRpt.Text) + " " + _Ctrl_dTPStart.Value.ToString("yyyy-MM-dd") + "至" + _Ctrl_dTPEnd.Value.ToString("yyyy-MM-dd");
+            _Ctrl_lBMon.Text = FFindRptCode(FFindRptChCode(_Ctrl_cBRpt.Text)) + " " + _Ctrl_dTPStart.Value.ToString("yyyy-MM-dd") + "至" + _Ctrl_dTPEnd.Value.ToString("yyyy-MM-dd");
         }
 
         private void _Ctrl_btnE_Click(object sender, EventArgs e)

@@ -16,6 +16,9 @@ namespace Ixvonix.Client.CalraLio
         public static readonly List<Tuple<string, string, Func<Control>>> Screens = new List<Tuple<string, string, Func<Control>>>
         {
             Screen(nameof(HD_Jdjhcx), "阶段计划查询", () => new HD_Jdjhcx()),
+            Screen(nameof(FreightStatistics), "货运十八点统计(日报)", () => new FreightStatistics()),
+            Screen(nameof(FreightSQua), "货运十八点统计(季报)", () => new FreightSQua()),
+            Screen(nameof(FreightSum), "货运汇总", () => new FreightSum()),
         };
 
         static Tuple<string, string, Func<Control>> Screen(string name, string text, Func<Control> make)

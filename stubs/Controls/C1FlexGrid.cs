@@ -1,8 +1,8 @@
 // Stand-in for ComponentOne's C1.Win.C1FlexGrid.C1FlexGrid: a cell grid on a DataGridView whose
 // rows are all the grid's rows (the first Rows.Fixed of them frozen and drawn as header rows) and
-// whose columns are its columns (the first Cols.Fixed + Cols.Frozen frozen). Adjacent cells of
-// equal text merge where their row (across) or column (down) allows merging. Only the members the
-// screens call.
+// whose columns are its columns (the first Cols.Fixed + Cols.Frozen frozen). Adjacent header
+// (fixed) cells of equal text merge where their row (across) or column (down) allows merging.
+// Only the members the screens call.
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -104,7 +104,7 @@ namespace C1.Win.C1FlexGrid
         protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
         {
             base.OnCellPainting(e);
-            if (e.RowIndex < 0 || e.ColumnIndex < 0 || AllowMerging == AllowMergingEnum.None) return;
+            if (e.RowIndex < 0 || e.RowIndex >= _rows.Fixed || e.ColumnIndex < 0 || AllowMerging == AllowMergingEnum.None) return;
             string t = CellText(e.RowIndex, e.ColumnIndex);
             if (t == "") return;
             // The span of equal adjacent cells around this one.
@@ -117,7 +117,7 @@ namespace C1.Win.C1FlexGrid
             if (_cols[e.ColumnIndex].AllowMerging)
             {
                 while (r0 > 0 && CellText(r0 - 1, e.ColumnIndex) == t && _rows[r0 - 1].AllowMerging == _rows[e.RowIndex].AllowMerging) r0--;
-                while (r1 < base.Rows.Count - 1 && CellText(r1 + 1, e.ColumnIndex) == t && _rows[r1 + 1].AllowMerging == _rows[e.RowIndex].AllowMerging) r1++;
+                while (r1 < _rows.Fixed - 1 && CellText(r1 + 1, e.ColumnIndex) == t && _rows[r1 + 1].AllowMerging == _rows[e.RowIndex].AllowMerging) r1++;
             }
             if (c0 == c1 && r0 == r1) return;
             int x = e.CellBounds.X, y = e.CellBounds.Y;

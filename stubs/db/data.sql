@@ -1,2 +1,30 @@
 -- The fewest dictionary rows the jobs need.
 INSERT INTO configuration (ckey, cvalue) VALUES ('GDW.QJRQ', to_char(current_date, 'YYYYMMDD'));
+
+-- <issue 3>: the freight reports of the station and their entries (titles as in TxtFiles/XB*.JTLE).
+INSERT INTO tj_bbwhml (zmlm, sbbz, tcode, bbjc, title, bbbm) VALUES
+  ('GDW','H','BX1','部货报一','货报一(部)','XB1'),
+  ('GDW','H','QX1','企货报一','货报一(企)','XB1'),
+  ('GDW','H','ZX1','综货报一','货报一(综)','XB1'),
+  ('GDW','H','BX2','部货报二','货报二(部)','XB2'),
+  ('GDW','H','QX2','企货报二','货报二(企)','XB2'),
+  ('GDW','H','ZX2','综货报二','货报二(综)','XB2')
+  ON CONFLICT DO NOTHING;
+INSERT INTO tj_bbwhzw (tcode, xh, prompt)
+  SELECT c, t.n, t.p FROM unnest(ARRAY['BX1','QX1','ZX1']) c,
+  unnest(ARRAY['装车合计车数','装车合计吨数','煤车数','煤吨数','焦炭车数','焦炭吨数','石油车数','石油吨数','钢铁及有色金属车数','钢铁及有色金属吨数','金属矿石车数','金属矿石吨数','非金属矿石车数','非金属矿石吨数','磷矿石车数','磷矿石吨数','矿物性建筑材料车数','矿物性建筑材料吨数','水泥车数','水泥吨数','木材车数','木材吨数','粮食车数','粮食吨数','棉花车数','棉花吨数','化肥及农药车数','化肥及农药吨数','盐车数','盐吨数','化工品车数','化工品吨数','金属制品车数','金属制品吨数','工业机械车数','工业机械吨数','电子电气机械车数','电子电气机械吨数','农业机具车数','农业机具吨数','鲜活货物车数','鲜活货物吨数','农副产品车数','农副产品吨数','饮食品及烟草制品车数','饮食品及烟草制品吨数','纺织品皮革毛皮及其制品车数','纺织品皮革毛皮及其制品吨数','纸及文教用品车数','纸及文教用品吨数','医药品车数','医药品吨数','其他货物车数','其他货物吨数','集装箱车数','集装箱吨数','零担车数','零担吨数','承认车','欠装车','空车到达','重车到达','卸车数','排空车','重车现在车','空车现在车','停时(小时)','一次作业','双重作业','装卸次数','使用车']) WITH ORDINALITY t(p, n)
+  ON CONFLICT DO NOTHING;
+INSERT INTO tj_bbwhzw (tcode, xh, prompt)
+  SELECT c, t.n, t.p FROM unnest(ARRAY['BX2','QX2','ZX2']) c,
+  unnest(ARRAY['卸车合计车数','卸车合计吨数','煤车数','煤吨数','焦炭车数','焦炭吨数','石油车数','石油吨数','钢铁及有色金属车数','钢铁及有色金属吨数','金属矿石车数','金属矿石吨数','非金属矿石车数','非金属矿石吨数','磷矿石车数','磷矿石吨数','矿物性建筑材料车数','矿物性建筑材料吨数','水泥车数','水泥吨数','木材车数','木材吨数','粮食车数','粮食吨数','棉花车数','棉花吨数','化肥及农药车数','化肥及农药吨数','盐车数','盐吨数','化工品车数','化工品吨数','金属制品车数','金属制品吨数','工业机械车数','工业机械吨数','电子电气机械车数','电子电气机械吨数','农业机具车数','农业机具吨数','鲜活货物车数','鲜活货物吨数','农副产品车数','农副产品吨数','饮食品及烟草制品车数','饮食品及烟草制品吨数','纺织品皮革毛皮及其制品车数','纺织品皮革毛皮及其制品吨数','纸及文教用品车数','纸及文教用品吨数','医药品车数','医药品吨数','其他货物车数','其他货物吨数','集装箱车数','集装箱吨数','零担车数','零担吨数','到达重车','待卸车','卸后空车','专用线卸车','货场卸车','到达票数','交付票数','保管吨数']) WITH ORDINALITY t(p, n)
+  ON CONFLICT DO NOTHING;
+-- Header of the XB1 reports: row 1 the goods over their two entries (the last entries over both
+-- rows), row 2 车数/吨数.
+INSERT INTO tj_bbwhbt (tcode, xh, hh, lh, bt)
+  SELECT c, t.n, 1, (2 * t.n - 1) || ',' || (2 * t.n), t.g FROM unnest(ARRAY['BX1','QX1','ZX1']) c,
+  unnest(ARRAY['装车合计','煤','焦炭','石油','钢铁及有色金属','金属矿石','非金属矿石','磷矿石','矿物性建筑材料','水泥','木材','粮食','棉花','化肥及农药','盐','化工品','金属制品','工业机械','电子电气机械','农业机具','鲜活货物','农副产品','饮食品及烟草制品','纺织品皮革毛皮及其制品','纸及文教用品','医药品','其他货物','集装箱','零担']) WITH ORDINALITY t(g, n)
+  UNION ALL SELECT c, 100 + 2 * t.n + h, h, (58 + t.n)::text, t.g FROM unnest(ARRAY['BX1','QX1','ZX1']) c, generate_series(1, 2) h,
+  unnest(ARRAY['承认车','欠装车','空车到达','重车到达','卸车数','排空车','重车现在车','空车现在车','停时(小时)','一次作业','双重作业','装卸次数','使用车']) WITH ORDINALITY t(g, n)
+  UNION ALL SELECT c, 200, 2, (SELECT string_agg((2 * i - 1)::text, ',') FROM generate_series(1, 29) i), '车数' FROM unnest(ARRAY['BX1','QX1','ZX1']) c
+  UNION ALL SELECT c, 201, 2, (SELECT string_agg((2 * i)::text, ',') FROM generate_series(1, 29) i), '吨数' FROM unnest(ARRAY['BX1','QX1','ZX1']) c
+  ON CONFLICT DO NOTHING;

@@ -17,3 +17,22 @@ CREATE TABLE hd_jdjh (
 CREATE TABLE gjh_lock (
   zmlm varchar(10), kind varchar(10), item varchar(60), session_id varchar(60), gwmc varchar(40),
   PRIMARY KEY (zmlm, kind, item));
+
+-- <issue 3>: freight reports (FreightStatistics, FreightSQua, FreightSum).
+-- 报表目录: a station's reports (SBBZ 'H' = freight), code TCODE, short name BBJC, title TITLE.
+CREATE TABLE IF NOT EXISTS tj_bbwhml (zmlm varchar(10), sbbz varchar(2), tcode varchar(20), bbjc varchar(40), title varchar(100), PRIMARY KEY (zmlm, sbbz, tcode));
+ALTER TABLE tj_bbwhml ADD COLUMN IF NOT EXISTS bbbm varchar(20);
+-- 报表栏目: the entries of each report, XH = 1, 2, ... (entry XH is column ENTRYnnn of DATA_DATE).
+CREATE TABLE IF NOT EXISTS tj_bbwhzw (tcode varchar(20), xh integer, prompt varchar(100), PRIMARY KEY (tcode, xh));
+-- 报表表头: the header cells of a report's grid: text BT on header row HH over the columns LH
+-- (comma-separated, 1 = the first entry), in the order XH (FGridMgr.FGetTitle).
+CREATE TABLE IF NOT EXISTS tj_bbwhbt (tcode varchar(20), xh integer, hh integer, lh varchar(400), bt varchar(100), PRIMARY KEY (tcode, xh));
+-- 十八点统计数据: one row a report and statistics day (D18_DATE = 18:00 that ends the day), station UNIT,
+-- entries ENTRY001..ENTRY120 in this order.
+CREATE TABLE IF NOT EXISTS data_date (d18_date timestamp, report_name varchar(20), unit varchar(10),
+  PRIMARY KEY (d18_date, report_name, unit));
+DO $$ BEGIN
+  FOR i IN 1..120 LOOP
+    EXECUTE format('ALTER TABLE data_date ADD COLUMN IF NOT EXISTS entry%s numeric', lpad(i::text, 3, '0'));
+  END LOOP;
+END $$;
