@@ -1133,7 +1133,6 @@
             this.dataGridView3.AllowUserToAddRows = false;
             this.dataGridView3.BackgroundColor = System.Drawing.SystemColors.Window;
             this.dataGridView3.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dataGridView3.ContextMenuStrip = this.contextMenuStrip2;
             this.dataGridView3.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dataGridView3.Location = new System.Drawing.Point(0, 150);
             this.dataGridView3.RowTemplate.Height = 23;
@@ -1503,14 +1502,12 @@
             // 
             // HPH11
             // 
-            this.HPH11.DataPropertyName = "HPH";
             this.HPH11.HeaderText = "货票号";
             this.HPH11.Width = 60;
             this.HPH11.Name = "HPH11";
             // 
             // HPID11
             // 
-            this.HPID11.DataPropertyName = "HPID";
             this.HPID11.HeaderText = "货票ID";
             this.HPID11.Width = 80;
             this.HPID11.Name = "HPID11";

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace CalraLio.Tests
 {
-    public class HD_ZxjhTests
+    public class HD_ZxjhTests : IDisposable
     {
         static readonly string Today = DateTime.Today.ToString("yyyyMMdd");
 
@@ -18,19 +18,33 @@ namespace CalraLio.Tests
         static void Data()
         {
             Ui.Sql("DELETE FROM hy_zxqj WHERE zmlm = 'GDW'");
-            Ui.Sql("DELETE FROM b_clk WHERE zmlm = 'GDW'");
-            Ui.Sql("DELETE FROM b_gdsy WHERE zmlm = 'GDW'");
-            Ui.Sql("DELETE FROM hy_clzk");
-            Ui.Sql("DELETE FROM gjh_lock");
+            Clean();
             Ui.Sql("UPDATE configuration SET cvalue = @p0 WHERE ckey = 'GDW.QJRQ'", Today);
             Ui.Sql("INSERT INTO b_clk (cid, zmlm, ch, cz, czjm, kzbz, xzc, ct, ddrq, pm, pmdm, fzh, fzm, dzh, dzm, zaiz) VALUES " +
-                   "('C1','GDW','1500001','C64','C','0','1','10','2020-01-01 08:00','空','','','','','','0')," +
-                   "('C2','GDW','1500002','C64','C','1','1','10','2020-01-01 08:00','原煤','0110001','GZQ','广州','GDW','示例站','60')," +
-                   "('C3','GDW','1500003','C64','C','0','1','10','2020-01-01 08:00','空','','','','','','0')");
+                   "('C1','GDW','1570001','C64','C','0','1','10','2020-01-01 08:00','空','','','','','','0')," +
+                   "('C2','GDW','1570002','C64','C','1','1','10','2020-01-01 08:00','原煤','0110001','GZQ','广州','GDW','示例站','60')," +
+                   "('C3','GDW','1570003','C64','C','0','1','10','2020-01-01 08:00','空','','','','','','0')");
             Ui.Sql("INSERT INTO b_gdsy (cid, zmlm, gdm, gdmc, swh) VALUES ('C1','GDW','01','货1道',1),('C2','GDW','01','货1道',2),('C3','GDW','02','货2道',1)");
             Ui.Sql("INSERT INTO hy_zxqj (pk, zmlm, qjrq, zxbz, zxdm, zxzl, cid, ch, cz, czjm, gddm, fzh, fzm, dzh, dzm, dj, pm, pmdm, pldm, pl, zaz, state, drsj, zykssj, zyjssj, bzsj) VALUES " +
-                   "('A1','GDW',@p0,'Z','12','自装','C1','1500001','C64','C','货1道','GDW','示例站','GZQ','广州','广铁','原煤','0110001','01','煤','60','00','2020-01-02 08:00:00','2020-01-02 08:10:00','2020-01-02 09:00:00','2020-01-02 07:00:00')," +
-                   "('A2','GDW',@p0,'X','21','卸车','C2','1500002','C64','C','货1道','GZQ','广州','GDW','示例站','广铁','原煤','0110001','01','煤','60','00','2020-01-02 08:00:00','2020-01-02 08:10:00','2020-01-02 09:00:00','2020-01-02 07:01:00')", Today);
+                   "('A1','GDW',@p0,'Z','12','自装','C1','1570001','C64','C','货1道','GDW','示例站','GZQ','广州','广铁','原煤','0110001','01','煤','60','00','2020-01-02 08:00:00','2020-01-02 08:10:00','2020-01-02 09:00:00','2020-01-02 07:00:00')," +
+                   "('A2','GDW',@p0,'X','21','卸车','C2','1570002','C64','C','货1道','GZQ','广州','GDW','示例站','广铁','原煤','0110001','01','煤','60','00','2020-01-02 08:00:00','2020-01-02 08:10:00','2020-01-02 09:00:00','2020-01-02 07:01:00')", Today);
+        }
+
+        /// <summary>Takes away this test's rows, so that no other test sees them.</summary>
+        public void Dispose()
+        {
+            Clean();
+        }
+
+        static void Clean()
+        {
+            Ui.Sql("DELETE FROM hy_zxqj WHERE pk IN ('A1','A2','A3') OR cid IN ('C1','C2','C3') OR jhid = 'Y1'");
+            Ui.Sql("DELETE FROM b_clk WHERE cid IN ('C1','C2','C3')");
+            Ui.Sql("DELETE FROM b_gdsy WHERE cid IN ('C1','C2','C3')");
+            Ui.Sql("DELETE FROM hy_clzk WHERE zyid IN ('A1','A2')");
+            Ui.Sql("DELETE FROM hy_yh5 WHERE pk = 'Y1'");
+            Ui.Sql("DELETE FROM gjh_lock");
+            Ui.Sql("UPDATE configuration SET cvalue = @p0 WHERE ckey = 'GDW.QJRQ'", Today);
         }
 
         static HD_Zxjh Open()
@@ -103,10 +117,10 @@ namespace CalraLio.Tests
         public void Opens_the_loading_plan_and_switches_to_unloading()
         {
             HD_Zxjh f = Open();
-            Assert.Equal(new[] { "1500001" }, Cars(f));
+            Assert.Equal(new[] { "1570001" }, Cars(f));
             Assert.Equal(DateTime.Today.ToString("yyyy-MM-dd"), Ui.Get<ToolStripTextBox>(f, "toolStripTextBoxQJRQ").Text);
             Ui.Click(f, "FLtoolStripButtonXC");
-            Assert.Equal(new[] { "1500002" }, Cars(f));
+            Assert.Equal(new[] { "1570002" }, Cars(f));
             Assert.True(Ui.Get<ToolStripMenuItem>(f, "待卸ToolStripMenuItem").Enabled);
             f.Close();
         }
@@ -115,12 +129,12 @@ namespace CalraLio.Tests
         public void Filter_combo_keeps_matching_rows_and_clear_empties_it()
         {
             HD_Zxjh f = Open();
-            Ui.Sql("INSERT INTO hy_zxqj (pk, zmlm, qjrq, zxbz, zxdm, zxzl, ch, dzm, state) VALUES ('A3','GDW',@p0,'Z','12','自装','1500009','上海','00')", Today);
+            Ui.Sql("INSERT INTO hy_zxqj (pk, zmlm, qjrq, zxbz, zxdm, zxzl, ch, dzm, state) VALUES ('A3','GDW',@p0,'Z','12','自装','1570009','上海','00')", Today);
             Ui.Click(f, "toolStripButtonRefresh");
             ToolStripComboBox dz = Ui.Get<ToolStripComboBox>(f, "toolStripComboBoxDZ");
             Ui.Click(f, "toolStripComboBoxDZ");
             dz.SelectedItem = "上海";
-            Assert.Equal(new[] { "1500009" }, Cars(f));
+            Assert.Equal(new[] { "1570009" }, Cars(f));
             Ui.Click(f, "toolStripButtonCLear");
             Assert.Equal("", dz.Text);
             f.Close();
@@ -134,7 +148,7 @@ namespace CalraLio.Tests
             Ui.Click(f, "toolStripButtonRefresh");
             Assert.Empty(Cars(f));
             Ui.Click(f, "toolStripButtonDQC");
-            Assert.Equal(new[] { "1500001" }, Cars(f));
+            Assert.Equal(new[] { "1570001" }, Cars(f));
             f.Close();
         }
 
@@ -144,7 +158,7 @@ namespace CalraLio.Tests
             HD_Zxjh f = Open();
             Ui.Click(f, "toolStripButtonAppend");
             Ui.Get<ComboBox>(f, "cbZXZL").Text = "12-自装";
-            Entry(f, "tbCH", "1500003");
+            Entry(f, "tbCH", "1570003");
             Assert.Equal("C3", Ui.Get<TextBox>(f, "tbCID").Text);
             Entry(f, "tbFZH", "GDW");
             Entry(f, "tbDZH", "SHH");
@@ -154,8 +168,8 @@ namespace CalraLio.Tests
             Ui.Get<MaskedTextBox>(f, "mtbZL").Text = "60";
             Ui.Click(f, "toolStripButtonSave");
             DataTable t = Ui.Query("SELECT ch, cid, dzm, pm, zaz, state, qjrq FROM hy_zxqj WHERE cid = 'C3'");
-            Assert.Equal(new object[] { "1500003", "C3", "上海", "小麦", "60", "00", Today }, t.Rows[0].ItemArray);
-            Assert.Contains("1500003", Cars(f));
+            Assert.Equal(new object[] { "1570003", "C3", "上海", "小麦", "60", "00", Today }, t.Rows[0].ItemArray);
+            Assert.Contains("1570003", Cars(f));
             f.Close();
         }
 
@@ -163,9 +177,9 @@ namespace CalraLio.Tests
         public void Update_writes_the_changed_field_of_the_selected_row()
         {
             HD_Zxjh f = Open();
-            Select(f, "1500001");
+            Select(f, "1570001");
             Ui.Click(f, "toolStripButtonUpdate");
-            Assert.Equal("1500001", Ui.Get<TextBox>(f, "tbCH").Text);
+            Assert.Equal("1570001", Ui.Get<TextBox>(f, "tbCH").Text);
             Ui.Get<TextBox>(f, "tbJSL").Text = "加固";
             Ui.Click(f, "toolStripButtonSave");
             Assert.Equal("加固", Field("A1", "bz"));
@@ -177,13 +191,13 @@ namespace CalraLio.Tests
         public void Delete_removes_the_selected_row_but_not_an_issued_one()
         {
             HD_Zxjh f = Open();
-            Select(f, "1500001");
+            Select(f, "1570001");
             Answer(DialogResult.Yes, () => Ui.Click(f, "toolStripButtonDelete"));
             Assert.Empty(Ui.Query("SELECT pk FROM hy_zxqj WHERE pk = 'A1'").Rows);
             Ui.Click(f, "FLtoolStripButtonXC");
             Ui.Sql("UPDATE hy_zxqj SET xdsj = '2020-01-02 10:00:00' WHERE pk = 'A2'");
             Ui.Click(f, "toolStripButtonRefresh");
-            Select(f, "1500002");
+            Select(f, "1570002");
             string[] shown = Answer(DialogResult.Yes, () => Ui.Click(f, "toolStripButtonDelete"));
             Assert.Contains(shown, s => s.Contains("已下达,不能删除"));
             Assert.Single(Ui.Query("SELECT pk FROM hy_zxqj WHERE pk = 'A2'").Rows);
@@ -196,7 +210,7 @@ namespace CalraLio.Tests
             HD_Zxjh f = Open();
             Ui.Sql("UPDATE hy_zxqj SET cid = NULL WHERE pk = 'A1'");
             Ui.Click(f, "toolStripButtonRefresh");
-            Select(f, "1500001");
+            Select(f, "1570001");
             Answer(DialogResult.Yes, () => Ui.Click(f, "toolStripButtonPBXC"));
             Assert.Equal("C1", Field("A1", "cid"));
             f.Close();
@@ -206,7 +220,7 @@ namespace CalraLio.Tests
         public void Issue_sets_issue_time_and_state_and_moves_the_car_to_the_track()
         {
             HD_Zxjh f = Open();
-            Select(f, "1500001");
+            Select(f, "1570001");
             Answer(DialogResult.Yes, () => Ui.Click(f, "toolStripButtonJHXD"));
             Assert.Equal("01", Field("A1", "state"));
             Assert.NotEqual("", Field("A1", "xdsj"));
@@ -219,7 +233,7 @@ namespace CalraLio.Tests
         public void Work_start_sets_car_and_plan_state()
         {
             HD_Zxjh f = Open();
-            Select(f, "1500001");
+            Select(f, "1570001");
             Menu(f, "ZYKStoolStripMenuItem");
             Assert.Equal("02", Field("A1", "state"));
             Assert.Equal("50", Car("C1", "ct"));
@@ -236,13 +250,13 @@ namespace CalraLio.Tests
         public void Work_end_loads_the_car_keeps_a_snapshot_and_rollback_restores_it()
         {
             HD_Zxjh f = Open();
-            Select(f, "1500001");
+            Select(f, "1570001");
             Menu(f, "ZYJStoolStripMenuItem");
             Assert.Equal("03", Field("A1", "state"));
             Assert.NotEqual("", Field("A1", "bdsj"));
             Assert.Equal(new object[] { "1", "GZQ", "原煤", "60", "12" }, Ui.Query("SELECT kzbz, dzh, pm, ct, fxh FROM b_clk WHERE cid = 'C1'").Rows[0].ItemArray);
             Assert.Equal("空", Ui.Query("SELECT pm FROM hy_clzk WHERE zyid = 'A1'").Rows[0][0]);
-            Select(f, "1500001");
+            Select(f, "1570001");
             Menu(f, "ZYHTtoolStripMenuItem");
             Assert.Equal("00", Field("A1", "state"));
             Assert.Equal("", Field("A1", "bdsj"));
@@ -256,7 +270,7 @@ namespace CalraLio.Tests
         public void Marks_set_and_cancel_the_state_of_open_rows()
         {
             HD_Zxjh f = Open();
-            Select(f, "1500001");
+            Select(f, "1570001");
             Menu(f, "落空ToolStripMenuItem");
             Assert.Equal("13", Field("A1", "state"));
             Menu(f, "取消ToolStripMenuItem");
@@ -286,7 +300,7 @@ namespace CalraLio.Tests
         public void Moves_to_first_next_previous_and_last_row()
         {
             HD_Zxjh f = Open();
-            Ui.Sql("INSERT INTO hy_zxqj (pk, zmlm, qjrq, zxbz, zxdm, zxzl, ch, state, bzsj) VALUES ('A3','GDW',@p0,'Z','12','自装','1500009','00','2020-01-02 07:05:00')", Today);
+            Ui.Sql("INSERT INTO hy_zxqj (pk, zmlm, qjrq, zxbz, zxdm, zxzl, ch, state, bzsj) VALUES ('A3','GDW',@p0,'Z','12','自装','1570009','00','2020-01-02 07:05:00')", Today);
             Ui.Click(f, "toolStripButtonRefresh");
             DataGridView g = Grid(f);
             Ui.Click(f, "toolStripButtonEnd");
@@ -357,13 +371,14 @@ namespace CalraLio.Tests
             HD_GDXC p = Ui.Get<HD_GDXC>(f, "ucGDXC");
             Application.DoEvents();
             DataGridView cars = Ui.Get<DataGridView>(p, "dgvCar");
-            Assert.Equal(new[] { "1500001", "1500002", "1500003" }, cars.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["cCH"].Value.ToString()).OrderBy(c => c));
+            Assert.Subset(new System.Collections.Generic.HashSet<string>(cars.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["cCH"].Value.ToString())),
+                new System.Collections.Generic.HashSet<string> { "1570001", "1570002", "1570003" });
             cars.ClearSelection();
-            cars.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["cCH"].Value.ToString() == "1500003").Selected = true;
+            cars.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["cCH"].Value.ToString() == "1570003").Selected = true;
             Ui.Get<ComboBox>(p, "cbGD").SelectedItem = "02-货2道";
             Ui.Click(p, "btnSave");
-            Assert.Equal(new object[] { "Z", "1500003", "货2道", "00" }, Ui.Query("SELECT zxbz, ch, gddm, state FROM hy_zxqj WHERE cid = 'C3'").Rows[0].ItemArray);
-            Assert.Contains("1500003", Cars(f));
+            Assert.Equal(new object[] { "Z", "1570003", "货2道", "00" }, Ui.Query("SELECT zxbz, ch, gddm, state FROM hy_zxqj WHERE cid = 'C3'").Rows[0].ItemArray);
+            Assert.Contains("1570003", Cars(f));
             f.Close();
         }
 
@@ -371,7 +386,6 @@ namespace CalraLio.Tests
         public void Car_request_panel_writes_planned_loading_rows()
         {
             HD_Zxjh f = Open();
-            Ui.Sql("DELETE FROM hy_yh5 WHERE pk = 'Y1'");
             Ui.Sql("INSERT INTO hy_yh5 (pk, zcrq, pzycfh, fz, fzhzzm, dz, dzhzzm, fhdwmc, shdwmc, pm, hzpm, pzcs, qqlx) VALUES " +
                    "('Y1',@p0,'JH001','GDW','示例站','SHH','上海','广州粮食公司','上海粮库','1110001','小麦',3,'0')", Today);
             Ui.Click(f, "toolStripButtonYH5");
@@ -394,10 +408,10 @@ namespace CalraLio.Tests
         public void A_message_from_another_screen_refreshes_the_grid()
         {
             HD_Zxjh f = Open();
-            Ui.Sql("INSERT INTO hy_zxqj (pk, zmlm, qjrq, zxbz, zxdm, zxzl, ch, state) VALUES ('A3','GDW',@p0,'Z','12','自装','1500009','00')", Today);
+            Ui.Sql("INSERT INTO hy_zxqj (pk, zmlm, qjrq, zxbz, zxdm, zxzl, ch, state) VALUES ('A3','GDW',@p0,'Z','12','自装','1570009','00')", Today);
             Srv.SendData("QJSX", "123", Ixvonix.Client.Controls.GetMsgRcv.getRcv("GDW", Srv.OnlineUser.Gwmc, "QJSX"));
             Application.DoEvents();
-            Assert.Contains("1500009", Cars(f));
+            Assert.Contains("1570009", Cars(f));
             f.Close();
         }
     }

@@ -235,5 +235,190 @@ namespace CalraLio.Tests
             Ui.Click(f, "七甲记录解锁ToolStripMenuItem");
             Assert.Equal("", Value("SELECT zyzxbz2 FROM hy_zxqj WHERE pk = 'T8A'"));
         }
+
+        void Select(params string[] pks)
+        {
+            DataGridView g = Grid("dataGridView1");
+            g.ClearSelection();
+            foreach (DataGridViewRow r in g.Rows)
+                if (pks.Contains((string)r.Cells["PK"].Value)) r.Selected = true;
+        }
+
+        [Fact]
+        public void Report_with_car_change_ends_the_unloading_and_empties_the_car()
+        {
+            Car("T8C2", "3000002", "1", "货2道", "T8");
+            Ledger("T8A", "X", "3000002", "T8C2");
+            Open();
+            Ui.Click(f, "FLtoolStripButtonXC");
+            Select("T8A");
+            Ui.Click(f, "tsmiBD");
+            Assert.True(Ui.Get<Panel>(f, "BDPanel").Visible);
+            Ui.Get<DateTimePicker>(f, "dateTimePicker2").Value = new DateTime(2030, 1, 5);
+            Ui.Get<MaskedTextBox>(f, "maskedTextBox2").Text = "0900";
+            Ui.Get<DateTimePicker>(f, "dateTimePicker3").Value = new DateTime(2030, 1, 5);
+            Ui.Get<MaskedTextBox>(f, "maskedTextBox3").Text = "1030";
+            Ui.Click(f, "btnBD");
+            DataRow r = Ui.Query("SELECT * FROM hy_zxqj WHERE pk = 'T8A'").Rows[0];
+            Assert.Equal(new object[] { "卸完", "1" }, new[] { r["STATE"], r["GXCBZ"] });
+            Assert.Equal(new DateTime(2030, 1, 5, 10, 30, 0), DateTime.Parse(r["ZYJSSJ"].ToString()));
+            Assert.Equal("30|0|空|", Value("SELECT ct || '|' || kzbz || '|' || pm || '|' || coalesce(dzh, '') FROM b_clk WHERE cid = 'T8C2'"));
+            Assert.Null(Value("SELECT item FROM gjh_lock WHERE zmlm = 'T8'"));
+        }
+
+        [Fact]
+        public void Batch_report_sets_the_times_of_all_selected_records()
+        {
+            Ledger("T8A", "X", "3000002", "");
+            Ledger("T8B", "X", "3000003", "");
+            Open();
+            Ui.Click(f, "FLtoolStripButtonXC");
+            Select("T8A", "T8B");
+            Ui.Click(f, "tsmiPLBD");
+            Ui.Get<DateTimePicker>(f, "dateTimePicker1").Value = new DateTime(2030, 1, 5);
+            Ui.Get<MaskedTextBox>(f, "maskedTextBox1").Text = "0700";
+            Ui.Get<DateTimePicker>(f, "dateTimePicker2").Value = new DateTime(2030, 1, 5);
+            Ui.Get<MaskedTextBox>(f, "maskedTextBox2").Text = "0800";
+            Ui.Click(f, "btnBD");
+            DataTable t = Ui.Query("SELECT state, drsj, gxcbz FROM hy_zxqj WHERE zmlm = 'T8' ORDER BY pk");
+            Assert.All(t.Rows.Cast<DataRow>(), r => Assert.Equal("正在卸", r["STATE"]));
+            Assert.All(t.Rows.Cast<DataRow>(), r => Assert.Equal(new DateTime(2030, 1, 5, 7, 0, 0), DateTime.Parse(r["DRSJ"].ToString())));
+            Assert.All(t.Rows.Cast<DataRow>(), r => Assert.Equal(DBNull.Value, r["GXCBZ"]));
+        }
+
+        [Fact]
+        public void Batch_change_of_the_plan_number()
+        {
+            Plan("T8P1", "20300105001", 3);
+            Ledger("T8A", "Z", "1500001", "");
+            Ledger("T8B", "Z", "1500002", "");
+            Open();
+            Select("T8A", "T8B");
+            Ui.Click(f, "tsmiPLGJHH");
+            Assert.True(Ui.Get<Panel>(f, "panel7").Visible);
+            Ui.Get<ComboBox>(f, "cbJHH2").Text = "20300105001日T8P1";
+            typeof(HD_Zxzy).GetMethod("cbJHH2_Leave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(f, new object[] { f, EventArgs.Empty });
+            Assert.Equal("上海", Ui.Get<TextBox>(f, "tbDZ2").Text);
+            Ui.Click(f, "btn_JHH");
+            DataTable t = Ui.Query("SELECT jhh, jhid, dzm, fhr FROM hy_zxqj WHERE zmlm = 'T8'");
+            Assert.All(t.Rows.Cast<DataRow>(), r => Assert.Equal(new object[] { "20300105001", "T8P1", "上海", "广州煤炭公司" }, r.ItemArray));
+        }
+
+        [Fact]
+        public void Batch_change_of_work_type_track_and_pieces_and_weight()
+        {
+            Ledger("T8A", "Z", "1500001", "");
+            Ledger("T8B", "Z", "1500002", "");
+            Open();
+            Select("T8A", "T8B");
+            Ui.Click(f, "tsmiPLGZXZL");
+            Ui.Get<ComboBox>(f, "cbZXZL").Text = "增使用";
+            Ui.Click(f, "btn_ZXZL");
+            Select("T8A", "T8B");
+            Ui.Click(f, "tsmiPLGGD");
+            Ui.Get<ComboBox>(f, "cbGD2").Text = "货2道";
+            Ui.Click(f, "btn_GD");
+            Select("T8B");
+            Ui.Click(f, "tsmiPLGJSZL");
+            Ui.Get<TextBox>(f, "tbJS2").Text = "100";
+            Ui.Get<TextBox>(f, "tbZL2").Text = "60";
+            Ui.Click(f, "btn_JSZL");
+            Assert.Equal("T8A|增使用|货2道||;T8B|增使用|货2道|100|60",
+                Value("SELECT string_agg(pk || '|' || zxzl || '|' || gddm || '|' || coalesce(zjs, '') || '|' || coalesce(zaz, ''), ';' ORDER BY pk) FROM hy_zxqj WHERE zmlm = 'T8'"));
+        }
+
+        void Cars()
+        {
+            Ui.Click(f, "toolStripButtonXC");
+        }
+
+        [Fact]
+        public void Cars_on_site_by_track_and_loading_from_them()
+        {
+            Plan("T8P1", "20300105001", 2);
+            Car("T8C1", "1500001", "0", "货1道");
+            Car("T8C3", "1500003", "0", "货2道");
+            Car("T8C2", "3000002", "1", "货2道", "T8");
+            Open();
+            Cars();
+            DataGridView g = Grid("t_dgxc");
+            Assert.True(Ui.Get<Panel>(f, "t_pan").Visible);
+            Assert.Equal(new[] { "1500001", "1500003", "3000002" }, Column(g, "CH11"));
+            ListView tracks = Ui.Get<ListView>(f, "t_lst");
+            Assert.Contains(tracks.Items.Cast<ListViewItem>(), x => x.Text == "货2道" && x.SubItems[1].Text.EndsWith("/2"));
+            tracks.Items.Cast<ListViewItem>().First(x => x.Text == "货2道").Selected = true;
+            typeof(HD_Zxzy).GetMethod("t_lst_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(f, new object[] { tracks, EventArgs.Empty });
+            Assert.Equal(new[] { "1500003", "3000002" }, Column(g, "CH11"));
+            g.ClearSelection();
+            g.Rows[0].Cells["JHH11"].Value = "20300105001日T8P1";
+            g.Rows[0].Selected = true;
+            Ui.Click(f, "tsmiZC");
+            Assert.Equal("装七甲添加成功！", boxes.Last());
+            Assert.Equal("Z|1500003|T8C3|20300105001|T8P1|装车|待装", Value("SELECT zxbz || '|' || ch || '|' || cid || '|' || jhh || '|' || jhid || '|' || zxzl || '|' || state FROM hy_zxqj WHERE zmlm = 'T8'"));
+            g.Rows[0].Selected = true;
+            Ui.Click(f, "装车增使ToolStripMenuItem");
+            Assert.Equal("装七甲里已有1500003的数据！请重新选择！", boxes.Last());
+        }
+
+        [Fact]
+        public void Ticket_check_then_unloading_from_cars_on_site()
+        {
+            Car("T8C2", "3000002", "1", "货2道", "T8");
+            Ui.Sql("INSERT INTO hy_hp (hpid, hph, ch, fzh, dzh, pmdm, pm, hjjs, hjzl, srhz, sfpbs, sfpb1, sfpb2) VALUES " +
+                   "('T8HP1', 'A0001', '3000002', 'GZQ', 'GDW', '1110001', '小麦', '1200', '58', '示例收货人', '2', 'F1', 'F2')");
+            Open();
+            Ui.Click(f, "FLtoolStripButtonXC");
+            Cars();
+            DataGridView g = Grid("t_dgxc");
+            Assert.Equal(new[] { "3000002" }, Column(g, "CH11"));
+            g.Rows[0].Selected = true;
+            Ui.Click(f, "tsmtHP");
+            Assert.Equal(new[] { "A0001", "小麦", "示例收货人", "F1,F2", "58" },
+                new[] { "HPH11", "PM211", "SHR11", "SFPBH11", "ZAIZ11" }.Select(c => Convert.ToString(g.Rows[0].Cells[c].Value)));
+            g.Rows[0].Selected = true;
+            Ui.Click(f, "tsmtXC");
+            Assert.Equal("卸七甲添加成功！", boxes.Last());
+            Assert.Equal("X|T8C2|A0001|小麦|1200|卸车|待卸", Value("SELECT zxbz || '|' || cid || '|' || hph || '|' || pm || '|' || zjs || '|' || zxzl || '|' || state FROM hy_zxqj WHERE zmlm = 'T8'"));
+            Assert.Equal("1", Value("SELECT blzd1 FROM b_clk WHERE cid = 'T8C2'"));
+            Assert.Equal(new[] { "3000002" }, Column(Grid("dataGridView1"), "CH1"));
+        }
+
+        [Fact]
+        public void Pending_unload_lists_show_the_reports_and_their_cars()
+        {
+            foreach (string t in new[] { "ls", "ys" })
+            {
+                Ui.Sql("DELETE FROM cch_" + t + "dbzw WHERE qbid LIKE 'T8%'");
+                Ui.Sql("DELETE FROM cch_" + t + "dbml WHERE qbid LIKE 'T8%'");
+                Ui.Sql("INSERT INTO cch_" + t + "dbml (qbid, fbzmlm, cc, dfbrq) VALUES ('T8Q" + t + "', 'T8', '4100" + t + "', '2030-01-05 06:00')");
+                Ui.Sql("INSERT INTO cch_" + t + "dbzw (qbid, swh, ch, cz, pm) VALUES ('T8Q" + t + "', 2, '300000" + t + "', 'P64', '小麦'), ('T8Q" + t + "', 1, '150000" + t + "', 'C64', '原煤')");
+            }
+            Open();
+            Ui.Click(f, "FLtoolStripButtonXC");
+            Ui.Click(f, "toolStripButtonDQB");
+            Assert.True(Ui.Get<Panel>(f, "DQBpanel").Visible);
+            Assert.Equal(new[] { "4100ls" }, Column(Grid("dataGridView2"), "CC"));
+            Assert.Equal(new[] { "150000ls", "300000ls" }, Column(Grid("dataGridView3"), "CH"));
+            Ui.Click(f, "toolStripButtonDYB");
+            Assert.Equal(new[] { "4100ys" }, Column(Grid("dataGridView2"), "CC"));
+            Assert.Equal(new[] { "150000ys", "300000ys" }, Column(Grid("dataGridView3"), "CH"));
+        }
+
+        [Fact]
+        public void Plans_show_the_cars_left_and_add_their_rows()
+        {
+            Plan("T8P1", "20300105001", 3);
+            Ledger("T8A", "Z", "1500001", "", ", jhid", ", 'T8P1'");
+            Open();
+            Ui.Click(f, "toolStripButtonYH5");
+            DataGridView g = Grid("dataGridView4");
+            Assert.Equal(new[] { "2" }, Column(g, "LRCS"));
+            g.Rows[0].Cells["ZX"].Value = "货1道";
+            g.Rows[0].Selected = true;
+            Ui.Click(f, "tsmiYH5ZC");
+            Assert.Equal("装七甲添加成功！", boxes.Last());
+            Assert.Equal("2", Value("SELECT count(*) FROM hy_zxqj WHERE zmlm = 'T8' AND jhid = 'T8P1' AND gddm = '货1道' AND dzm = '上海' AND zxzl = '装车'"));
+            Assert.Equal(3, Grid("dataGridView1").Rows.Count);
+        }
     }
 }
