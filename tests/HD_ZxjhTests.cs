@@ -383,6 +383,31 @@ namespace CalraLio.Tests
         }
 
         [Fact]
+        public void Report_panel_writes_the_reported_cars_with_their_load_into_the_unloading_plan()
+        {
+            HD_Zxjh f = Open();
+            Ui.Sql("DELETE FROM hy_zxqj WHERE pk = 'A2'");
+            Ui.Sql("DELETE FROM cch_lsdbml WHERE qbid = 'Q7'");
+            Ui.Sql("DELETE FROM cch_lsdbzw WHERE qbid = 'Q7'");
+            Ui.Sql("INSERT INTO cch_lsdbml (qbid, fbzmlm, cc) VALUES ('Q7','GDW','41007')");
+            Ui.Sql("INSERT INTO cch_lsdbzw (qbid, swh, ch, cz) VALUES ('Q7',1,'1570002','C64')");
+            Ui.Click(f, "toolStripButtonRefresh");
+            Ui.Click(f, "FLtoolStripButtonXC");
+            Ui.Click(f, "toolStripButtonDQB");
+            HD_GDXC p = Ui.Get<HD_GDXC>(f, "ucGDXC");
+            Application.DoEvents();
+            DataGridView cars = Ui.Get<DataGridView>(p, "dgvCar");
+            cars.ClearSelection();
+            cars.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["cCH"].Value.ToString() == "1570002").Selected = true;
+            Ui.Click(p, "btnSave");
+            Ui.Sql("DELETE FROM cch_lsdbzw WHERE qbid = 'Q7'");
+            Ui.Sql("DELETE FROM cch_lsdbml WHERE qbid = 'Q7'");
+            Assert.Equal(new object[] { "X", "21", "广州", "示例站", "原煤", "60" },
+                Ui.Query("SELECT zxbz, zxdm, fzm, dzm, pm, zaz FROM hy_zxqj WHERE cid = 'C2'").Rows[0].ItemArray);
+            f.Close();
+        }
+
+        [Fact]
         public void Car_request_panel_writes_planned_loading_rows()
         {
             HD_Zxjh f = Open();
