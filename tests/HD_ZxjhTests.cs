@@ -358,7 +358,8 @@ namespace CalraLio.Tests
         {
             HD_Zxjh f = Open();
             Ui.Click(f, "toolStripButtonPrint");
-            HD_Zxqj_print p = Application.OpenForms.OfType<HD_Zxqj_print>().Single();
+            HD_Zxqj_print p = f.OwnedForms.OfType<HD_Zxqj_print>().Single();
+            Assert.Equal("X", p.getZxbz());
             p.Close();
             f.Close();
         }

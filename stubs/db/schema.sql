@@ -517,3 +517,7 @@ DO $$ BEGIN
     EXECUTE format('ALTER TABLE data_date ADD COLUMN IF NOT EXISTS entry%s numeric', lpad(i::text, 3, '0'));
   END LOOP;
 END $$;
+-- 七甲月统计: cars a day (rq, yyyyMMdd) on each track, by month mm, as 打印 hands them in (HD_GB).
+CREATE TABLE IF NOT EXISTS qj_tj_1 (
+  zmlm varchar(10), mm varchar(2), zxbz varchar(1), gddm varchar(20), rq varchar(8), cs integer,
+  PRIMARY KEY (zmlm, rq, zxbz, gddm));
