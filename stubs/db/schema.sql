@@ -145,8 +145,8 @@ ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS bz varchar(200);
 ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zcbz varchar(10);
 ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS xcbz varchar(10);
 
--- <issue 7>: the loading/unloading plan 装卸七甲 (HD_Zxjh): the plan rows hy_zxqj (time columns
--- as text 'yyyy-MM-dd HH:mm:ss'), the cars b_clk and their tracks b_gdsy, the car snapshots of
+-- <issue 7>: the loading/unloading plan 装卸七甲 (HD_Zxjh): the plan rows hy_zxqj (its own time columns
+-- as timestamps), the cars b_clk and their tracks b_gdsy, the car snapshots of
 -- work end hy_clzk, the station's tracks b_gdml, car kinds by number range pg_czzd, job types
 -- dp_hdzxzl, direction codes of stations jfzmpym, and the key sequence of plan rows.
 CREATE TABLE IF NOT EXISTS hy_zxqj (pk varchar(40) PRIMARY KEY);
@@ -197,13 +197,13 @@ ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS jhid varchar(40);
 ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS tjrq varchar(8);
 ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS ddsj varchar(20);
 ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS drsj varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zykssj varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zyjssj varchar(20);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zykssj timestamp;
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zyjssj timestamp;
 ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS dcsj varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zypbsj varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS xdsj varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS bdsj varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS bzsj varchar(20);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zypbsj timestamp;
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS xdsj timestamp;
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS bdsj timestamp;
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS bzsj timestamp;
 CREATE TABLE IF NOT EXISTS b_clk (cid varchar(30) PRIMARY KEY);
 ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS zmlm varchar(10);
 ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS ch varchar(10);
@@ -371,8 +371,7 @@ ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zykssj varchar(30);
 ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zyjssj varchar(30);
 ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS dcsj varchar(30);
 ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zypbsj varchar(30);
-ALTER TABLE hy_zxqj ALTER COLUMN ddsj TYPE varchar(30), ALTER COLUMN drsj TYPE varchar(30), ALTER COLUMN zykssj TYPE varchar(30),
-  ALTER COLUMN zyjssj TYPE varchar(30), ALTER COLUMN dcsj TYPE varchar(30), ALTER COLUMN zypbsj TYPE varchar(30);
+ALTER TABLE hy_zxqj ALTER COLUMN ddsj TYPE varchar(30), ALTER COLUMN drsj TYPE varchar(30), ALTER COLUMN dcsj TYPE varchar(30);
 ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS blzd1 varchar(10);
 ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS js varchar(10);
 ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS sfpbh varchar(100);
