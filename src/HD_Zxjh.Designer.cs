@@ -8,7 +8,6 @@ namespace Ixvonix.Client.CalraLio
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
             this.toolStrip1 = new System.Windows.Forms.ToolStrip();
             this.FLtoolStripButtonZC = new System.Windows.Forms.ToolStripButton();
             this.FLtoolStripButtonXC = new System.Windows.Forms.ToolStripButton();
@@ -777,17 +776,16 @@ namespace Ixvonix.Client.CalraLio
                 this.cPMDM,
                 this.cHPID});
             this.dgvZXQJ.ContextMenuStrip = this.contextMenuStrip1;
-            dataGridViewCellStyle1.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.dgvZXQJ.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgvZXQJ.Location = new System.Drawing.Point(0, 0);
             this.dgvZXQJ.Name = "dgvZXQJ";
             this.dgvZXQJ.ReadOnly = true;
             this.dgvZXQJ.RowHeadersWidth = 60;
-            this.dgvZXQJ.RowTemplate.DefaultCellStyle = dataGridViewCellStyle1;
             this.dgvZXQJ.RowTemplate.Height = 23;
             this.dgvZXQJ.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvZXQJ.Size = new System.Drawing.Size(600, 528);
             this.dgvZXQJ.TabIndex = 0;
+            this.dgvZXQJ.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dgvZXQJ_DataBindingComplete);
             this.dgvZXQJ.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(this.dgvZXQJ_RowPostPaint);
             this.dgvZXQJ.RowPrePaint += new System.Windows.Forms.DataGridViewRowPrePaintEventHandler(this.dgvZXQJ_RowPrePaint);
             this.dgvZXQJ.SelectionChanged += new System.EventHandler(this.dgvZXQJ_SelectionChanged);
