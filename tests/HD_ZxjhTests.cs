@@ -118,6 +118,8 @@ namespace CalraLio.Tests
         {
             HD_Zxjh f = Open();
             Assert.Equal(new[] { "1570001" }, Cars(f));
+            Grid(f).Refresh();
+            Assert.Equal("货1道", Grid(f).Rows[0].Cells["cXCGD"].Value);
             Assert.Equal(DateTime.Today.ToString("yyyy-MM-dd"), Ui.Get<ToolStripTextBox>(f, "toolStripTextBoxQJRQ").Text);
             Ui.Click(f, "FLtoolStripButtonXC");
             Assert.Equal(new[] { "1570002" }, Cars(f));
