@@ -27,15 +27,25 @@ namespace C1.Win.C1FlexGrid
             }
         }
 
-        /// <summary>Each row added gets its Row, which reaches the row's cells.</summary>
+        /// <summary>
+        /// Each row added gets its Row, which reaches the row's cells, and is kept tall enough for
+        /// Chinese text: Mono draws no text in a cell lower than the line of the fallback CJK font.
+        /// </summary>
         protected override void OnRowsAdded(DataGridViewRowsAddedEventArgs e)
         {
             base.OnRowsAdded(e);
             for (int i = e.RowIndex; i < e.RowIndex + e.RowCount; i++)
             {
                 DataGridViewRow r = base.Rows[i];
+                r.MinimumHeight = Font.Height + 6;
                 if (!(r.Tag is Row)) r.Tag = new Row { Cells = r };
             }
+        }
+
+        protected override void OnFontChanged(System.EventArgs e)
+        {
+            base.OnFontChanged(e);
+            foreach (DataGridViewRow r in base.Rows) r.MinimumHeight = Font.Height + 6;
         }
 
         public partial class Row
