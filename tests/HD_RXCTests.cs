@@ -7,12 +7,26 @@ using Xunit;
 
 namespace CalraLio.Tests
 {
-    public class HD_RXCTests
+    public class HD_RXCTests : IDisposable
     {
+        readonly string today;
+
+        /// <summary>The screen works on a ledger day of its own, so that no other records count.</summary>
+        public HD_RXCTests()
+        {
+            today = Ui.Query("SELECT cvalue FROM configuration WHERE ckey = 'GDW.QJRQ'").Rows[0][0].ToString();
+            Ui.Sql("UPDATE configuration SET cvalue = '20190102' WHERE ckey = 'GDW.QJRQ'");
+        }
+
+        public void Dispose()
+        {
+            Ui.Sql("UPDATE configuration SET cvalue = @p0 WHERE ckey = 'GDW.QJRQ'", today);
+        }
+
         /// <summary>Unloading records of the ledger day: being unloaded, unloaded, waiting, unloaded and gone, and one loading.</summary>
         static string Ledger()
         {
-            string qjrq = Ui.Query("SELECT cvalue FROM configuration WHERE ckey = 'GDW.QJRQ'").Rows[0][0].ToString();
+            string qjrq = "20190102";
             Ui.Sql("DELETE FROM hy_zxqj WHERE pk LIKE 'T13%'");
             Ui.Sql("DELETE FROM x_dxc WHERE dxrq = @p0", qjrq);
             Ui.Sql("DELETE FROM x_xcrbjh WHERE xcrq = @p0", qjrq);
