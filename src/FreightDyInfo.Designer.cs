@@ -78,7 +78,7 @@ namespace Ixvonix.Client.CalraLio
 
         private System.Windows.Forms.Panel _Ctrl_PlTitle;
         private System.Windows.Forms.SplitContainer _Ctrl_sC;
-        private FreightPicCtrl[] _CtrlPic;
+        private HD_DP.FreightPicCtrl[] _CtrlPic;
         private System.IO.DirectoryInfo _dfo;
         private AppPages.CX.ControlZCC _CtrlCZcc;
         private int[] col1;

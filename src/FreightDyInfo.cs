@@ -6,8 +6,7 @@ using System.Windows.Forms;
 
 
 using Smis.Common;
-using Smis.Common.Utils;
-using AppControls;
+using Ixvonix.Client.CalraLio.HD_DP;
 using System.Xml;
 using Ixvonix.Client.PresentationService;
 
@@ -153,8 +152,8 @@ namespace Ixvonix.Client.CalraLio
                 }
 
                 // Image files are picked by position: tile i loads "(i+1).PNG". A missing file
-                // makes Image.FromFile throw.
-                this._CtrlPic[i]._Ctrl_PicBox.Image = Image.FromFile(@"C:\TxtFiles\Pics\" + Convert.ToString(i + 1) + ".PNG");
+                // makes File.OpenRead throw. (Mono's Image.FromFile does not open the Windows path.)
+                this._CtrlPic[i].BackgroundImage = Image.FromStream(File.OpenRead(@"C:\TxtFiles\Pics\" + Convert.ToString(i + 1) + ".PNG"));
 
                 this._Ctrl_sC.Panel1.Controls.Add(this._CtrlPic[i]);
             }
@@ -229,8 +228,7 @@ namespace Ixvonix.Client.CalraLio
         {
             this._Ctrl_sC.Panel2.Controls.Clear();
             System.Data.DataTable dt_czkc_car = this.dtCLK.Clone();
-            // The grid is fed empty cars filtered again from dtCLK, while dtz_car (loaded cars) is
-            // passed as the fourth argument.
+            // The grid is fed empty cars filtered again from dtCLK.
             System.Data.DataRow[] drsCLK = this.dtCLK.Select("XZC='1' AND KZBZ='0' AND FYBZ='0' AND JYBZ='0'", "CID");
             if (drsCLK.Length > 0)
             {
@@ -244,7 +242,7 @@ namespace Ixvonix.Client.CalraLio
 
             cap1 = new string[] { "股道", "车号", "车种", "简", "类", "自重", "换长", "载重", "到站", "到站名", "方向", "品名", "发站", "发站名", "到达车次", "到达时间" };
 
-            this._CtrlCZcc = new AppPages.CX.ControlZCC(dtCML, dtGDML, dtGDSY, dtz_car, dt_czkc_car, col1, cap1, "3");
+            this._CtrlCZcc = new AppPages.CX.ControlZCC(dtCML, dtGDML, dtGDSY, dtk_car, dt_czkc_car, col1, cap1, "3");
             this._CtrlCZcc.Dock = DockStyle.Fill;
             this._Ctrl_sC.Panel2.Controls.Add(this._CtrlCZcc);
         }

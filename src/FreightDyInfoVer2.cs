@@ -262,7 +262,7 @@ namespace Ixvonix.Client.CalraLio
                 {
                     if (_c.Legend.SeriesFromCoord(e.X, e.Y, ref si, ref group))
                     {
-                        _cseries = _cgroup.ChartData.SeriesList[group];
+                        _cseries = _cgroup.ChartData.SeriesList[si];
                         if (_cseries.Display.Equals(SeriesDisplayEnum.Show))
                         {
                             _cseries.Display = SeriesDisplayEnum.Hide;

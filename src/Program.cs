@@ -16,6 +16,8 @@ namespace Ixvonix.Client.CalraLio
         public static readonly List<Tuple<string, string, Func<Control>>> Screens = new List<Tuple<string, string, Func<Control>>>
         {
             Screen(nameof(HD_Jdjhcx), "阶段计划查询", () => new HD_Jdjhcx()),
+            Screen(nameof(FreightDyInfo), "车辆动态分布", () => new FreightDyInfo()),
+            Screen(nameof(FreightDyInfoVer2), "车辆动态分布(图表)", () => new FreightDyInfoVer2()),
         };
 
         static Tuple<string, string, Func<Control>> Screen(string name, string text, Func<Control> make)

@@ -12,5 +12,8 @@ namespace Ixvonix.Client.CalraLio.HD_DP
         {
             InitializeComponent();
         }
+
+        /// <summary>The count label, under the name FreightDyInfo gives it.</summary>
+        public Label _Ctrl_LbView { get { return _Ctrl_View; } }
     }
 }

@@ -8,7 +8,7 @@ namespace Ixvonix.Server
     public partial class EighteenTJViewMgr : Manager
     {
         /// <summary>
-        /// args (0, table name, SQL): the client's SQL run as it is, answered as a table of that
+        /// args (0, table name, SQL): the client's SQL run as it is, answered as a list of one table of that
         /// name. Other modes are methods LoadTempTable&lt;mode&gt;(station, args).
         /// </summary>
         public Result Find_LoadTempTable(string station, object[] args)
@@ -18,7 +18,7 @@ namespace Ixvonix.Server
             {
                 DataTable t = Db.Oracle(args[2].ToString());
                 t.TableName = args[1].ToString();
-                return Ok(t);
+                return Ok(new System.Collections.Generic.List<DataTable> { t });
             }
             return Dispatch("LoadTempTable" + mode, station, args) ?? Unknown("Find", "LoadTempTable " + mode);
         }

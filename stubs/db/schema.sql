@@ -21,3 +21,50 @@ CREATE TABLE gjh_lock (
 -- <issue 12>: car dashboards (FreightDyInfo, FreightDyInfoVer2).
 -- Directions of a station (DirectionMgr): a car's direction code FXH and the direction's name.
 CREATE TABLE IF NOT EXISTS b_fx (zmlm varchar(10), fxh varchar(10), fxmc varchar(40), PRIMARY KEY (zmlm, fxh));
+-- The station's cars (QZGDMgr YJXT): XZC '1' on the station, KZBZ '1' loaded, FYBZ/JYBZ the
+-- out-of-use and inspection flags, DDRQ the arrival time 'yyyy-MM-dd HH:mm:ss'.
+CREATE TABLE IF NOT EXISTS b_clk (cid varchar(30) PRIMARY KEY);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS zmlm varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS xzc varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS kzbz varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS fybz varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS jybz varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS ch varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS cz varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS czjm varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS cl varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS dj varchar(20);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS yz varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS hc varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS wpdm varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS zaiz varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS dzh varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS dzm varchar(40);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS dfj varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS pmdm varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS shr varchar(100);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS fhr varchar(100);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS xgd varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS jsl varchar(200);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS fxh varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS pldm varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS pm varchar(40);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS ct varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS fzh varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS fzm varchar(40);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS hph varchar(20);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS js varchar(200);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS ddcc varchar(20);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS ddrq varchar(20);
+-- The cars' places on the station's tracks, and the tracks.
+CREATE TABLE IF NOT EXISTS b_gdsy (cid varchar(30) PRIMARY KEY);
+ALTER TABLE b_gdsy ADD COLUMN IF NOT EXISTS zmlm varchar(10);
+ALTER TABLE b_gdsy ADD COLUMN IF NOT EXISTS gdm varchar(10);
+ALTER TABLE b_gdsy ADD COLUMN IF NOT EXISTS gdmc varchar(20);
+ALTER TABLE b_gdsy ADD COLUMN IF NOT EXISTS swh integer;
+CREATE TABLE IF NOT EXISTS b_gdml (zmlm varchar(10), gdm varchar(10), gdmc varchar(20), PRIMARY KEY (zmlm, gdm));
+-- Bureaus: code (a car's DJ) and name.
+CREATE TABLE IF NOT EXISTS b_jm (key varchar(20) PRIMARY KEY, name varchar(40));
+-- Alarm rules of the car dashboard (JSLMgr).
+CREATE TABLE IF NOT EXISTS b_jsl (zmlm varchar(10), cxlevel varchar(2), cxtype varchar(20), cxvalue varchar(40),
+  cxsymbol varchar(2), cxshow varchar(100), PRIMARY KEY (zmlm, cxtype, cxvalue));
