@@ -113,7 +113,7 @@ namespace CalraLio.Tests
             Assert.Equal(new[] { "在站车 4辆", "重车 2辆", "空车 2辆" }, cards.Select(c => c._Ctrl_Title.Text + " " + c._Ctrl_View.Text));
             Assert.Equal(new[] { "4000001", "4000002", "4000003", "4000005" }, Rows(f));
             Assert.Equal("车号", Ui.Get<DataGridView>(f, "_Ctrl_c1TrueDB").Columns[0].HeaderText);
-            cards[1].Focus();
+            Ui.Get<SplitContainer>(f, "_Ctrl_sC").ActiveControl = cards[1];
             Raise(cards[1], "OnClick", EventArgs.Empty);
             Assert.Equal(new[] { "4000001", "4000003" }, Rows(f));
             C1Chart chart = Ui.Get<C1Chart>(f, "_Ctrl_c1Chart");
