@@ -7,3 +7,5 @@ INSERT INTO b_fx (zmlm, fxh, fxmc) VALUES ('GDW','1','成都'), ('GDW','2','重�
 INSERT INTO configuration (ckey, cvalue) VALUES ('动态分布数', '9') ON CONFLICT DO NOTHING;
 INSERT INTO b_gdml (zmlm, gdm, gdmc) VALUES ('GDW','01','1道'), ('GDW','02','2道'), ('GDW','03','货1线') ON CONFLICT DO NOTHING;
 INSERT INTO b_jm (key, name) VALUES ('成','成都局'), ('京','北京局'), ('广','广铁集团') ON CONFLICT DO NOTHING;
+-- <issue 11>: 货运施封管理: the user's right to edit seals (普通 = read only) and the longest letter prefix of a seal number.
+INSERT INTO configuration (ckey, cvalue) VALUES ('施封号权限配置', '管理'), ('施封号字母长度配置', '2') ON CONFLICT DO NOTHING;
