@@ -19,6 +19,7 @@ namespace Ixvonix.Client.CalraLio
             Screen(nameof(HY_SFGL), "货运施封管理", () => new HY_SFGL()),
             Screen(nameof(FreightDyInfo), "车辆动态分布", () => new FreightDyInfo()),
             Screen(nameof(FreightDyInfoVer2), "车辆动态分布(图表)", () => new FreightDyInfoVer2()),
+            Screen(nameof(JH_YH5), "运货五请求车", () => new JH_YH5()),
         };
 
         static Tuple<string, string, Func<Control>> Screen(string name, string text, Func<Control> make)
