@@ -11,8 +11,9 @@ using Xunit;
 
 namespace CalraLio.Tests
 {
-    public class FreightDyInfoTests
+    public class FreightDyInfoTests : IDisposable
     {
+        static readonly string[] Tables = { "b_clk", "b_gdsy", "b_jsl" };
         /// <summary>
         /// The dashboards read their settings beside the program (Application.StartupPath), which
         /// under the test runner is the runner's folder: the settings are put there. The tile images
@@ -34,9 +35,11 @@ namespace CalraLio.Tests
         /// </summary>
         static void Cars()
         {
-            Ui.Sql("DELETE FROM b_clk WHERE zmlm = 'GDW'");
-            Ui.Sql("DELETE FROM b_gdsy WHERE zmlm = 'GDW'");
-            Ui.Sql("DELETE FROM b_jsl WHERE zmlm = 'GDW'");
+            foreach (string t in Tables)
+            {
+                Ui.Sql("CREATE TABLE IF NOT EXISTS i12_" + t + " AS SELECT * FROM " + t + " WHERE zmlm = 'GDW'");
+                Ui.Sql("DELETE FROM " + t + " WHERE zmlm = 'GDW'");
+            }
             string now = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             string old = DateTime.Now.AddHours(-30).ToString("yyyy-MM-dd HH:mm:ss");
             Ui.Sql("INSERT INTO b_clk (cid, zmlm, xzc, kzbz, fybz, jybz, ch, cz, fxh, dj, wpdm, pm, dzh, fzh, ddrq) VALUES " +
@@ -48,6 +51,18 @@ namespace CalraLio.Tests
             Ui.Sql("INSERT INTO b_gdsy (cid, zmlm, gdm, gdmc, swh) VALUES ('T1','GDW','01','1道',1), ('T2','GDW','01','1道',2), " +
                    "('T3','GDW','02','2道',1), ('T5','GDW','03','货1线',1)");
             Ui.Sql("INSERT INTO b_jsl (zmlm, cxlevel, cxtype, cxvalue, cxsymbol, cxshow) VALUES ('GDW','1','PM','危','C','危险品')");
+        }
+
+        /// <summary>Puts back the station's cars, tracks and rules of before the test.</summary>
+        public void Dispose()
+        {
+            foreach (string t in Tables)
+            {
+                if (Ui.Query("SELECT 1 FROM pg_tables WHERE tablename = @p0", "i12_" + t).Rows.Count == 0) continue;
+                Ui.Sql("DELETE FROM " + t + " WHERE zmlm = 'GDW'");
+                Ui.Sql("INSERT INTO " + t + " SELECT * FROM i12_" + t);
+                Ui.Sql("DROP TABLE i12_" + t);
+            }
         }
 
         static void Raise(Control c, string method, EventArgs e)
@@ -78,6 +93,7 @@ namespace CalraLio.Tests
             Assert.Equal(new[] { "成都", "" }, Column(grid(), "方向"));
             Raise(tiles[2]._Ctrl_View, "OnClick", EventArgs.Empty);
             Assert.Equal(new[] { "4000002" }, Column(grid(), "车号"));
+            Assert.Equal("1道: 1辆    2道: 0辆    货1线: 0辆", sc.Panel2.Controls[0].Controls[1].Text);
             Raise(tiles[6]._Ctrl_View, "OnClick", EventArgs.Empty);
             Assert.Equal(new[] { "4000003" }, Column(grid(), "车号"));
             Raise(tiles[8]._Ctrl_View, "OnClick", EventArgs.Empty);

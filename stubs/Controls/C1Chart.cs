@@ -415,7 +415,8 @@ namespace C1.Win.C1Chart
                 PointF at = new PointF(l.Center.X + (float)Math.Cos(a) * (l.Radius + label.Offset), l.Center.Y + (float)Math.Sin(a) * (l.Radius + label.Offset) * l.Squash);
                 if (label.Connected) g.DrawLine(Pens.Black, edge, at);
                 SizeF size = g.MeasureString(label.Text, FontOf(ls));
-                RectangleF box = new RectangleF(Math.Cos(a) < 0 ? at.X - size.Width : at.X, at.Y - size.Height / 2, size.Width, size.Height);
+                float left = Math.Cos(a) < 0 ? at.X - size.Width : at.X;
+                RectangleF box = new RectangleF(Math.Max(0, Math.Min(left, Width - size.Width - 1)), at.Y - size.Height / 2, size.Width, size.Height);
                 if (!ls.BackColor.IsEmpty) using (Brush b = new SolidBrush(ls.BackColor)) g.FillRectangle(b, box);
                 if (ls.Border.BorderStyle != BorderStyleEnum.None) g.DrawRectangle(Pens.Black, box.X, box.Y, box.Width, box.Height);
                 g.DrawString(label.Text, FontOf(ls), Brushes.Black, box.Location);

@@ -1,7 +1,8 @@
 // Stand-in for the outside control Ixvonix.Client.AppPages.CX.ControlZCC: the grid of a station's
-// cars. It shows the given cars, one column for each given column index of the car table with its
-// caption; index -1 is the car's track (股道), found by the car's CID in the track-use table. Mode
-// "1" lists the cars by track and place (GDM, SWH of the track-use table), other modes in the
+// cars. Above it, each track of the station with the number of cars of the whole set (allCars) on
+// it. The grid shows the given cars, one column for each given column index of the car table with
+// its caption; index -1 is the car's track (股道), found by the car's CID in the track-use table.
+// Mode "1" lists the cars by track and place (GDM, SWH of the track-use table), other modes in the
 // order given.
 using System.Data;
 using System.Windows.Forms;
@@ -20,9 +21,23 @@ namespace Ixvonix.Client.AppPages.CX
             SelectionMode = DataGridViewSelectionMode.FullRowSelect
         };
 
+        readonly Label tracks = new Label { Dock = DockStyle.Top, Height = 24, TextAlign = System.Drawing.ContentAlignment.MiddleLeft };
+
         public ControlZCC(DataTable cml, DataTable gdml, DataTable gdsy, DataTable allCars, DataTable cars, int[] cols, string[] captions, string mode)
         {
             Controls.Add(grid);
+            Controls.Add(tracks);
+            System.Collections.Generic.List<string> counts = new System.Collections.Generic.List<string>();
+            foreach (DataRow track in gdml.Rows)
+            {
+                int n = 0;
+                foreach (DataRow car in allCars.Rows)
+                {
+                    if (gdsy.Select("CID='" + car["CID"].ToString().Replace("'", "''") + "' AND GDM='" + track["GDM"].ToString().Replace("'", "''") + "'").Length > 0) n++;
+                }
+                counts.Add(track["GDMC"] + ": " + n + "辆");
+            }
+            tracks.Text = string.Join("    ", counts);
             for (int i = 0; i < cols.Length; i++)
             {
                 grid.Columns.Add("C" + i, captions[i]);
