@@ -8,7 +8,7 @@ namespace Ixvonix.Server
     public partial class EighteenTJViewMgr : Manager
     {
         /// <summary>
-        /// args (0, table name, SQL): the client's SQL run as it is, answered as a table of that
+        /// args (0, table name, SQL): the client's SQL run as it is, answered as a list of one table of that
         /// name. Other modes are methods LoadTempTable&lt;mode&gt;(station, args).
         /// </summary>
         public Result Find_LoadTempTable(string station, object[] args)
