@@ -23,6 +23,9 @@ namespace Ixvonix.Client.CalraLio
             Screen(nameof(HD_Qbcsfx), "确报车数分析", () => new HD_Qbcsfx()),
             Screen(nameof(HD_Dbcsfx), "到报车数分析", () => new HD_Dbcsfx()),
             Screen(nameof(HD_RXC), "每日卸车信息", () => new HD_RXC()),
+            Screen(nameof(FreightStatistics), "货运十八点统计(日报)", () => new FreightStatistics()),
+            Screen(nameof(FreightSQua), "货运十八点统计(季报)", () => new FreightSQua()),
+            Screen(nameof(FreightSum), "货运汇总", () => new FreightSum()),
         };
 
         static Tuple<string, string, Func<Control>> Screen(string name, string text, Func<Control> make)
