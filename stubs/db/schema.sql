@@ -18,6 +18,153 @@ CREATE TABLE gjh_lock (
   zmlm varchar(10), kind varchar(10), item varchar(60), session_id varchar(60), gwmc varchar(40),
   PRIMARY KEY (zmlm, kind, item));
 
+-- <issue 13>: car analyses (HD_Qbcsfx, HD_Dbcsfx) and daily unloading (HD_RXC).
+-- Oracle's date + days (HD_RXC: zyjssj+(0.25*1)) and DECODE(x, a, then, else).
+CREATE OR REPLACE FUNCTION ora_add_days(timestamp, numeric) RETURNS timestamp
+  AS $$ SELECT $1 + $2 * interval '1 day' $$ LANGUAGE sql IMMUTABLE;
+DO $$ BEGIN
+  CREATE OPERATOR + (LEFTARG = timestamp, RIGHTARG = numeric, FUNCTION = ora_add_days);
+EXCEPTION WHEN duplicate_function THEN NULL; END $$;
+CREATE OR REPLACE FUNCTION decode(anyelement, anyelement, anycompatible, anycompatible) RETURNS anycompatible
+  AS $$ SELECT CASE WHEN $1 IS NOT DISTINCT FROM $2 THEN $3 ELSE $4 END $$ LANGUAGE sql IMMUTABLE;
+-- Report lists (确报 CCH_YSDBML, 到报 CCH_LSDBML) of the station FBZMLM names, and their wagons.
+CREATE TABLE IF NOT EXISTS cch_ysdbml (qbid varchar(40) PRIMARY KEY);
+CREATE TABLE IF NOT EXISTS cch_lsdbml (qbid varchar(40) PRIMARY KEY);
+CREATE TABLE IF NOT EXISTS cch_ysdbzw (qbid varchar(40), swh integer, PRIMARY KEY (qbid, swh));
+CREATE TABLE IF NOT EXISTS cch_lsdbzw (qbid varchar(40), swh integer, PRIMARY KEY (qbid, swh));
+DO $$ DECLARE t text; BEGIN
+  FOREACH t IN ARRAY ARRAY['cch_ysdbml', 'cch_lsdbml'] LOOP
+    EXECUTE 'ALTER TABLE ' || t || ' ADD COLUMN IF NOT EXISTS fbzmlm varchar(10), ADD COLUMN IF NOT EXISTS zmlm varchar(10),'
+      ' ADD COLUMN IF NOT EXISTS cc varchar(20), ADD COLUMN IF NOT EXISTS dfbrq timestamp, ADD COLUMN IF NOT EXISTS clzs integer,'
+      ' ADD COLUMN IF NOT EXISTS blzd1 varchar(20)';
+  END LOOP;
+  FOREACH t IN ARRAY ARRAY['cch_ysdbzw', 'cch_lsdbzw'] LOOP
+    EXECUTE 'ALTER TABLE ' || t || ' ADD COLUMN IF NOT EXISTS ch varchar(10), ADD COLUMN IF NOT EXISTS cz varchar(10),'
+      ' ADD COLUMN IF NOT EXISTS czjm varchar(4), ADD COLUMN IF NOT EXISTS czlb varchar(10), ADD COLUMN IF NOT EXISTS dzh varchar(10),'
+      ' ADD COLUMN IF NOT EXISTS dzm varchar(20), ADD COLUMN IF NOT EXISTS pm varchar(40), ADD COLUMN IF NOT EXISTS fzm varchar(20),'
+      ' ADD COLUMN IF NOT EXISTS zaiz numeric(8,1), ADD COLUMN IF NOT EXISTS ziz numeric(8,1), ADD COLUMN IF NOT EXISTS hc numeric(8,1),'
+      ' ADD COLUMN IF NOT EXISTS jsl varchar(100), ADD COLUMN IF NOT EXISTS fxh varchar(10), ADD COLUMN IF NOT EXISTS fybz varchar(2),'
+      ' ADD COLUMN IF NOT EXISTS kzbz varchar(2), ADD COLUMN IF NOT EXISTS fyym varchar(4)';
+  END LOOP;
+END $$;
+-- <issue 12>: car dashboards (FreightDyInfo, FreightDyInfoVer2).
+-- Directions of a station (DirectionMgr): a car's direction code FXH and the direction's name.
+CREATE TABLE IF NOT EXISTS b_fx (zmlm varchar(10), fxh varchar(10), fxmc varchar(40), PRIMARY KEY (zmlm, fxh));
+-- <issue 13>: HD_RXC. The ledger of cars to load/unload (the columns HD_RXC reads), and the
+-- daily unloading summaries: waiting cars by period (X_DXC) and unloaded cars by car type (X_XCRBJH).
+CREATE TABLE IF NOT EXISTS hy_zxqj (pk varchar(40) PRIMARY KEY);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS qjrq varchar(8), ADD COLUMN IF NOT EXISTS zmlm varchar(10),
+  ADD COLUMN IF NOT EXISTS zxbz varchar(1), ADD COLUMN IF NOT EXISTS tjbz varchar(1), ADD COLUMN IF NOT EXISTS state varchar(10),
+  ADD COLUMN IF NOT EXISTS gxcbz varchar(1), ADD COLUMN IF NOT EXISTS ch varchar(10), ADD COLUMN IF NOT EXISTS cz varchar(10),
+  ADD COLUMN IF NOT EXISTS czjm varchar(10), ADD COLUMN IF NOT EXISTS dzh varchar(10), ADD COLUMN IF NOT EXISTS dzm varchar(40),
+  ADD COLUMN IF NOT EXISTS pm varchar(40), ADD COLUMN IF NOT EXISTS shr varchar(100), ADD COLUMN IF NOT EXISTS zjs integer,
+  ADD COLUMN IF NOT EXISTS zaz varchar(10), ADD COLUMN IF NOT EXISTS gddm varchar(20), ADD COLUMN IF NOT EXISTS hph varchar(20),
+  ADD COLUMN IF NOT EXISTS zxzl varchar(10), ADD COLUMN IF NOT EXISTS ddcc varchar(20), ADD COLUMN IF NOT EXISTS ddsj varchar(20),
+  ADD COLUMN IF NOT EXISTS drsj varchar(20), ADD COLUMN IF NOT EXISTS dcsj varchar(20),
+  ADD COLUMN IF NOT EXISTS zykssj timestamp, ADD COLUMN IF NOT EXISTS zyjssj timestamp;
+-- Oracle's SUM of a text column of numbers (SUM(ZAZ)).
+CREATE OR REPLACE FUNCTION ora_sum_text(numeric, varchar) RETURNS numeric
+  AS $$ SELECT CASE WHEN $2 IS NULL OR $2 = '' THEN $1 ELSE coalesce($1, 0) + $2::numeric END $$ LANGUAGE sql IMMUTABLE;
+CREATE OR REPLACE AGGREGATE sum(varchar) (SFUNC = ora_sum_text, STYPE = numeric);
+CREATE TABLE IF NOT EXISTS x_dxc (
+  pk varchar(60) PRIMARY KEY, dxrq varchar(8), lbbs varchar(4), jdbs integer, czdm varchar(10), cz varchar(10),
+  czhz varchar(40), shdwmc varchar(100), pmhz varchar(100), dxcs integer, dxds numeric(10,1), dxyyhz varchar(100));
+CREATE TABLE IF NOT EXISTS x_xcrbjh (
+  pk varchar(60) PRIMARY KEY, xcrq varchar(8), xczdm varchar(10), xccz varchar(10), xczhz varchar(40),
+  xcrjh integer, dybxcjh integer, xccs0 integer, dxccs0 integer, yjxccs0 integer, xccs6 integer, dxccs6 integer,
+  yjxccs6 integer, tzxccs6 integer, xcjh12 integer, xccs12 integer, dxccs12 integer, yjxccs12 integer, xccs18 integer,
+  dxccs18 integer, yjxccs18 integer, yjcrxccs integer, yjxc16 integer, yjdxc16 integer, sbbz varchar(2), th varchar(20),
+  rksj timestamp);
+-- The station's cars (QZGDMgr YJXT): XZC '1' on the station, KZBZ '1' loaded, FYBZ/JYBZ the
+-- out-of-use and inspection flags, DDRQ the arrival time 'yyyy-MM-dd HH:mm:ss'.
+CREATE TABLE IF NOT EXISTS b_clk (cid varchar(30) PRIMARY KEY);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS zmlm varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS xzc varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS kzbz varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS fybz varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS jybz varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS ch varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS cz varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS czjm varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS cl varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS dj varchar(20);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS yz varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS hc varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS wpdm varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS zaiz varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS dzh varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS dzm varchar(40);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS dfj varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS pmdm varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS shr varchar(100);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS fhr varchar(100);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS xgd varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS jsl varchar(200);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS fxh varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS pldm varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS pm varchar(40);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS ct varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS fzh varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS fzm varchar(40);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS hph varchar(20);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS js varchar(200);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS ddcc varchar(20);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS ddrq varchar(20);
+-- The cars' places on the station's tracks, and the tracks.
+CREATE TABLE IF NOT EXISTS b_gdsy (cid varchar(30) PRIMARY KEY);
+ALTER TABLE b_gdsy ADD COLUMN IF NOT EXISTS zmlm varchar(10);
+ALTER TABLE b_gdsy ADD COLUMN IF NOT EXISTS gdm varchar(10);
+ALTER TABLE b_gdsy ADD COLUMN IF NOT EXISTS gdmc varchar(20);
+ALTER TABLE b_gdsy ADD COLUMN IF NOT EXISTS swh integer;
+CREATE TABLE IF NOT EXISTS b_gdml (zmlm varchar(10), gdm varchar(10), gdmc varchar(20), PRIMARY KEY (zmlm, gdm));
+-- Bureaus: code (a car's DJ) and name.
+CREATE TABLE IF NOT EXISTS b_jm (key varchar(20) PRIMARY KEY, name varchar(40));
+-- Alarm rules of the car dashboard (JSLMgr).
+CREATE TABLE IF NOT EXISTS b_jsl (zmlm varchar(10), cxlevel varchar(2), cxtype varchar(20), cxvalue varchar(40),
+  cxsymbol varchar(2), cxshow varchar(100), PRIMARY KEY (zmlm, cxtype, cxvalue));
+-- <issue 11>: 货运施封管理 (HY_SFGL, HYSfhMgr)
+-- 施封号: one row a seal number; FHLX 出发/到达, ZT 正常/损坏/使用, JCDID the in/out list (hy_sfjcd.pk).
+CREATE TABLE IF NOT EXISTS hy_sfgl (
+  pk varchar(60) PRIMARY KEY, zmlm varchar(10), fh varchar(40), fhlx varchar(10), zt varchar(10),
+  rkgw varchar(40), rkrq timestamp(0), ckgw varchar(40), ckrq timestamp(0), qlr varchar(40),
+  syrq timestamp(0), syr varchar(40), ch varchar(20), jcdid varchar(60));
+-- 施封号进出单: the in/out lists; JCBZ 进/出/到达, QSHM-ZZHM the range, SL the count, SYSL the count issued.
+CREATE TABLE IF NOT EXISTS hy_sfjcd (
+  pk varchar(60) PRIMARY KEY, zmlm varchar(10), jcbz varchar(10), qshm varchar(40), zzhm varchar(40),
+  sl integer, sysl integer, blr varchar(40), blgw varchar(40), jcrq timestamp(0));
+-- <issue 10>: 运货五 car requests (JH_YH5): waybills, requests, plan numbers, request numbers.
+-- 运单: a station's waybills of a date; GKZH "1" once a request is made from it; PZ Z or J.
+CREATE TABLE IF NOT EXISTS hy_zypk (
+  hpid varchar(20) PRIMARY KEY, zmlm varchar(10), rq varchar(8), jhyh varchar(20), gkzm varchar(4),
+  pm varchar(40), pmdm varchar(10), frhz varchar(100), srhz varchar(100), fzh varchar(10),
+  fzm varchar(40), dzh varchar(10), dzm varchar(40), pz varchar(1), hjzl integer, gkzh varchar(1));
+-- 运货五: the car requests (QQ*) of a loading date ZCRQ and their approvals (PZ*); SBBZ "1" once reported.
+CREATE TABLE IF NOT EXISTS hy_yh5 (pk varchar(60) PRIMARY KEY);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pzycfh varchar(20);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS sbbz varchar(1);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS qqlx varchar(1);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS fzhzzm varchar(40);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS fhdwmc varchar(100);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS dzhzzm varchar(40);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS shdwmc varchar(100);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS qqcz varchar(4);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS qqcs integer;
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS qqds integer;
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pzcz varchar(4);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pzcs integer;
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pzds integer;
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS zcrq varchar(8);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS lwdw varchar(10);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS seqnum integer;
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS sbxh integer;
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS fz varchar(10);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS dz varchar(10);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pm varchar(10);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS hzpm varchar(40);
+-- 月计划: a station's plan numbers (NYSLH).
+CREATE TABLE IF NOT EXISTS hy_yjh (nyslh varchar(20) PRIMARY KEY, zmlm varchar(10));
+-- The numbers of the requests (SEQNUM).
+CREATE SEQUENCE IF NOT EXISTS yh5_seqnum;
 -- <issue 3>: freight reports (FreightStatistics, FreightSQua, FreightSum).
 -- 报表目录: a station's reports (SBBZ 'H' = freight), code TCODE, short name BBJC, title TITLE.
 CREATE TABLE IF NOT EXISTS tj_bbwhml (zmlm varchar(10), sbbz varchar(2), tcode varchar(20), bbjc varchar(40), title varchar(100), PRIMARY KEY (zmlm, sbbz, tcode));
