@@ -28,17 +28,20 @@ namespace JProgressBar
             _form.Controls.Add(_text);
             _form.Controls.Add(_bar);
             _form.Show();
-            Application.DoEvents();
+            _form.Refresh();
         }
 
-        /// <summary>Shows item current of total with its text; the window repaints every step-th item.</summary>
+        /// <summary>
+        /// Shows item current of total with its text; the window repaints (itself only, so that the
+        /// caller's screen paints once when done) every step-th item.
+        /// </summary>
         public void FUpdateVal(int total, int current, string text, int step)
         {
             if (_form == null) return;
             _bar.Maximum = total > 0 ? total : 1;
             _bar.Value = current < 0 ? 0 : current > _bar.Maximum ? _bar.Maximum : current;
             _text.Text = text;
-            if (step <= 0 || current % step == 0) Application.DoEvents();
+            if (step <= 0 || current % step == 0) _form.Refresh();
         }
 
         public void FClose()
