@@ -160,6 +160,7 @@ namespace Ixvonix.Client.CalraLio
             this._Ctrl_nUpDown.Name = "_Ctrl_nUpDown";
             this._Ctrl_nUpDown.Size = new System.Drawing.Size(64, 23);
             this._Ctrl_nUpDown.TabIndex = 22;
+            this._Ctrl_nUpDown.ValueChanged += new System.EventHandler(this._Ctrl_nUpDown_ValueChanged);
             // 
             // _Ctrl_btn
             // 

@@ -46,9 +46,9 @@ namespace Ixvonix.Client.CalraLio
 
             // Checking a radio button raises its CheckedChanged handler. That handler sets _tms
             // and the heading, so a quarter range exists before the first query.
-            if (DateTime.Now.Month < 6)
+            if (DateTime.Now.Month <= 6)
             {
-                if (DateTime.Now.Month < 3)
+                if (DateTime.Now.Month <= 3)
                 {
                     _Ctrl_rB1.Checked = true;
                 }
@@ -117,6 +117,15 @@ namespace Ixvonix.Client.CalraLio
             _tms[0] = new DateTime(Convert.ToInt32(_Ctrl_nUpDown.Value), 10, 1, 18, 0, 0);
             _tms[1] = new DateTime(Convert.ToInt32(_Ctrl_nUpDown.Value), 12, DateTime.DaysInMonth(Convert.ToInt32(_Ctrl_nUpDown.Value), 12), 18, 0, 0);
             _Ctrl_lBMon.Text = FFindRptCode(FFindRptChCode(_Ctrl_cBRpt.Text)) + " " + _Ctrl_nUpDown.Value.ToString() + "年 " + _Ctrl_rB4.Text + "汇总";
+        }
+
+        private void _Ctrl_nUpDown_ValueChanged(object sender, EventArgs e)
+        {
+            // A new year sets the checked quarter's range and heading again.
+            if (_Ctrl_rB1.Checked) _Ctrl_rB1_CheckedChanged(sender, e);
+            if (_Ctrl_rB2.Checked) _Ctrl_rB2_CheckedChanged(sender, e);
+            if (_Ctrl_rB3.Checked) _Ctrl_rB3_CheckedChanged(sender, e);
+            if (_Ctrl_rB4.Checked) _Ctrl_rB4_CheckedChanged(sender, e);
         }
 
         private void _Ctrl_btn_Click(object sender, EventArgs e)
