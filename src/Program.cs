@@ -19,6 +19,8 @@ namespace Ixvonix.Client.CalraLio
             Screen(nameof(HD_Zxjh), "装卸七甲", () => new HD_Zxjh()),
             Screen(nameof(HD_Zxzy), "装卸作业大表", () => new HD_Zxzy()),
             Screen(nameof(HY_SFGL), "货运施封管理", () => new HY_SFGL()),
+            Screen(nameof(FreightDyInfo), "车辆动态分布", () => new FreightDyInfo()),
+            Screen(nameof(FreightDyInfoVer2), "车辆动态分布(图表)", () => new FreightDyInfoVer2()),
             Screen(nameof(JH_YH5), "运货五请求车", () => new JH_YH5()),
             Screen(nameof(HD_Qbcsfx), "确报车数分析", () => new HD_Qbcsfx()),
             Screen(nameof(HD_Dbcsfx), "到报车数分析", () => new HD_Dbcsfx()),

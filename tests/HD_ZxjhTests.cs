@@ -378,9 +378,9 @@ namespace CalraLio.Tests
                 new System.Collections.Generic.HashSet<string> { "1570001", "1570002", "1570003" });
             cars.ClearSelection();
             cars.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["cCH"].Value.ToString() == "1570003").Selected = true;
-            Ui.Get<ComboBox>(p, "cbGD").SelectedItem = "02-货2道";
+            Ui.Get<ComboBox>(p, "cbGD").SelectedItem = "02-2道";
             Ui.Click(p, "btnSave");
-            Assert.Equal(new object[] { "Z", "1570003", "货2道", "00" }, Ui.Query("SELECT zxbz, ch, gddm, state FROM hy_zxqj WHERE cid = 'C3'").Rows[0].ItemArray);
+            Assert.Equal(new object[] { "Z", "1570003", "2道", "00" }, Ui.Query("SELECT zxbz, ch, gddm, state FROM hy_zxqj WHERE cid = 'C3'").Rows[0].ItemArray);
             Assert.Contains("1570003", Cars(f));
             f.Close();
         }

@@ -60,6 +60,13 @@ namespace Ixvonix.Client.CalraLio.Properties {
             }
         }
         
+        internal static System.Drawing.Bitmap bgImg {
+            get {
+                object obj = ResourceManager.GetObject("bgImg", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
         internal static System.Drawing.Bitmap Save {
             get {
                 object obj = ResourceManager.GetObject("Save", resourceCulture);

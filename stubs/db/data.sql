@@ -16,7 +16,7 @@ INSERT INTO pg_sfhr (dm, pym, hzqc) VALUES
 
 -- <issue 7>: job types, the station's tracks, car kinds by number range, direction codes.
 INSERT INTO dp_hdzxzl (zxdm, zxzl) VALUES ('11', '计划装车'), ('12', '自装'), ('21', '卸车'), ('22', '货票卸车') ON CONFLICT DO NOTHING;
-INSERT INTO b_gdml (zmlm, gdm, gdmc) VALUES ('GDW', '01', '货1道'), ('GDW', '02', '货2道') ON CONFLICT DO NOTHING;
+INSERT INTO b_gdml (zmlm, gdm, gdmc) VALUES ('GDW', '01', '1道'), ('GDW', '02', '2道') ON CONFLICT DO NOTHING;
 INSERT INTO pg_czzd (qsch, zzch, czm, jm) VALUES ('1500000', '1599999', 'C64', 'C'), ('3000000', '3099999', 'P64', 'P') ON CONFLICT DO NOTHING;
 INSERT INTO jfzmpym (dblm, fxh, fxh1) VALUES ('GZQ', '12', '1201'), ('SHH', '35', '3501') ON CONFLICT DO NOTHING;
 -- <issue 8>: job types of the work sheet, two cars on site (one empty to load, one loaded for this
@@ -38,6 +38,10 @@ INSERT INTO configuration (ckey, cvalue) VALUES ('施封号权限配置', '管�
 INSERT INTO configuration (ckey, cvalue) VALUES ('FBZMLM', 'GDW') ON CONFLICT DO NOTHING;
 -- <issue 12>: car dashboards. Directions of the station.
 INSERT INTO b_fx (zmlm, fxh, fxmc) VALUES ('GDW','1','成都'), ('GDW','2','重庆'), ('GDW','3','本') ON CONFLICT DO NOTHING;
+-- The dashboard's tile count; the station's tracks; the bureaus.
+INSERT INTO configuration (ckey, cvalue) VALUES ('动态分布数', '9') ON CONFLICT DO NOTHING;
+INSERT INTO b_gdml (zmlm, gdm, gdmc) VALUES ('GDW','01','1道'), ('GDW','02','2道'), ('GDW','03','货1线') ON CONFLICT DO NOTHING;
+INSERT INTO b_jm (key, name) VALUES ('成','成都局'), ('京','北京局'), ('广','广铁集团') ON CONFLICT DO NOTHING;
 -- <issue 11>: 货运施封管理: the user's right to edit seals (普通 = read only) and the longest letter prefix of a seal number.
 INSERT INTO configuration (ckey, cvalue) VALUES ('施封号权限配置', '管理'), ('施封号字母长度配置', '2') ON CONFLICT DO NOTHING;
 -- <issue 3>: the freight reports of the station and their entries (titles as in TxtFiles/XB*.JTLE).
