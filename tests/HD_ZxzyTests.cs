@@ -19,6 +19,7 @@ namespace CalraLio.Tests
         const string Date = "20300105";
         readonly string station;
         readonly List<string> boxes = new List<string>();
+        readonly HashSet<Form> answered = new HashSet<Form>();
         readonly Timer answer = new Timer { Interval = 50 };
         HD_Zxzy f;
 
@@ -35,10 +36,11 @@ namespace CalraLio.Tests
             Srv.OnlineUser.StationCode = "T8";
             answer.Tick += delegate
             {
-                foreach (Form b in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "MessageBoxForm").ToList())
+                foreach (Form b in Application.OpenForms.Cast<Form>().Where(x => x.Modal && answered.Add(x)).ToList())
                 {
-                    boxes.Add((string)b.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(b));
-                    b.DialogResult = DialogResult.OK;
+                    System.Reflection.FieldInfo text = b.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                    boxes.Add(text != null ? (string)text.GetValue(b) : b.GetType().Name + ": " + b.Text);
+                    b.BeginInvoke(new Action(() => b.DialogResult = DialogResult.OK));
                 }
             };
             answer.Start();
@@ -419,6 +421,16 @@ namespace CalraLio.Tests
             Assert.Equal("装七甲添加成功！", boxes.Last());
             Assert.Equal("2", Value("SELECT count(*) FROM hy_zxqj WHERE zmlm = 'T8' AND jhid = 'T8P1' AND gddm = '货1道' AND dzm = '上海' AND zxzl = '装车'"));
             Assert.Equal(3, Grid("dataGridView1").Rows.Count);
+        }
+
+        [Fact]
+        public void Analysis_and_statistics_open_as_dialogs()
+        {
+            Open();
+            Ui.Click(f, "toolStripButton14");
+            Assert.StartsWith("HD_ZXFX: ", boxes.Last());
+            Ui.Click(f, "toolStripButton16");
+            Assert.Contains(boxes, b => b.StartsWith("HY_TjAndGb: 货运统计|货运过表"));
         }
     }
 }

@@ -64,3 +64,5 @@ INSERT INTO tj_bbwhbt (tcode, xh, hh, lh, bt)
   UNION ALL SELECT c, 200, 2, (SELECT string_agg((2 * i - 1)::text, ',') FROM generate_series(1, 29) i), '车数' FROM unnest(ARRAY['BX1','QX1','ZX1']) c
   UNION ALL SELECT c, 201, 2, (SELECT string_agg((2 * i)::text, ',') FROM generate_series(1, 29) i), '吨数' FROM unnest(ARRAY['BX1','QX1','ZX1']) c
   ON CONFLICT DO NOTHING;
+-- The reports that 货运统计|货运过表 lists (key|flag).
+INSERT INTO configuration (ckey, cvalue) VALUES ('货运统计表', 'BX1|T,BX2|T') ON CONFLICT DO NOTHING;

@@ -420,3 +420,11 @@ DO $$ BEGIN
     EXECUTE format('ALTER TABLE data_date ADD COLUMN IF NOT EXISTS entry%s numeric', lpad(i::text, 3, '0'));
   END LOOP;
 END $$;
+-- What HY_TjAndGb (opened from the work sheet) reads: the posted ledger rows hy_rkb (the columns of
+-- hy_zxqj), the log of roll-overs log_redo, and the month's plans hy_ht1 of a station lwdw.
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS tjbz varchar(2);
+CREATE TABLE IF NOT EXISTS hy_rkb (LIKE hy_zxqj INCLUDING ALL);
+CREATE TABLE IF NOT EXISTS log_redo (pk varchar(40) PRIMARY KEY, zmlm varchar(10), username varchar(20), opr_time timestamp,
+  opr_type varchar(10), gdm varchar(100), qbid_cid varchar(200), opr_description text, cid_prevvalue varchar(100), redouser varchar(20));
+CREATE TABLE IF NOT EXISTS hy_ht1 (lwdw varchar(10), pzycfh varchar(20), qsrq varchar(8), zzrq varchar(8), ljwccs integer, ljwcds numeric(10,1),
+  PRIMARY KEY (lwdw, pzycfh));

@@ -9,7 +9,8 @@ namespace Ixvonix.Server
     {
         /// <summary>
         /// args (kind SBBZ, "", "77", ""): [0] the station's reports of that kind (TJ_BBWHML: TCODE,
-        /// BBJC, TITLE, ...), [1] their entries (TJ_BBWHZW: TCODE, XH, PROMPT).
+        /// BBJC, TITLE, ...), [1] their entries (TJ_BBWHZW: TCODE, XH, PROMPT), [2] the ledger, [3] its
+        /// posted rows, [4] the roll-over log.
         /// </summary>
         public Result Code77(string station, object[] args)
         {
@@ -19,7 +20,15 @@ namespace Ixvonix.Server
             DataTable zw = Db.Table("SELECT * FROM tj_bbwhzw WHERE tcode IN (SELECT tcode FROM tj_bbwhml WHERE sbbz = @p0 AND zmlm = @p1) " +
                 "ORDER BY tcode, xh", kind, station);
             zw.TableName = "TJ_BBWHZW";
-            return Ok(new List<DataTable> { ml, zw });
+            // HY_TjAndGb also reads [2] the station's ledger (hy_zxqj), [3] its posted rows (hy_rkb)
+            // and [4] the log of roll-overs (log_redo).
+            DataTable jh = Db.Table("SELECT * FROM hy_zxqj WHERE zmlm = @p0 ORDER BY pk", station);
+            jh.TableName = "hy_zxqj";
+            DataTable rk = Db.Table("SELECT * FROM hy_rkb WHERE zmlm = @p0 ORDER BY pk", station);
+            rk.TableName = "hy_rkb";
+            DataTable log = Db.Table("SELECT * FROM log_redo WHERE zmlm = @p0 ORDER BY pk", station);
+            log.TableName = "log_redo";
+            return Ok(new List<DataTable> { ml, zw, jh, rk, log });
         }
     }
 }
