@@ -118,20 +118,21 @@ namespace Ixvonix.Client.CalraLio
 
         private void btLR_Click(object sender, EventArgs e)
         {
-            // A lock is taken here, but this handler has no unLock call on any path, unlike
-            // tsmiYH5ZC_Click.
+            // A lock is taken here and released on every path, as tsmiYH5ZC_Click does.
             if (addLock())
             {
                 if (cobJHH.Text.Trim() == "")
                 {
                     MessageBox.Show("请选择计划号");
                     cobJHH.Focus();
+                    unLock();
                     return;
                 }
                 if (tbCS.Text.Trim() == "")
                 {
                     MessageBox.Show("请输入车数");
                     tbCS.Focus();
+                    unLock();
                     return;
                 }
                 // tbCS_Validating only checks that the text is an integer; the upper bound against
@@ -140,6 +141,7 @@ namespace Ixvonix.Client.CalraLio
                 {
                     MessageBox.Show("录入车数不能超过批准车数" + tbPZCS.Text.Trim() + "和装七甲该计划已有车数" + yycs + "之差" + zccs);
                     tbCS.Focus();
+                    unLock();
                     return;
                 }
                 DataTable propLogDT = new DataTable();
@@ -216,6 +218,7 @@ namespace Ixvonix.Client.CalraLio
                 dj = "";
                 pmdm = "";
                 pldm = "";
+                unLock();
             }
             else
             {

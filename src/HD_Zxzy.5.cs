@@ -27,6 +27,7 @@ namespace Ixvonix.Client.CalraLio
                     if (cbJHH1.Items.Count != 1)
                     {
                         dtHY_YH5 = (DataTable)(Srv.bcf.Get("Tjhqj", Srv.OnlineUser.StationCode, "", "%", hd_qjrq, "3").Data);  //更新计划数据列表
+                        cbJHH1.Items.Clear();
                         foreach (DataRow item in dtHY_YH5.Rows)
                         {
                             dr = item as DataRow;

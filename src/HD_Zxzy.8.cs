@@ -132,12 +132,11 @@ namespace Ixvonix.Client.CalraLio
                     // matches no row throws on [0].
                     ldrs.Add(dt.Select("PK = '" + _dgr.Cells["PK"].Value.ToString() + "'")[0]);
                 }
-                // With exactly one item, the list is cleared before it is refilled. Any other
-                // count is appended to without clearing, so repeated opens can add duplicate
-                // entries.
+                // The list is cleared before it is refilled, so repeated opens add no duplicates.
                 if (cbJHH2.Items.Count != 1)
                 {
                     dtHY_YH5 = (DataTable)Srv.bcf.Get("Tjhqj", Srv.OnlineUser.StationCode, "", "%", hd_qjrq, "3").Data;
+                    cbJHH2.Items.Clear();
                     foreach (DataRow _dr in dtHY_YH5.Rows)
                     {
                         if (_dr["QQLX"].ToString().Trim() == "1")

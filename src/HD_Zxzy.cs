@@ -473,8 +473,6 @@ namespace Ixvonix.Client.CalraLio
                 toolStripButtonXC.Checked = false;
                 toolStripButtonYH5.Checked = false;
                 YH5panel.Visible = false;
-                t_pan.Visible = false;
-                left_pan.Visible = false;
                 // LSDB is expected to return the header table first and the detail table second;
                 // an empty list throws here.
                 List<DataTable> ldt = (List<DataTable>)Srv.bcf.Remove("zdMgr", Srv.OnlineUser.StationCode, "LSDB").Data;
@@ -534,8 +532,6 @@ namespace Ixvonix.Client.CalraLio
                 toolStripButtonXC.Checked = false;
                 toolStripButtonYH5.Checked = false;
                 YH5panel.Visible = false;
-                t_pan.Visible = false;
-                left_pan.Visible = false;
 
 
                 // YSDB is expected to return header then detail, the same as LSDB.

@@ -395,12 +395,19 @@ namespace CalraLio.Tests
                 Ui.Sql("INSERT INTO cch_" + t + "dbml (qbid, fbzmlm, cc, dfbrq) VALUES ('T8Q" + t + "', 'T8', '4100" + t + "', '2030-01-05 06:00')");
                 Ui.Sql("INSERT INTO cch_" + t + "dbzw (qbid, swh, ch, cz, pm) VALUES ('T8Q" + t + "', 2, '300000" + t + "', 'P64', '小麦'), ('T8Q" + t + "', 1, '150000" + t + "', 'C64', '原煤')");
             }
+            Car("T8C2", "3000002", "1", "货2道", "T8");
             Open();
             Ui.Click(f, "FLtoolStripButtonXC");
+            Cars();
             Ui.Click(f, "toolStripButtonDQB");
             Assert.True(Ui.Get<Panel>(f, "DQBpanel").Visible);
             Assert.Equal(new[] { "4100ls" }, Column(Grid("dataGridView2"), "CC"));
             Assert.Equal(new[] { "150000ls", "300000ls" }, Column(Grid("dataGridView3"), "CH"));
+            // The cars on site stay beside the list: unloading one takes the arrival train of the report.
+            Assert.True(Ui.Get<Panel>(f, "t_pan").Visible);
+            Grid("t_dgxc").Rows[0].Selected = true;
+            Ui.Click(f, "tsmtXC");
+            Assert.Equal("3000002|4100ls", Value("SELECT ch || '|' || ddcc FROM hy_zxqj WHERE zmlm = 'T8'"));
             Ui.Click(f, "toolStripButtonDYB");
             Assert.Equal(new[] { "4100ys" }, Column(Grid("dataGridView2"), "CC"));
             Assert.Equal(new[] { "150000ys", "300000ys" }, Column(Grid("dataGridView3"), "CH"));
