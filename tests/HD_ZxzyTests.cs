@@ -439,5 +439,60 @@ namespace CalraLio.Tests
             Ui.Click(f, "toolStripButton16");
             Assert.Contains(boxes, b => b.StartsWith("HY_TjAndGb: 货运统计|货运过表"));
         }
+
+        [Fact]
+        public void Filter_by_a_field_value_and_clear()
+        {
+            Ledger("T8A", "Z", "1500001", "", ", dzm", ", '上海'");
+            Ledger("T8B", "Z", "1500002", "", ", dzm", ", '广州'");
+            Ledger("T8C", "Z", "1500003", "", ", dzm", ", '上海'");
+            Open();
+            ToolStripComboBox field = Ui.Get<ToolStripComboBox>(f, "tlcbTJ"), value = Ui.Get<ToolStripComboBox>(f, "tlcbZ");
+            field.SelectedItem = "到站";
+            Assert.Equal(new object[] { "上海", "广州" }, value.Items.Cast<object>().ToArray());
+            value.SelectedItem = "上海";
+            Ui.Click(f, "tltbCX");
+            Assert.Equal(new[] { "1500003", "1500001" }, Column(Grid("dataGridView1"), "CH1"));
+            Ui.Click(f, "tltbQK");
+            Assert.Equal(3, Grid("dataGridView1").Rows.Count);
+            Assert.Equal("", Ui.Get<ToolStripLabel>(f, "tll").Text);
+        }
+
+        [Fact]
+        public void First_last_previous_and_next_record()
+        {
+            Ledger("T8A", "Z", "1500001", "");
+            Ledger("T8B", "Z", "1500002", "");
+            Ledger("T8C", "Z", "1500003", "");
+            Open();
+            DataGridView g = Grid("dataGridView1");
+            Ui.Click(f, "toolStripButton2");
+            Assert.Equal(2, g.CurrentCell.RowIndex);
+            Ui.Click(f, "toolStripButton3");
+            Assert.Equal(1, g.CurrentCell.RowIndex);
+            Ui.Click(f, "toolStripButton1");
+            Assert.Equal(0, g.CurrentCell.RowIndex);
+            Ui.Click(f, "toolStripButton4");
+            Assert.Equal("1500002", g.CurrentRow.Cells["CH1"].Value);
+        }
+
+        [Fact]
+        public void Messages_from_other_screens_refresh_the_sheet()
+        {
+            Ledger("T8A", "Z", "1500001", "");
+            Open();
+            string[] me = { Srv.OnlineUser.Gwmc + "HD" };
+            Ledger("T8B", "Z", "1500002", "");
+            Srv.SendData("QJSX", "123", me);
+            Application.DoEvents();
+            Assert.Equal(new[] { "1500002", "1500001" }, Column(Grid("dataGridView1"), "CH1"));
+            Srv.SendData("ZXPB", new object[] { "1500001", "Z", "ZYKSSJ", new DateTime(2030, 1, 5, 9, 40, 0) }, me);
+            Application.DoEvents();
+            Assert.Equal(new DateTime(2030, 1, 5, 9, 40, 0), DateTime.Parse(Value("SELECT zykssj FROM hy_zxqj WHERE pk = 'T8A'")));
+            Assert.NotEqual("", Convert.ToString(Grid("dataGridView1").Rows[1].Cells["ZYKSSJ1"].Value));
+            Srv.SendData("ZXPB", new object[] { "1599999", "Z", "ZYKSSJ", DateTime.Now }, me);
+            Application.DoEvents();
+            Assert.Equal("七甲里没有1599999的数据", boxes.Last());
+        }
     }
 }
