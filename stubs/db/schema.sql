@@ -282,7 +282,7 @@ ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS bz varchar(200);
 ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zcbz varchar(10);
 ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS xcbz varchar(10);
 -- <issue 8>: the loading/unloading work sheet 装卸作业大表 (HD_Zxzy): its columns of the ledger
--- hy_zxqj (times as text), of the cars b_clk and their tracks b_gdsy, of the tickets hy_hp (by car)
+-- hy_zxqj (times as text or timestamps), of the cars b_clk and their tracks b_gdsy, of the tickets hy_hp (by car)
 -- and of the plans hy_yh5.
 ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS state varchar(10);
 ALTER TABLE hy_zxqj ALTER COLUMN state TYPE varchar(10);
@@ -307,8 +307,6 @@ ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zykssj varchar(30);
 ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zyjssj varchar(30);
 ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS dcsj varchar(30);
 ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zypbsj varchar(30);
-ALTER TABLE hy_zxqj ALTER COLUMN ddsj TYPE varchar(30), ALTER COLUMN drsj TYPE varchar(30), ALTER COLUMN zykssj TYPE varchar(30),
-  ALTER COLUMN zyjssj TYPE varchar(30), ALTER COLUMN dcsj TYPE varchar(30), ALTER COLUMN zypbsj TYPE varchar(30);
 ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS blzd1 varchar(10);
 ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS js varchar(10);
 ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS sfpbh varchar(100);

@@ -17,7 +17,7 @@ namespace Ixvonix.Server
         {
             string column = args[2].ToString().ToUpperInvariant();
             if (Array.IndexOf(Times, column) < 0) return new Result(false, "报点时间种类不对: " + column, null);
-            int n = Db.Execute("UPDATE hy_zxqj SET " + column.ToLowerInvariant() + " = @p0 WHERE zmlm = @p1 AND qjrq = @p2 AND ch = @p3 AND zxbz = @p4",
+            int n = Db.Execute("UPDATE hy_zxqj SET " + column.ToLowerInvariant() + " = CAST(@p0 AS timestamp) WHERE zmlm = @p1 AND qjrq = @p2 AND ch = @p3 AND zxbz = @p4",
                 Convert.ToDateTime(args[3]).ToString("yyyy-MM-dd HH:mm:ss"), station, op, args[0].ToString(), args[1].ToString());
             return n > 0 ? Ok(null) : new Result(false, "七甲里没有" + args[0] + "的数据", null);
         }
