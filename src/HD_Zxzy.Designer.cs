@@ -1700,7 +1700,7 @@
             this.panel2.BackColor = System.Drawing.SystemColors.Control;
             this.panel2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.panel2.Location = new System.Drawing.Point(1, 0);
-            this.panel2.Size = new System.Drawing.Size(680, 330);
+            this.panel2.Size = new System.Drawing.Size(760, 330);
             this.panel2.TabIndex = 6;
             this.panel2.Visible = false;
             this.panel2.Name = "panel2";
@@ -2191,7 +2191,7 @@
             // 
             // btnTJ
             // 
-            this.btnTJ.Location = new System.Drawing.Point(470, 290);
+            this.btnTJ.Location = new System.Drawing.Point(550, 290);
             this.btnTJ.Size = new System.Drawing.Size(90, 26);
             this.btnTJ.TabIndex = 31;
             this.btnTJ.Text = "提交(F3)";
@@ -2201,7 +2201,7 @@
             // 
             // btnTC
             // 
-            this.btnTC.Location = new System.Drawing.Point(570, 290);
+            this.btnTC.Location = new System.Drawing.Point(650, 290);
             this.btnTC.Size = new System.Drawing.Size(90, 26);
             this.btnTC.TabIndex = 32;
             this.btnTC.Text = "取消(F4)";
