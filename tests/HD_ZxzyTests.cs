@@ -494,5 +494,25 @@ namespace CalraLio.Tests
             Application.DoEvents();
             Assert.Equal("七甲里没有1599999的数据", boxes.Last());
         }
+
+        [Fact]
+        public void New_unloading_record_takes_the_station_picked_by_pinyin()
+        {
+            Open();
+            Ui.Click(f, "FLtoolStripButtonXC");
+            Ui.Click(f, "toolStripButton5");
+            Assert.Equal(Srv.OnlineUser.StationName, Ui.Get<TextBox>(f, "tbDZ1").Text);
+            TextBox from = Ui.Get<TextBox>(f, "tbFZ1");
+            from.Text = "gzx";
+            typeof(HD_Zxzy).GetMethod("tbFZ1_KeyPress", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(f, new object[] { from, new KeyPressEventArgs('\r') });
+            Application.DoEvents();
+            Ui.Click(Application.OpenForms.OfType<HD_zmxz>().Single(), "button1");
+            Assert.Equal("广州西", from.Text);
+            Ui.Get<TextBox>(f, "tbCH1").Text = "3000009";
+            Key(Keys.F3);
+            Assert.Contains("X七甲添加成功！", boxes);
+            Assert.Equal("X|3000009|GXQ|广州西|T8|卸车|待卸", Value("SELECT zxbz || '|' || ch || '|' || fzh || '|' || fzm || '|' || dzh || '|' || zxzl || '|' || state FROM hy_zxqj WHERE zmlm = 'T8'"));
+        }
     }
 }
