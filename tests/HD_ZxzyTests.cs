@@ -44,7 +44,6 @@ namespace CalraLio.Tests
                 }
             };
             answer.Start();
-            Application.ThreadException += (s, e) => Console.WriteLine("TE " + e.Exception.ToString().Replace("  at ", "AT "));
         }
 
         public void Dispose()
@@ -105,11 +104,16 @@ namespace CalraLio.Tests
             Assert.True(Ui.Get<ToolStripButton>(f, "toolStripButtonDQB").Enabled);
         }
 
+        /// <summary>Runs the screen's handler of that name, as its control's event does.</summary>
+        void Raise(string handler, object sender, EventArgs e)
+        {
+            typeof(HD_Zxzy).GetMethod(handler, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(f, new[] { sender, e });
+            Application.DoEvents();
+        }
+
         void Key(Keys key)
         {
-            typeof(HD_Zxzy).GetMethod("HD_Zxzy_KeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .Invoke(f, new object[] { f, new KeyEventArgs(key) });
-            Application.DoEvents();
+            Raise("HD_Zxzy_KeyDown", f, new KeyEventArgs(key));
         }
 
         static void Plan(string pk, string number, int cars)
@@ -154,9 +158,7 @@ namespace CalraLio.Tests
             Ui.Click(f, "FLtoolStripButtonXC");
             DataGridView g = Grid("dataGridView1");
             g.Rows[0].Selected = true;
-            typeof(HD_Zxzy).GetMethod("dataGridView1_RowHeaderMouseDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .Invoke(f, new object[] { g, new DataGridViewCellMouseEventArgs(-1, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)) });
-            Application.DoEvents();
+            Raise("dataGridView1_RowHeaderMouseDoubleClick", g, new DataGridViewCellMouseEventArgs(-1, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)));
             Assert.Equal("T8A", Value("SELECT item FROM gjh_lock WHERE zmlm = 'T8' AND kind = 'HD'"));
             Assert.Equal("旧收货人", Ui.Get<TextBox>(f, "tbSHR1").Text);
             Ui.Get<TextBox>(f, "tbSHR1").Text = "新收货人";
@@ -299,7 +301,7 @@ namespace CalraLio.Tests
             Ui.Click(f, "tsmiPLGJHH");
             Assert.True(Ui.Get<Panel>(f, "panel7").Visible);
             Ui.Get<ComboBox>(f, "cbJHH2").Text = "20300105001日T8P1";
-            typeof(HD_Zxzy).GetMethod("cbJHH2_Leave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(f, new object[] { f, EventArgs.Empty });
+            Raise("cbJHH2_Leave", f, EventArgs.Empty);
             Assert.Equal("上海", Ui.Get<TextBox>(f, "tbDZ2").Text);
             Ui.Click(f, "btn_JHH");
             DataTable t = Ui.Query("SELECT jhh, jhid, dzm, fhr FROM hy_zxqj WHERE zmlm = 'T8'");
@@ -349,7 +351,7 @@ namespace CalraLio.Tests
             ListView tracks = Ui.Get<ListView>(f, "t_lst");
             Assert.Contains(tracks.Items.Cast<ListViewItem>(), x => x.Text == "货2道" && x.SubItems[1].Text.EndsWith("/2"));
             tracks.Items.Cast<ListViewItem>().First(x => x.Text == "货2道").Selected = true;
-            typeof(HD_Zxzy).GetMethod("t_lst_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(f, new object[] { tracks, EventArgs.Empty });
+            Raise("t_lst_Click", tracks, EventArgs.Empty);
             Assert.Equal(new[] { "1500003", "3000002" }, Column(g, "CH11"));
             g.ClearSelection();
             g.Rows[0].Cells["JHH11"].Value = "20300105001日T8P1";
@@ -504,9 +506,7 @@ namespace CalraLio.Tests
             Assert.Equal(Srv.OnlineUser.StationName, Ui.Get<TextBox>(f, "tbDZ1").Text);
             TextBox from = Ui.Get<TextBox>(f, "tbFZ1");
             from.Text = "gzx";
-            typeof(HD_Zxzy).GetMethod("tbFZ1_KeyPress", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .Invoke(f, new object[] { from, new KeyPressEventArgs('\r') });
-            Application.DoEvents();
+            Raise("tbFZ1_KeyPress", from, new KeyPressEventArgs('\r'));
             Ui.Click(Application.OpenForms.OfType<HD_zmxz>().Single(), "button1");
             Assert.Equal("广州西", from.Text);
             Ui.Get<TextBox>(f, "tbCH1").Text = "3000009";
