@@ -359,6 +359,11 @@ namespace CalraLio.Tests
             Ui.Click(f, "tsmiZC");
             Assert.Equal("装七甲添加成功！", boxes.Last());
             Assert.Equal("Z|1500003|T8C3|20300105001|T8P1|装车|待装", Value("SELECT zxbz || '|' || ch || '|' || cid || '|' || jhh || '|' || jhid || '|' || zxzl || '|' || state FROM hy_zxqj WHERE zmlm = 'T8'"));
+            g.ClearSelection();
+            g.Rows[1].Selected = true;
+            Ui.Click(f, "装车增使ToolStripMenuItem");
+            Assert.Equal("增使用", Value("SELECT zxzl FROM hy_zxqj WHERE zmlm = 'T8' AND ch = '3000002'"));
+            g.ClearSelection();
             g.Rows[0].Selected = true;
             Ui.Click(f, "装车增使ToolStripMenuItem");
             Assert.Equal("装七甲里已有1500003的数据！请重新选择！", boxes.Last());
@@ -385,6 +390,13 @@ namespace CalraLio.Tests
             Assert.Equal("X|T8C2|A0001|小麦|1200|卸车|待卸", Value("SELECT zxbz || '|' || cid || '|' || hph || '|' || pm || '|' || zjs || '|' || zxzl || '|' || state FROM hy_zxqj WHERE zmlm = 'T8'"));
             Assert.Equal("1", Value("SELECT blzd1 FROM b_clk WHERE cid = 'T8C2'"));
             Assert.Equal(new[] { "3000002" }, Column(Grid("dataGridView1"), "CH1"));
+            Car("T8C4", "3000004", "1", "货1道", "T8");
+            Cars();
+            Cars();
+            g.ClearSelection();
+            g.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["CH11"].Value == "3000004").Selected = true;
+            Ui.Click(f, "卸车卸空ToolStripMenuItem");
+            Assert.Equal("增卸空", Value("SELECT zxzl FROM hy_zxqj WHERE zmlm = 'T8' AND ch = '3000004'"));
         }
 
         [Fact]
