@@ -445,9 +445,13 @@ namespace CalraLio.Tests
         }
 
         [Fact]
-        public void Analysis_and_statistics_open_as_dialogs()
+        public void Print_analysis_and_statistics_open_their_windows()
         {
             Open();
+            Ui.Click(f, "toolStripButton7");
+            HD_Zxqj_print print = Application.OpenForms.OfType<HD_Zxqj_print>().Single();
+            Assert.StartsWith("卸七甲", print.Text);
+            print.Close();
             Ui.Click(f, "toolStripButton14");
             Assert.StartsWith("HD_ZXFX: ", boxes.Last());
             Ui.Click(f, "toolStripButton16");
@@ -519,7 +523,7 @@ namespace CalraLio.Tests
             TextBox from = Ui.Get<TextBox>(f, "tbFZ1");
             from.Text = "gzx";
             Raise("tbFZ1_KeyPress", from, new KeyPressEventArgs('\r'));
-            Ui.Click(Application.OpenForms.OfType<HD_zmxz>().Single(), "button1");
+            Ui.Click(Application.OpenForms.OfType<HD_zmxz>().Single(x => x.Owner == f), "button1");
             Assert.Equal("广州西", from.Text);
             Ui.Get<TextBox>(f, "tbCH1").Text = "3000009";
             Key(Keys.F3);
