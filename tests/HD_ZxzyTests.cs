@@ -19,6 +19,7 @@ namespace CalraLio.Tests
         const string Date = "20300105";
         readonly string station;
         readonly List<string> boxes = new List<string>();
+        readonly HashSet<Form> answered = new HashSet<Form>();
         readonly Timer answer = new Timer { Interval = 50 };
         HD_Zxzy f;
 
@@ -35,14 +36,14 @@ namespace CalraLio.Tests
             Srv.OnlineUser.StationCode = "T8";
             answer.Tick += delegate
             {
-                foreach (Form b in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "MessageBoxForm").ToList())
+                foreach (Form b in Application.OpenForms.Cast<Form>().Where(x => x.Modal && answered.Add(x)).ToList())
                 {
-                    boxes.Add((string)b.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(b));
-                    b.DialogResult = DialogResult.OK;
+                    System.Reflection.FieldInfo text = b.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                    boxes.Add(text != null ? (string)text.GetValue(b) : b.GetType().Name + ": " + b.Text);
+                    b.BeginInvoke(new Action(() => b.DialogResult = DialogResult.OK));
                 }
             };
             answer.Start();
-            Application.ThreadException += (s, e) => Console.WriteLine("TE " + e.Exception.ToString().Replace("  at ", "AT "));
         }
 
         public void Dispose()
@@ -103,11 +104,16 @@ namespace CalraLio.Tests
             Assert.True(Ui.Get<ToolStripButton>(f, "toolStripButtonDQB").Enabled);
         }
 
+        /// <summary>Runs the screen's handler of that name, as its control's event does.</summary>
+        void Raise(string handler, object sender, EventArgs e)
+        {
+            typeof(HD_Zxzy).GetMethod(handler, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(f, new[] { sender, e });
+            Application.DoEvents();
+        }
+
         void Key(Keys key)
         {
-            typeof(HD_Zxzy).GetMethod("HD_Zxzy_KeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .Invoke(f, new object[] { f, new KeyEventArgs(key) });
-            Application.DoEvents();
+            Raise("HD_Zxzy_KeyDown", f, new KeyEventArgs(key));
         }
 
         static void Plan(string pk, string number, int cars)
@@ -152,9 +158,7 @@ namespace CalraLio.Tests
             Ui.Click(f, "FLtoolStripButtonXC");
             DataGridView g = Grid("dataGridView1");
             g.Rows[0].Selected = true;
-            typeof(HD_Zxzy).GetMethod("dataGridView1_RowHeaderMouseDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .Invoke(f, new object[] { g, new DataGridViewCellMouseEventArgs(-1, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)) });
-            Application.DoEvents();
+            Raise("dataGridView1_RowHeaderMouseDoubleClick", g, new DataGridViewCellMouseEventArgs(-1, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)));
             Assert.Equal("T8A", Value("SELECT item FROM gjh_lock WHERE zmlm = 'T8' AND kind = 'HD'"));
             Assert.Equal("旧收货人", Ui.Get<TextBox>(f, "tbSHR1").Text);
             Ui.Get<TextBox>(f, "tbSHR1").Text = "新收货人";
@@ -297,7 +301,7 @@ namespace CalraLio.Tests
             Ui.Click(f, "tsmiPLGJHH");
             Assert.True(Ui.Get<Panel>(f, "panel7").Visible);
             Ui.Get<ComboBox>(f, "cbJHH2").Text = "20300105001日T8P1";
-            typeof(HD_Zxzy).GetMethod("cbJHH2_Leave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(f, new object[] { f, EventArgs.Empty });
+            Raise("cbJHH2_Leave", f, EventArgs.Empty);
             Assert.Equal("上海", Ui.Get<TextBox>(f, "tbDZ2").Text);
             Ui.Click(f, "btn_JHH");
             DataTable t = Ui.Query("SELECT jhh, jhid, dzm, fhr FROM hy_zxqj WHERE zmlm = 'T8'");
@@ -347,7 +351,7 @@ namespace CalraLio.Tests
             ListView tracks = Ui.Get<ListView>(f, "t_lst");
             Assert.Contains(tracks.Items.Cast<ListViewItem>(), x => x.Text == "货2道" && x.SubItems[1].Text.EndsWith("/2"));
             tracks.Items.Cast<ListViewItem>().First(x => x.Text == "货2道").Selected = true;
-            typeof(HD_Zxzy).GetMethod("t_lst_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(f, new object[] { tracks, EventArgs.Empty });
+            Raise("t_lst_Click", tracks, EventArgs.Empty);
             Assert.Equal(new[] { "1500003", "3000002" }, Column(g, "CH11"));
             g.ClearSelection();
             g.Rows[0].Cells["JHH11"].Value = "20300105001日T8P1";
@@ -355,6 +359,11 @@ namespace CalraLio.Tests
             Ui.Click(f, "tsmiZC");
             Assert.Equal("装七甲添加成功！", boxes.Last());
             Assert.Equal("Z|1500003|T8C3|20300105001|T8P1|装车|待装", Value("SELECT zxbz || '|' || ch || '|' || cid || '|' || jhh || '|' || jhid || '|' || zxzl || '|' || state FROM hy_zxqj WHERE zmlm = 'T8'"));
+            g.ClearSelection();
+            g.Rows[1].Selected = true;
+            Ui.Click(f, "装车增使ToolStripMenuItem");
+            Assert.Equal("增使用", Value("SELECT zxzl FROM hy_zxqj WHERE zmlm = 'T8' AND ch = '3000002'"));
+            g.ClearSelection();
             g.Rows[0].Selected = true;
             Ui.Click(f, "装车增使ToolStripMenuItem");
             Assert.Equal("装七甲里已有1500003的数据！请重新选择！", boxes.Last());
@@ -381,6 +390,13 @@ namespace CalraLio.Tests
             Assert.Equal("X|T8C2|A0001|小麦|1200|卸车|待卸", Value("SELECT zxbz || '|' || cid || '|' || hph || '|' || pm || '|' || zjs || '|' || zxzl || '|' || state FROM hy_zxqj WHERE zmlm = 'T8'"));
             Assert.Equal("1", Value("SELECT blzd1 FROM b_clk WHERE cid = 'T8C2'"));
             Assert.Equal(new[] { "3000002" }, Column(Grid("dataGridView1"), "CH1"));
+            Car("T8C4", "3000004", "1", "货1道", "T8");
+            Cars();
+            Cars();
+            g.ClearSelection();
+            g.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["CH11"].Value == "3000004").Selected = true;
+            Ui.Click(f, "卸车卸空ToolStripMenuItem");
+            Assert.Equal("增卸空", Value("SELECT zxzl FROM hy_zxqj WHERE zmlm = 'T8' AND ch = '3000004'"));
         }
 
         [Fact]
@@ -393,12 +409,19 @@ namespace CalraLio.Tests
                 Ui.Sql("INSERT INTO cch_" + t + "dbml (qbid, fbzmlm, cc, dfbrq) VALUES ('T8Q" + t + "', 'T8', '4100" + t + "', '2030-01-05 06:00')");
                 Ui.Sql("INSERT INTO cch_" + t + "dbzw (qbid, swh, ch, cz, pm) VALUES ('T8Q" + t + "', 2, '300000" + t + "', 'P64', '小麦'), ('T8Q" + t + "', 1, '150000" + t + "', 'C64', '原煤')");
             }
+            Car("T8C2", "3000002", "1", "货2道", "T8");
             Open();
             Ui.Click(f, "FLtoolStripButtonXC");
+            Cars();
             Ui.Click(f, "toolStripButtonDQB");
             Assert.True(Ui.Get<Panel>(f, "DQBpanel").Visible);
             Assert.Equal(new[] { "4100ls" }, Column(Grid("dataGridView2"), "CC"));
             Assert.Equal(new[] { "150000ls", "300000ls" }, Column(Grid("dataGridView3"), "CH"));
+            // The cars on site stay beside the list: unloading one takes the arrival train of the report.
+            Assert.True(Ui.Get<Panel>(f, "t_pan").Visible);
+            Grid("t_dgxc").Rows[0].Selected = true;
+            Ui.Click(f, "tsmtXC");
+            Assert.Equal("3000002|4100ls", Value("SELECT ch || '|' || ddcc FROM hy_zxqj WHERE zmlm = 'T8'"));
             Ui.Click(f, "toolStripButtonDYB");
             Assert.Equal(new[] { "4100ys" }, Column(Grid("dataGridView2"), "CC"));
             Assert.Equal(new[] { "150000ys", "300000ys" }, Column(Grid("dataGridView3"), "CH"));
@@ -419,6 +442,93 @@ namespace CalraLio.Tests
             Assert.Equal("装七甲添加成功！", boxes.Last());
             Assert.Equal("2", Value("SELECT count(*) FROM hy_zxqj WHERE zmlm = 'T8' AND jhid = 'T8P1' AND gddm = '货1道' AND dzm = '上海' AND zxzl = '装车'"));
             Assert.Equal(3, Grid("dataGridView1").Rows.Count);
+        }
+
+        [Fact]
+        public void Print_analysis_and_statistics_open_their_windows()
+        {
+            Open();
+            Ui.Click(f, "toolStripButton7");
+            HD_Zxqj_print print = Application.OpenForms.OfType<HD_Zxqj_print>().Single();
+            Assert.StartsWith("卸七甲", print.Text);
+            print.Close();
+            Ui.Click(f, "toolStripButton14");
+            Assert.StartsWith("HD_ZXFX: ", boxes.Last());
+            Ui.Click(f, "toolStripButton16");
+            Assert.Contains(boxes, b => b.StartsWith("HY_TjAndGb: 货运统计|货运过表"));
+        }
+
+        [Fact]
+        public void Filter_by_a_field_value_and_clear()
+        {
+            Ledger("T8A", "Z", "1500001", "", ", dzm", ", '上海'");
+            Ledger("T8B", "Z", "1500002", "", ", dzm", ", '广州'");
+            Ledger("T8C", "Z", "1500003", "", ", dzm", ", '上海'");
+            Open();
+            ToolStripComboBox field = Ui.Get<ToolStripComboBox>(f, "tlcbTJ"), value = Ui.Get<ToolStripComboBox>(f, "tlcbZ");
+            field.SelectedItem = "到站";
+            Assert.Equal(new object[] { "上海", "广州" }, value.Items.Cast<object>().ToArray());
+            value.SelectedItem = "上海";
+            Ui.Click(f, "tltbCX");
+            Assert.Equal(new[] { "1500003", "1500001" }, Column(Grid("dataGridView1"), "CH1"));
+            Ui.Click(f, "tltbQK");
+            Assert.Equal(3, Grid("dataGridView1").Rows.Count);
+            Assert.Equal("", Ui.Get<ToolStripLabel>(f, "tll").Text);
+        }
+
+        [Fact]
+        public void First_last_previous_and_next_record()
+        {
+            Ledger("T8A", "Z", "1500001", "");
+            Ledger("T8B", "Z", "1500002", "");
+            Ledger("T8C", "Z", "1500003", "");
+            Open();
+            DataGridView g = Grid("dataGridView1");
+            Ui.Click(f, "toolStripButton2");
+            Assert.Equal(2, g.CurrentCell.RowIndex);
+            Ui.Click(f, "toolStripButton3");
+            Assert.Equal(1, g.CurrentCell.RowIndex);
+            Ui.Click(f, "toolStripButton1");
+            Assert.Equal(0, g.CurrentCell.RowIndex);
+            Ui.Click(f, "toolStripButton4");
+            Assert.Equal("1500002", g.CurrentRow.Cells["CH1"].Value);
+        }
+
+        [Fact]
+        public void Messages_from_other_screens_refresh_the_sheet()
+        {
+            Ledger("T8A", "Z", "1500001", "");
+            Open();
+            string[] me = { Srv.OnlineUser.Gwmc + "HD" };
+            Ledger("T8B", "Z", "1500002", "");
+            Srv.SendData("QJSX", "123", me);
+            Application.DoEvents();
+            Assert.Equal(new[] { "1500002", "1500001" }, Column(Grid("dataGridView1"), "CH1"));
+            Srv.SendData("ZXPB", new object[] { "1500001", "Z", "ZYKSSJ", new DateTime(2030, 1, 5, 9, 40, 0) }, me);
+            Application.DoEvents();
+            Assert.Equal(new DateTime(2030, 1, 5, 9, 40, 0), DateTime.Parse(Value("SELECT zykssj FROM hy_zxqj WHERE pk = 'T8A'")));
+            Assert.NotEqual("", Convert.ToString(Grid("dataGridView1").Rows[1].Cells["ZYKSSJ1"].Value));
+            Srv.SendData("ZXPB", new object[] { "1599999", "Z", "ZYKSSJ", DateTime.Now }, me);
+            Application.DoEvents();
+            Assert.Equal("七甲里没有1599999的数据", boxes.Last());
+        }
+
+        [Fact]
+        public void New_unloading_record_takes_the_station_picked_by_pinyin()
+        {
+            Open();
+            Ui.Click(f, "FLtoolStripButtonXC");
+            Ui.Click(f, "toolStripButton5");
+            Assert.Equal(Srv.OnlineUser.StationName, Ui.Get<TextBox>(f, "tbDZ1").Text);
+            TextBox from = Ui.Get<TextBox>(f, "tbFZ1");
+            from.Text = "gzx";
+            Raise("tbFZ1_KeyPress", from, new KeyPressEventArgs('\r'));
+            Ui.Click(Application.OpenForms.OfType<HD_zmxz>().Single(x => x.Owner == f), "button1");
+            Assert.Equal("广州西", from.Text);
+            Ui.Get<TextBox>(f, "tbCH1").Text = "3000009";
+            Key(Keys.F3);
+            Assert.Contains("X七甲添加成功！", boxes);
+            Assert.Equal("X|3000009|GXQ|广州西|T8|卸车|待卸", Value("SELECT zxbz || '|' || ch || '|' || fzh || '|' || fzm || '|' || dzh || '|' || zxzl || '|' || state FROM hy_zxqj WHERE zmlm = 'T8'"));
         }
     }
 }

@@ -346,7 +346,7 @@ ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS bz varchar(200);
 ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zcbz varchar(10);
 ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS xcbz varchar(10);
 -- <issue 8>: the loading/unloading work sheet 装卸作业大表 (HD_Zxzy): its columns of the ledger
--- hy_zxqj (times as text), of the cars b_clk and their tracks b_gdsy, of the tickets hy_hp (by car)
+-- hy_zxqj (times as text or timestamps), of the cars b_clk and their tracks b_gdsy, of the tickets hy_hp (by car)
 -- and of the plans hy_yh5.
 ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS state varchar(10);
 ALTER TABLE hy_zxqj ALTER COLUMN state TYPE varchar(10);
@@ -563,6 +563,14 @@ DO $$ BEGIN
     EXECUTE format('ALTER TABLE data_date ADD COLUMN IF NOT EXISTS entry%s numeric', lpad(i::text, 3, '0'));
   END LOOP;
 END $$;
+-- What HY_TjAndGb (opened from the work sheet) reads: the posted ledger rows hy_rkb (the columns of
+-- hy_zxqj), the log of roll-overs log_redo, and the month's plans hy_ht1 of a station lwdw.
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS tjbz varchar(2);
+CREATE TABLE IF NOT EXISTS hy_rkb (LIKE hy_zxqj INCLUDING ALL);
+CREATE TABLE IF NOT EXISTS log_redo (pk varchar(40) PRIMARY KEY, zmlm varchar(10), username varchar(20), opr_time timestamp,
+  opr_type varchar(10), gdm varchar(100), qbid_cid varchar(200), opr_description text, cid_prevvalue varchar(100), redouser varchar(20));
+CREATE TABLE IF NOT EXISTS hy_ht1 (lwdw varchar(10), pzycfh varchar(20), qsrq varchar(8), zzrq varchar(8), ljwccs integer, ljwcds numeric(10,1),
+  PRIMARY KEY (lwdw, pzycfh));
 -- 七甲月统计: cars a day (rq, yyyyMMdd) on each track, by month mm, as 打印 hands them in (HD_GB).
 CREATE TABLE IF NOT EXISTS qj_tj_1 (
   zmlm varchar(10), mm varchar(2), zxbz varchar(1), gddm varchar(20), rq varchar(8), cs integer,
