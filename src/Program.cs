@@ -18,6 +18,9 @@ namespace Ixvonix.Client.CalraLio
             Screen(nameof(HD_Jdjhcx), "阶段计划查询", () => new HD_Jdjhcx()),
             Screen(nameof(HY_SFGL), "货运施封管理", () => new HY_SFGL()),
             Screen(nameof(JH_YH5), "运货五请求车", () => new JH_YH5()),
+            Screen(nameof(FreightStatistics), "货运十八点统计(日报)", () => new FreightStatistics()),
+            Screen(nameof(FreightSQua), "货运十八点统计(季报)", () => new FreightSQua()),
+            Screen(nameof(FreightSum), "货运汇总", () => new FreightSum()),
         };
 
         static Tuple<string, string, Func<Control>> Screen(string name, string text, Func<Control> make)
