@@ -42,3 +42,7 @@ INSERT INTO tj_bbwhbt (tcode, xh, hh, lh, bt)
   UNION ALL SELECT c, 200, 2, (SELECT string_agg((2 * i - 1)::text, ',') FROM generate_series(1, 29) i), '车数' FROM unnest(ARRAY['BX1','QX1','ZX1']) c
   UNION ALL SELECT c, 201, 2, (SELECT string_agg((2 * i)::text, ',') FROM generate_series(1, 29) i), '吨数' FROM unnest(ARRAY['BX1','QX1','ZX1']) c
   ON CONFLICT DO NOTHING;
+-- <issue 13>: the station whose report lists the car analyses show (this machine's station).
+INSERT INTO configuration (ckey, cvalue) VALUES ('FBZMLM', 'GDW') ON CONFLICT DO NOTHING;
+-- <issue 12>: car dashboards. Directions of the station.
+INSERT INTO b_fx (zmlm, fxh, fxmc) VALUES ('GDW','1','成都'), ('GDW','2','重庆'), ('GDW','3','本') ON CONFLICT DO NOTHING;
