@@ -46,3 +46,11 @@ INSERT INTO tj_bbwhbt (tcode, xh, hh, lh, bt)
 INSERT INTO configuration (ckey, cvalue) VALUES ('FBZMLM', 'GDW') ON CONFLICT DO NOTHING;
 -- <issue 12>: car dashboards. Directions of the station.
 INSERT INTO b_fx (zmlm, fxh, fxmc) VALUES ('GDW','1','成都'), ('GDW','2','重庆'), ('GDW','3','本') ON CONFLICT DO NOTHING;
+-- <issue 5>: the yard of GNW, whose tracks GDW's cars stand on, GDW's own loading tracks, car kinds
+-- by number range, fee codes, the directions of the stations.
+INSERT INTO pg_zm (dblm, zm, pym, ljdm, fjdm) VALUES ('GNW', '示例南', 'SLN', 'Q', 'Q1') ON CONFLICT DO NOTHING;
+INSERT INTO b_gdml (zmlm, gdm, gdmc) VALUES
+  ('GNW', '01', '货1道'), ('GNW', '02', '货2道'), ('GDW', '11', '装1线'), ('GDW', '12', '装2线') ON CONFLICT DO NOTHING;
+INSERT INTO pg_czzd (qsch, zzch, czm, jm) VALUES ('1400000', '1599999', 'C64', 'C'), ('3000000', '3499999', 'P64', 'P') ON CONFLICT DO NOTHING;
+INSERT INTO pg_fyym (dm, mc) VALUES ('01', '普通') ON CONFLICT DO NOTHING;
+INSERT INTO jfzmpym (dblm, fxh, fxh1) VALUES ('GZQ', '1', '1'), ('GXQ', '1', '1'), ('SHH', '2', '2') ON CONFLICT DO NOTHING;

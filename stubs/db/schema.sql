@@ -262,3 +262,50 @@ CREATE TABLE IF NOT EXISTS x_xcrbjh (
   yjxccs6 integer, tzxccs6 integer, xcjh12 integer, xccs12 integer, dxccs12 integer, yjxccs12 integer, xccs18 integer,
   dxccs18 integer, yjxccs18 integer, yjcrxccs integer, yjxc16 integer, yjdxc16 integer, sbbz varchar(2), th varchar(20),
   rksj timestamp);
+-- <issue 5>: the loading ledger 七甲装车 (HD_zqj) and its dialogs: its columns of the ledger
+-- hy_zxqj, of the car records b_clk (Tjhqj code 88) and their tracks b_gdsy, the station's tracks
+-- b_gdml, car kinds by number range pg_czzd, fee codes pg_fyym, directions of stations jfzmpym,
+-- the cars' YT8 rows tj_yt8, the plans hy_yh5 and the key sequence of ledger rows.
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS fzh varchar(10);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS dzh varchar(10);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS dfj varchar(10);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS pmdm varchar(40);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zjs varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS ct varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS fzm varchar(40);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS dzm varchar(40);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS dj varchar(20);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS dfj varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS kzbz varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS zybz varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS fxh varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS xgd varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS jsl varchar(200);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS cfrq varchar(20);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS cfcc varchar(20);
+CREATE TABLE IF NOT EXISTS b_gdsy (cid varchar(30) PRIMARY KEY);
+ALTER TABLE b_gdsy ADD COLUMN IF NOT EXISTS zmlm varchar(10);
+ALTER TABLE b_gdsy ADD COLUMN IF NOT EXISTS gdm varchar(10);
+ALTER TABLE b_gdsy ADD COLUMN IF NOT EXISTS gdmc varchar(20);
+ALTER TABLE b_gdsy ADD COLUMN IF NOT EXISTS swh integer;
+CREATE TABLE IF NOT EXISTS b_gdml (zmlm varchar(10), gdm varchar(10), gdmc varchar(20), PRIMARY KEY (zmlm, gdm));
+CREATE TABLE IF NOT EXISTS pg_czzd (qsch varchar(10) PRIMARY KEY);
+ALTER TABLE pg_czzd ADD COLUMN IF NOT EXISTS zzch varchar(10);
+ALTER TABLE pg_czzd ADD COLUMN IF NOT EXISTS czm varchar(10);
+ALTER TABLE pg_czzd ADD COLUMN IF NOT EXISTS jm varchar(10);
+CREATE TABLE IF NOT EXISTS pg_fyym (dm varchar(4) PRIMARY KEY, mc varchar(40));
+CREATE TABLE IF NOT EXISTS jfzmpym (dblm varchar(10) PRIMARY KEY);
+ALTER TABLE jfzmpym ADD COLUMN IF NOT EXISTS fxh varchar(10);
+ALTER TABLE jfzmpym ADD COLUMN IF NOT EXISTS fxh1 varchar(10);
+-- YT8: a car's row at a station: its current load (XC*), empty/loaded KZBZ, loading (ZX*) and
+-- work (ZY*) start and end, date and time apart.
+CREATE TABLE IF NOT EXISTS tj_yt8 (
+  cid varchar(30), zmlm varchar(10), ch varchar(10), xczaiz varchar(10), xcshr varchar(100), xcpm varchar(40),
+  xcfzh varchar(10), xcfzm varchar(40), xcyfbz varchar(1), xcdzh varchar(10), xcdzm varchar(40), xcdj varchar(20),
+  xcdfj varchar(10), xcfxh varchar(10), xcfjk varchar(10), kzbz varchar(10), zxksrq varchar(10), zxkssj varchar(8),
+  zxjsrq varchar(10), zxjssj varchar(8), zyksrq varchar(10), zykssj varchar(8), zyjsrq varchar(10), zyjssj varchar(8),
+  PRIMARY KEY (cid, zmlm));
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS hzpl varchar(40);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS djhz varchar(20);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pzds varchar(10);
+CREATE SEQUENCE IF NOT EXISTS tjhqj_seq;
