@@ -905,7 +905,7 @@ namespace Ixvonix.Client.CalraLio
             RefreshDBML();
             form = HD_zqj;
 
-            string[] lsPar = new string[3]{ "%", "20060606","3" };
+            string[] lsPar = new string[3]{ "%", form.zQJRQ,"3" };
             dzcjh = (DataTable)Srv.bcf.Get("Tjhqj", Srv.OnlineUser.StationCode, "", lsPar).Data;
 
 

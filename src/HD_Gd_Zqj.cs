@@ -6,8 +6,6 @@ using System.Windows.Forms;
 
 using Ixvonix.Client.PresentationService;
 using Ixvonix.Client.CalraLio;
-using Ixvonix.Client.AppPages_TJ;
-using Ixvonix.Client.AppPages_CX;
 namespace Ixvonix.Client.CalraLio
 {
     public partial class HD_Gd_Zqj : Form

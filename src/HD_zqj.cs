@@ -60,7 +60,7 @@ namespace Ixvonix.Client.CalraLio
             DisplayGrid();//显示 七甲日记录车数据
             mc = new MessageClient(Srv.OnlineUser.Gwmc + "HD", Srv.OnlineUser.Gwmc + "HD", false);
             this.mc.dataListener += new DataListener(this.doMessage);
-            zYH5 = (DataTable)Srv.bcf.Get("Tjhqj", Srv.OnlineUser.StationCode, "", new String[] { "%", "20060606", "3" }).Data;
+            zYH5 = (DataTable)Srv.bcf.Get("Tjhqj", Srv.OnlineUser.StationCode, "", new String[] { "%", zQJRQ, "3" }).Data;
             // Station GDW takes its lookup tables from GNW. The second GDW block below then
             // replaces only dtCLK with GDW's own table, so the order of these two blocks matters.
             if (Srv.OnlineUser.StationCode == "GDW")
@@ -115,6 +115,7 @@ namespace Ixvonix.Client.CalraLio
         public void DisplayGrid()
         {
             zDT = (DataTable)Srv.bcf.Get("Tjhqj", zZMLM, "", new string[] { "Z", zQJRQ, "1" }).Data;
+            if (dataGridView1.Columns.Contains("_JHID")) dataGridView1.Columns.Remove("_JHID");
             dataGridView1.DataSource = zDT;
             //调整列字列显示
             for (int i = 0; i < dataGridView1.Columns.Count; i++)
@@ -128,96 +129,96 @@ namespace Ixvonix.Client.CalraLio
 
             dataGridView1.Columns[1].SortMode = DataGridViewColumnSortMode.Automatic;
 
-            dataGridView1.Columns["drsj"].SortMode = DataGridViewColumnSortMode.Automatic;
-            dataGridView1.Columns["zcsj"].SortMode = DataGridViewColumnSortMode.Automatic;
-            dataGridView1.Columns["zwsj"].SortMode = DataGridViewColumnSortMode.Automatic;
-            dataGridView1.Columns["dcsj"].SortMode = DataGridViewColumnSortMode.Automatic;
+            dataGridView1.Columns["DRSJ"].SortMode = DataGridViewColumnSortMode.Automatic;
+            dataGridView1.Columns["ZCSJ"].SortMode = DataGridViewColumnSortMode.Automatic;
+            dataGridView1.Columns["ZWSJ"].SortMode = DataGridViewColumnSortMode.Automatic;
+            dataGridView1.Columns["DCSJ"].SortMode = DataGridViewColumnSortMode.Automatic;
 
 
-            dataGridView1.Columns["pm"].SortMode = DataGridViewColumnSortMode.Automatic;
-            dataGridView1.Columns["fhr"].SortMode = DataGridViewColumnSortMode.Automatic;
+            dataGridView1.Columns["PM"].SortMode = DataGridViewColumnSortMode.Automatic;
+            dataGridView1.Columns["FHR"].SortMode = DataGridViewColumnSortMode.Automatic;
             for (int i = 0; i < dataGridView1.Columns.Count; i++)
             {
                 dataGridView1.Columns[i].Visible = false;
             }
-            dataGridView1.Columns["jhh"].HeaderText = "计划号";
-            dataGridView1.Columns["ch"].HeaderText = "车号";
-            dataGridView1.Columns["cz"].HeaderText = "车种";
-            dataGridView1.Columns["pm"].HeaderText = "品  名";
-            dataGridView1.Columns["dzm"].HeaderText = "到 站";
-            dataGridView1.Columns["zaz"].HeaderText = "重 量";
-            dataGridView1.Columns["hph"].HeaderText = "货票号";
-            dataGridView1.Columns["gddm"].HeaderText = "装线";
-            dataGridView1.Columns["pbs"].HeaderText = "篷布数";
-            dataGridView1.Columns["fhr"].HeaderText = "发货人";
-            dataGridView1.Columns["drsj"].HeaderText = "调入日期";
-            dataGridView1.Columns["zcsj"].HeaderText = "开装日期";
-            dataGridView1.Columns["zwsj"].HeaderText = "装完日期";
-            dataGridView1.Columns["dcsj"].HeaderText = "调出日期";
-            dataGridView1.Columns["zbr"].HeaderText = "货运员";
-            dataGridView1.Columns["bc"].HeaderText = "作业工班";
-            dataGridView1.Columns["yz"].HeaderText = "油种";
-            dataGridView1.Columns["bz"].HeaderText = "备    注";
-            dataGridView1.Columns["ZCbz"].HeaderText = "装车类型";
+            dataGridView1.Columns["JHH"].HeaderText = "计划号";
+            dataGridView1.Columns["CH"].HeaderText = "车号";
+            dataGridView1.Columns["CZ"].HeaderText = "车种";
+            dataGridView1.Columns["PM"].HeaderText = "品  名";
+            dataGridView1.Columns["DZM"].HeaderText = "到 站";
+            dataGridView1.Columns["ZAZ"].HeaderText = "重 量";
+            dataGridView1.Columns["HPH"].HeaderText = "货票号";
+            dataGridView1.Columns["GDDM"].HeaderText = "装线";
+            dataGridView1.Columns["PBS"].HeaderText = "篷布数";
+            dataGridView1.Columns["FHR"].HeaderText = "发货人";
+            dataGridView1.Columns["DRSJ"].HeaderText = "调入日期";
+            dataGridView1.Columns["ZCSJ"].HeaderText = "开装日期";
+            dataGridView1.Columns["ZWSJ"].HeaderText = "装完日期";
+            dataGridView1.Columns["DCSJ"].HeaderText = "调出日期";
+            dataGridView1.Columns["ZBR"].HeaderText = "货运员";
+            dataGridView1.Columns["BC"].HeaderText = "作业工班";
+            dataGridView1.Columns["YZ"].HeaderText = "油种";
+            dataGridView1.Columns["BZ"].HeaderText = "备    注";
+            dataGridView1.Columns["ZCBZ"].HeaderText = "装车类型";
             //不可编辑列设置
-            dataGridView1.Columns["jhh"].ReadOnly = true;
-            dataGridView1.Columns["ch"].ReadOnly = true;
-            dataGridView1.Columns["cz"].ReadOnly = true;
-            dataGridView1.Columns["pm"].ReadOnly = true;
-            dataGridView1.Columns["dzm"].ReadOnly = true;
-            dataGridView1.Columns["zaz"].ReadOnly = false;
-            dataGridView1.Columns["hph"].ReadOnly = false;
-            dataGridView1.Columns["gddm"].ReadOnly = true;
-            dataGridView1.Columns["pbs"].ReadOnly = false;
-            dataGridView1.Columns["fhr"].ReadOnly = true;
-            dataGridView1.Columns["drsj"].ReadOnly = true;
-            dataGridView1.Columns["zcsj"].ReadOnly = true;
-            dataGridView1.Columns["zwsj"].ReadOnly = true;
-            dataGridView1.Columns["dcsj"].ReadOnly = true;
-            dataGridView1.Columns["zbr"].ReadOnly = true;
-            dataGridView1.Columns["bc"].ReadOnly = true;
-            dataGridView1.Columns["yz"].ReadOnly = false;
-            dataGridView1.Columns["bz"].ReadOnly = true;
-            dataGridView1.Columns["zcbz"].ReadOnly = true;
+            dataGridView1.Columns["JHH"].ReadOnly = true;
+            dataGridView1.Columns["CH"].ReadOnly = true;
+            dataGridView1.Columns["CZ"].ReadOnly = true;
+            dataGridView1.Columns["PM"].ReadOnly = true;
+            dataGridView1.Columns["DZM"].ReadOnly = true;
+            dataGridView1.Columns["ZAZ"].ReadOnly = false;
+            dataGridView1.Columns["HPH"].ReadOnly = false;
+            dataGridView1.Columns["GDDM"].ReadOnly = true;
+            dataGridView1.Columns["PBS"].ReadOnly = false;
+            dataGridView1.Columns["FHR"].ReadOnly = true;
+            dataGridView1.Columns["DRSJ"].ReadOnly = true;
+            dataGridView1.Columns["ZCSJ"].ReadOnly = true;
+            dataGridView1.Columns["ZWSJ"].ReadOnly = true;
+            dataGridView1.Columns["DCSJ"].ReadOnly = true;
+            dataGridView1.Columns["ZBR"].ReadOnly = true;
+            dataGridView1.Columns["BC"].ReadOnly = true;
+            dataGridView1.Columns["YZ"].ReadOnly = false;
+            dataGridView1.Columns["BZ"].ReadOnly = true;
+            dataGridView1.Columns["ZCBZ"].ReadOnly = true;
             //显示内容
-            dataGridView1.Columns["jhh"].Visible = true;
-            dataGridView1.Columns["ch"].Visible = true;
-            dataGridView1.Columns["cz"].Visible = true;
-            dataGridView1.Columns["pm"].Visible = true;
-            dataGridView1.Columns["dzm"].Visible = true;
-            dataGridView1.Columns["zaz"].Visible = true;
-            dataGridView1.Columns["hph"].Visible = true;
-            dataGridView1.Columns["gddm"].Visible = true;
-            dataGridView1.Columns["pbs"].Visible = true;
-            dataGridView1.Columns["fhr"].Visible = true;
-            dataGridView1.Columns["drsj"].Visible = true;
-            dataGridView1.Columns["zcsj"].Visible = true;
-            dataGridView1.Columns["zwsj"].Visible = true;
-            dataGridView1.Columns["dcsj"].Visible = true;
-            dataGridView1.Columns["zbr"].Visible = true;
-            dataGridView1.Columns["bc"].Visible = true;
-            dataGridView1.Columns["yz"].Visible = true;
-            dataGridView1.Columns["bz"].Visible = true;
-            dataGridView1.Columns["zcbz"].Visible = true;
-            dataGridView1.Columns["jhh"].DisplayIndex = 1;
-            dataGridView1.Columns["ch"].DisplayIndex = 2;
-            dataGridView1.Columns["cz"].DisplayIndex = 3;
-            dataGridView1.Columns["pm"].DisplayIndex = 4;
-            dataGridView1.Columns["dzm"].DisplayIndex = 5;
-            dataGridView1.Columns["zaz"].DisplayIndex = 6;
-            dataGridView1.Columns["hph"].DisplayIndex = 7;
-            dataGridView1.Columns["gddm"].DisplayIndex = 8;
-            dataGridView1.Columns["pbs"].DisplayIndex = 9;
-            dataGridView1.Columns["fhr"].DisplayIndex = 10;
-            dataGridView1.Columns["drsj"].DisplayIndex = 11;
-            dataGridView1.Columns["zcsj"].DisplayIndex = 12;
-            dataGridView1.Columns["zwsj"].DisplayIndex = 13;
-            dataGridView1.Columns["dcsj"].DisplayIndex = 14;
-            dataGridView1.Columns["zbr"].DisplayIndex = 15;
-            dataGridView1.Columns["bc"].DisplayIndex = 16;
-            dataGridView1.Columns["yz"].DisplayIndex = 17;
-            dataGridView1.Columns["bz"].DisplayIndex = 18;
-            dataGridView1.Columns["zcbz"].DisplayIndex = 19;
+            dataGridView1.Columns["JHH"].Visible = true;
+            dataGridView1.Columns["CH"].Visible = true;
+            dataGridView1.Columns["CZ"].Visible = true;
+            dataGridView1.Columns["PM"].Visible = true;
+            dataGridView1.Columns["DZM"].Visible = true;
+            dataGridView1.Columns["ZAZ"].Visible = true;
+            dataGridView1.Columns["HPH"].Visible = true;
+            dataGridView1.Columns["GDDM"].Visible = true;
+            dataGridView1.Columns["PBS"].Visible = true;
+            dataGridView1.Columns["FHR"].Visible = true;
+            dataGridView1.Columns["DRSJ"].Visible = true;
+            dataGridView1.Columns["ZCSJ"].Visible = true;
+            dataGridView1.Columns["ZWSJ"].Visible = true;
+            dataGridView1.Columns["DCSJ"].Visible = true;
+            dataGridView1.Columns["ZBR"].Visible = true;
+            dataGridView1.Columns["BC"].Visible = true;
+            dataGridView1.Columns["YZ"].Visible = true;
+            dataGridView1.Columns["BZ"].Visible = true;
+            dataGridView1.Columns["ZCBZ"].Visible = true;
+            dataGridView1.Columns["JHH"].DisplayIndex = 1;
+            dataGridView1.Columns["CH"].DisplayIndex = 2;
+            dataGridView1.Columns["CZ"].DisplayIndex = 3;
+            dataGridView1.Columns["PM"].DisplayIndex = 4;
+            dataGridView1.Columns["DZM"].DisplayIndex = 5;
+            dataGridView1.Columns["ZAZ"].DisplayIndex = 6;
+            dataGridView1.Columns["HPH"].DisplayIndex = 7;
+            dataGridView1.Columns["GDDM"].DisplayIndex = 8;
+            dataGridView1.Columns["PBS"].DisplayIndex = 9;
+            dataGridView1.Columns["FHR"].DisplayIndex = 10;
+            dataGridView1.Columns["DRSJ"].DisplayIndex = 11;
+            dataGridView1.Columns["ZCSJ"].DisplayIndex = 12;
+            dataGridView1.Columns["ZWSJ"].DisplayIndex = 13;
+            dataGridView1.Columns["DCSJ"].DisplayIndex = 14;
+            dataGridView1.Columns["ZBR"].DisplayIndex = 15;
+            dataGridView1.Columns["BC"].DisplayIndex = 16;
+            dataGridView1.Columns["YZ"].DisplayIndex = 17;
+            dataGridView1.Columns["BZ"].DisplayIndex = 18;
+            dataGridView1.Columns["ZCBZ"].DisplayIndex = 19;
             //设置列的宽度
             dataGridView1.Columns["CH"].Width = 60;
             dataGridView1.Columns["CZ"].Width = 60;
@@ -227,8 +228,8 @@ namespace Ixvonix.Client.CalraLio
             dataGridView1.Columns["GDDM"].Width = 60;
             dataGridView1.Columns["YZ"].Width = 50;
 
-            // The status column is unbound, so rebinding removes its text. The loop below refills
-            // it on every call.
+            // The status column is unbound: the one of the last call is removed before rebinding,
+            // and the loop below fills the new one.
             DataGridViewTextBoxColumn press = new DataGridViewTextBoxColumn();
             press.Name = "_JHID";
             press.HeaderText = "状态";
@@ -337,6 +338,7 @@ namespace Ixvonix.Client.CalraLio
                 Result rs = Srv.bcf.Save("Tjhqj", Srv.OnlineUser.StationCode, "1111", dts);
                 MessageBox.Show(rs.Text);
             }
+            mc.Close();
         }
         /// <summary>
         /// 存盘
@@ -445,11 +447,12 @@ namespace Ixvonix.Client.CalraLio
                 {
                     if (dgr.IsNewRow == false)
                     {
-                        // Reported rows (JHID "1") stay in place. Removing a bound row marks its
-                        // DataRow as Deleted, and the following save sends that deletion.
+                        // Reported rows (JHID "1") stay in place. Deleting the bound row marks its
+                        // DataRow as Deleted (Mono's Rows.Remove leaves a bound row's DataRow), and
+                        // the following save sends that deletion.
                         if (dgr.Cells["JHID"].Value.ToString() != "1")
                         {
-                            dataGridView1.Rows.Remove(dgr);
+                            ((DataRowView)dgr.DataBoundItem).Delete();
                         }
 
                     }
@@ -473,8 +476,8 @@ namespace Ixvonix.Client.CalraLio
         /// </summary>
         private void toolStripButton1_Click(object sender, EventArgs e)
         {
-            // Column 1 is the first bound column. Column 0 is the inserted status column.
-            if (dataGridView1.RowCount > 0) dataGridView1.CurrentCell = dataGridView1[1, 0];
+            // The car number column: column 1 is the hidden key column behind the status column.
+            if (dataGridView1.RowCount > 0) dataGridView1.CurrentCell = dataGridView1["CH", 0];
         }
         /// <summary>
         /// 至尾
@@ -482,7 +485,7 @@ namespace Ixvonix.Client.CalraLio
         private void toolStripButton2_Click(object sender, EventArgs e)
         {
 
-            if (dataGridView1.RowCount > 0) dataGridView1.CurrentCell = dataGridView1[1, dataGridView1.Rows.Count - 1];
+            if (dataGridView1.RowCount > 0) dataGridView1.CurrentCell = dataGridView1["CH", dataGridView1.Rows.Count - 1];
         }
         /// <summary>
         /// 上移
@@ -496,7 +499,7 @@ namespace Ixvonix.Client.CalraLio
                 if (i > 0)
                 {
                     i--;
-                    dataGridView1.CurrentCell = dataGridView1[1, i];
+                    dataGridView1.CurrentCell = dataGridView1["CH", i];
                 }
             }
         }
@@ -511,7 +514,7 @@ namespace Ixvonix.Client.CalraLio
                 if (i < dataGridView1.Rows.Count - 1)
                 {
                     i++;
-                    dataGridView1.CurrentCell = dataGridView1[1, i];
+                    dataGridView1.CurrentCell = dataGridView1["CH", i];
                 }
             }
         }
@@ -675,7 +678,7 @@ namespace Ixvonix.Client.CalraLio
                     {
                         if (dgr.Cells["JHID"].Value.ToString() != "1")
                         {
-                            dataGridView1.Rows.Remove(dgr);
+                            ((DataRowView)dgr.DataBoundItem).Delete();
                         }
 
                     }
@@ -864,11 +867,13 @@ namespace Ixvonix.Client.CalraLio
                 // Only reported rows (JHID "1") can be rolled back. If zcRollback succeeds, JHID
                 // and the finish time ZWSJ are cleared, then the row is saved and the grid
                 // reloaded.
-                flag = HD_Common.zcRollback(tempDGR.Cells["ch"].Value.ToString(), tempDGR, "0");
+                flag = HD_Common.zcRollback(tempDGR.Cells["CH"].Value.ToString(), tempDGR, "0");
                 if (flag)
                 {
                     dataGridView1.SelectedCells[0].OwningRow.Cells["JHID"].Value = DBNull.Value;
                     dataGridView1.SelectedCells[0].OwningRow.Cells["ZWSJ"].Value = DBNull.Value;
+                    // Mono keeps the values set in the cells pending in the row's edit until it ends.
+                    ((DataRowView)tempDGR.DataBoundItem).EndEdit();
                     CheckData();
                     this.dataGridView1.Update();
                     DataTable[] dts = new DataTable[1];
@@ -1034,12 +1039,6 @@ namespace Ixvonix.Client.CalraLio
                         rs = Srv.bcf.Save("Tjhqj", Srv.OnlineUser.StationCode, "1111", zDT);
                     }
                 }
-                // Locks are released only after every update has run. If an exception occurs
-                // earlier, the catch skips this release.
-                for (int i = 0; i < lockList.Count; i++)
-                {
-                    Srv.bcf.Remove("GJHLockMgr", Srv.OnlineUser.StationCode, "CH", Srv.OnlineUser.SessionID, lockList[i][0],  "CH");
-                }
                 SendMsg();
                 DisplayGrid();
                 MessageBox.Show("计划下达已完成.");
@@ -1050,7 +1049,10 @@ namespace Ixvonix.Client.CalraLio
             }
             finally
             {
-
+                for (int i = 0; i < lockList.Count; i++)
+                {
+                    Srv.bcf.Remove("GJHLockMgr", Srv.OnlineUser.StationCode, "CH", Srv.OnlineUser.SessionID, lockList[i][0],  "CH");
+                }
             }
         }
 
@@ -1110,10 +1112,6 @@ namespace Ixvonix.Client.CalraLio
                         rs = Srv.bcf.Save("Tjhqj", Srv.OnlineUser.StationCode, "1111", zDT);
                     }
                 }
-                for (int i = 0; i < lockList.Count; i++)
-                {
-                    Srv.bcf.Remove("GJHLockMgr", Srv.OnlineUser.StationCode, "CH", Srv.OnlineUser.SessionID, lockList[i][0], "CH");
-                }
                 SendMsg();
                 DisplayGrid();
                 MessageBox.Show("计划已取消.");
@@ -1124,7 +1122,10 @@ namespace Ixvonix.Client.CalraLio
             }
             finally
             {
-
+                for (int i = 0; i < lockList.Count; i++)
+                {
+                    Srv.bcf.Remove("GJHLockMgr", Srv.OnlineUser.StationCode, "CH", Srv.OnlineUser.SessionID, lockList[i][0], "CH");
+                }
             }
         }
 

@@ -309,3 +309,6 @@ ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS hzpl varchar(40);
 ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS djhz varchar(20);
 ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pzds varchar(10);
 CREATE SEQUENCE IF NOT EXISTS tjhqj_seq;
+-- The arrival time DFRQ of a confirmed train report (HD_Cc_Zqj).
+ALTER TABLE cch_ysdbml ADD COLUMN IF NOT EXISTS dfrq timestamp;
+ALTER TABLE cch_ysdbzw ADD COLUMN IF NOT EXISTS shr varchar(100);
