@@ -312,3 +312,7 @@ CREATE SEQUENCE IF NOT EXISTS tjhqj_seq;
 -- The arrival time DFRQ of a confirmed train report (HD_Cc_Zqj).
 ALTER TABLE cch_ysdbml ADD COLUMN IF NOT EXISTS dfrq timestamp;
 ALTER TABLE cch_ysdbzw ADD COLUMN IF NOT EXISTS shr varchar(100);
+-- 七甲月统计: cars a day (rq, yyyyMMdd) on each track, by month mm, as 打印 hands them in (HD_GB).
+CREATE TABLE IF NOT EXISTS qj_tj_1 (
+  zmlm varchar(10), mm varchar(2), zxbz varchar(1), gddm varchar(20), rq varchar(8), cs integer,
+  PRIMARY KEY (zmlm, rq, zxbz, gddm));
