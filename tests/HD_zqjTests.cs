@@ -75,7 +75,13 @@ namespace CalraLio.Tests
         public void Dispose()
         {
             reply = DialogResult.No;
-            foreach (HD_zqj s in screens) if (!s.IsDisposed) s.Close();
+            foreach (HD_zqj s in screens)
+            {
+                // Disposed here, not left to the finalizer (which fails on Mono when the domain ends).
+                foreach (Form o in s.OwnedForms) o.Dispose();
+                if (!s.IsDisposed) s.Close();
+                s.Dispose();
+            }
             timer.Stop();
             Ui.Sql("UPDATE configuration SET cvalue = @p0 WHERE ckey = 'GDW.QJRQ'", qjrq);
             if (failure != null) throw new Exception("in a dialog", failure);
@@ -402,6 +408,16 @@ namespace CalraLio.Tests
             Ui.Click(f, "toolStripButton14");
             Ui.Click(f, "toolStripButton16");
             Assert.Equal(new[] { "HD_ZXFX", "FreightStatistics" }, opened);
+        }
+
+        [Fact]
+        public void Print_opens_the_loading_ledgers_print_window()
+        {
+            HD_zqj f = Open();
+            Ui.Click(f, "toolStripButton7");
+            HD_Zxqj_print p = Application.OpenForms.OfType<HD_Zxqj_print>().Single();
+            Assert.Same(f, p.Owner);
+            Assert.Equal("装七甲价表打印", p.Text);
         }
 
         [Fact]

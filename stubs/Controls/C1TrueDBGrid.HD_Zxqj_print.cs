@@ -6,14 +6,14 @@ namespace C1.Win.C1TrueDBGrid
     {
         public string Caption
         {
-            get { return column.HeaderText; }
-            set { column.HeaderText = value; }
+            get { return Live.HeaderText; }
+            set { Live.HeaderText = value; }
         }
 
         public string DataField
         {
-            get { return column.DataPropertyName; }
-            set { column.DataPropertyName = value; }
+            get { return Live.DataPropertyName; }
+            set { Live.DataPropertyName = value; }
         }
     }
 }
