@@ -585,8 +585,9 @@ namespace Ixvonix.Client.CalraLio
 
             using (SolidBrush b = new SolidBrush(rowFontColor))
             {
+                // Mono's inherited row style has no font until the row's own style is given one.
                 e.Graphics.DrawString((e.RowIndex + 1).ToString(),
-                    e.InheritedRowStyle.Font, b,
+                    e.InheritedRowStyle.Font ?? dataGridView1.DefaultCellStyle.Font, b,
                     e.RowBounds.Location.X + 20, e.RowBounds.Location.Y + 6);
             }
             // Rows that match no branch keep whatever style they already had.

@@ -84,6 +84,7 @@ namespace CalraLio.Tests
             }
             timer.Stop();
             Ui.Sql("UPDATE configuration SET cvalue = @p0 WHERE ckey = 'GDW.QJRQ'", qjrq);
+            Ui.Sql("DELETE FROM gjh_lock WHERE zmlm IN ('GDW', 'GNW')");
             if (failure != null) throw new Exception("in a dialog", failure);
         }
 
