@@ -15,6 +15,16 @@ INSERT INTO pg_pm (dm, pm, pym, jybz) VALUES
 INSERT INTO pg_cz (dm, jm, czm) VALUES ('C64', 'C', 'C'), ('P64', 'P', 'P'), ('C70', 'C', 'C') ON CONFLICT DO NOTHING;
 INSERT INTO pg_sfhr (dm, pym, hzqc) VALUES
   ('1001', 'GZMT', '广州煤炭公司'), ('1002', 'GZLS', '广州粮食公司') ON CONFLICT DO NOTHING;
+-- <issue 13>: the station whose report lists the car analyses show (this machine's station).
+INSERT INTO configuration (ckey, cvalue) VALUES ('FBZMLM', 'GDW') ON CONFLICT DO NOTHING;
+-- <issue 12>: car dashboards. Directions of the station.
+INSERT INTO b_fx (zmlm, fxh, fxmc) VALUES ('GDW','1','成都'), ('GDW','2','重庆'), ('GDW','3','本') ON CONFLICT DO NOTHING;
+-- The dashboard's tile count; the station's tracks; the bureaus.
+INSERT INTO configuration (ckey, cvalue) VALUES ('动态分布数', '9') ON CONFLICT DO NOTHING;
+INSERT INTO b_gdml (zmlm, gdm, gdmc) VALUES ('GDW','01','1道'), ('GDW','02','2道'), ('GDW','03','货1线') ON CONFLICT DO NOTHING;
+INSERT INTO b_jm (key, name) VALUES ('成','成都局'), ('京','北京局'), ('广','广铁集团') ON CONFLICT DO NOTHING;
+-- <issue 11>: 货运施封管理: the user's right to edit seals (普通 = read only) and the longest letter prefix of a seal number.
+INSERT INTO configuration (ckey, cvalue) VALUES ('施封号权限配置', '管理'), ('施封号字母长度配置', '2') ON CONFLICT DO NOTHING;
 -- <issue 3>: the freight reports of the station and their entries (titles as in TxtFiles/XB*.JTLE).
 INSERT INTO tj_bbwhml (zmlm, sbbz, tcode, bbjc, title, bbbm) VALUES
   ('GDW','H','BX1','部货报一','货报一(部)','XB1'),
@@ -46,11 +56,11 @@ INSERT INTO tj_bbwhbt (tcode, xh, hh, lh, bt)
 INSERT INTO configuration (ckey, cvalue) VALUES ('FBZMLM', 'GDW') ON CONFLICT DO NOTHING;
 -- <issue 12>: car dashboards. Directions of the station.
 INSERT INTO b_fx (zmlm, fxh, fxmc) VALUES ('GDW','1','成都'), ('GDW','2','重庆'), ('GDW','3','本') ON CONFLICT DO NOTHING;
--- <issue 5>: the yard of GNW, whose tracks GDW's cars stand on, GDW's own loading tracks, car kinds
--- by number range, fee codes, the directions of the stations.
+-- <issue 5>: the yard of GNW, whose tracks GDW's cars stand on, car kinds by number range, fee
+-- codes, the directions of the stations.
 INSERT INTO pg_zm (dblm, zm, pym, ljdm, fjdm) VALUES ('GNW', '示例南', 'SLN', 'Q', 'Q1') ON CONFLICT DO NOTHING;
 INSERT INTO b_gdml (zmlm, gdm, gdmc) VALUES
-  ('GNW', '01', '货1道'), ('GNW', '02', '货2道'), ('GDW', '11', '装1线'), ('GDW', '12', '装2线') ON CONFLICT DO NOTHING;
+  ('GNW', '01', '货1道'), ('GNW', '02', '货2道') ON CONFLICT DO NOTHING;
 INSERT INTO pg_czzd (qsch, zzch, czm, jm) VALUES ('1400000', '1599999', 'C64', 'C'), ('3000000', '3499999', 'P64', 'P') ON CONFLICT DO NOTHING;
 INSERT INTO pg_fyym (dm, mc) VALUES ('01', '普通') ON CONFLICT DO NOTHING;
 INSERT INTO jfzmpym (dblm, fxh, fxh1) VALUES ('GZQ', '1', '1'), ('GXQ', '1', '1'), ('SHH', '2', '2') ON CONFLICT DO NOTHING;
