@@ -16,7 +16,6 @@ namespace Ixvonix.Client.CalraLio
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(HD_Zxqj_print));
-            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
             this.print = new System.Windows.Forms.Button();
             this.cancle = new System.Windows.Forms.Button();
             this.label1 = new System.Windows.Forms.Label();
@@ -79,8 +78,7 @@ namespace Ixvonix.Client.CalraLio
             this.dataGridView1.Location = new System.Drawing.Point(0, 44);
             this.dataGridView1.Name = "dataGridView1";
             this.dataGridView1.ReadOnly = true;
-            dataGridViewCellStyle1.Font = new System.Drawing.Font("宋体", 9F);
-            this.dataGridView1.RowTemplate.DefaultCellStyle = dataGridViewCellStyle1;
+            this.dataGridView1.RowTemplate.DefaultCellStyle.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.dataGridView1.RowTemplate.Height = 23;
             this.dataGridView1.Size = new System.Drawing.Size(759, 452);
             this.dataGridView1.TabIndex = 5;
