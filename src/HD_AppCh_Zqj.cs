@@ -50,7 +50,7 @@ namespace Ixvonix.Client.CalraLio
 
         private void co_JHH_Leave(object sender, EventArgs e)
         {
-            DataTable dt = (DataTable)Srv.bcf.Get("Tjhqj", Srv.OnlineUser.StationCode, "", new string[] { co_JHH.Text, "20060606", "2" }).Data;
+            DataTable dt = (DataTable)Srv.bcf.Get("Tjhqj", Srv.OnlineUser.StationCode, "", new string[] { co_JHH.Text, form.zQJRQ, "2" }).Data;
             if (dt.Rows.Count > 0)
             {
                 DataRow dr = dt.Rows[0];

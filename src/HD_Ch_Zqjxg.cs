@@ -44,7 +44,7 @@ namespace Ixvonix.Client.CalraLio
         private void co_JHH_Leave(object sender, EventArgs e)
         {
             if (dr == null || co_JHH.Text == dr["JHH"].ToString()) return;
-            DataTable dt = (DataTable)Srv.bcf.Get("Tjhqj", Srv.OnlineUser.StationCode, "", new string[] { co_JHH.Text, "20060606", "2" }).Data;
+            DataTable dt = (DataTable)Srv.bcf.Get("Tjhqj", Srv.OnlineUser.StationCode, "", new string[] { co_JHH.Text, form.zQJRQ, "2" }).Data;
             if (dt.Rows.Count > 0)
             {
                 DataRow p = dt.Rows[0];
