@@ -28,6 +28,7 @@ namespace Ixvonix.Client.CalraLio
             Screen(nameof(FreightStatistics), "货运十八点统计(日报)", () => new FreightStatistics()),
             Screen(nameof(FreightSQua), "货运十八点统计(季报)", () => new FreightSQua()),
             Screen(nameof(FreightSum), "货运汇总", () => new FreightSum()),
+            Screen(nameof(HD_zqj), "七甲装车", () => new HD_zqj()),
         };
 
         static Tuple<string, string, Func<Control>> Screen(string name, string text, Func<Control> make)

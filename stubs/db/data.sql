@@ -1,6 +1,8 @@
 -- The fewest dictionary rows the jobs need.
 INSERT INTO configuration (ckey, cvalue) VALUES ('GDW.QJRQ', to_char(current_date, 'YYYYMMDD'));
 
+-- <issue 11>: 货运施封管理: the user's right to edit seals (普通 = read only) and the longest letter prefix of a seal number.
+INSERT INTO configuration (ckey, cvalue) VALUES ('施封号权限配置', '管理'), ('施封号字母长度配置', '2') ON CONFLICT DO NOTHING;
 -- <issue 4>: bureaus, stations, goods categories, goods, car kinds, shippers.
 INSERT INTO pg_jm (ljdm, ljjc) VALUES ('Q', '广铁'), ('P', '上海') ON CONFLICT DO NOTHING;
 INSERT INTO pg_zm (dblm, zm, pym, ljdm, fjdm) VALUES
@@ -73,3 +75,15 @@ INSERT INTO tj_bbwhbt (tcode, xh, hh, lh, bt)
   ON CONFLICT DO NOTHING;
 -- The reports that 货运统计|货运过表 lists (key|flag).
 INSERT INTO configuration (ckey, cvalue) VALUES ('货运统计表', 'BX1|T,BX2|T') ON CONFLICT DO NOTHING;
+-- <issue 13>: the station whose report lists the car analyses show (this machine's station).
+INSERT INTO configuration (ckey, cvalue) VALUES ('FBZMLM', 'GDW') ON CONFLICT DO NOTHING;
+-- <issue 12>: car dashboards. Directions of the station.
+INSERT INTO b_fx (zmlm, fxh, fxmc) VALUES ('GDW','1','成都'), ('GDW','2','重庆'), ('GDW','3','本') ON CONFLICT DO NOTHING;
+-- <issue 5>: the yard of GNW, whose tracks GDW's cars stand on, car kinds by number range, fee
+-- codes, the directions of the stations.
+INSERT INTO pg_zm (dblm, zm, pym, ljdm, fjdm) VALUES ('GNW', '示例南', 'SLN', 'Q', 'Q1') ON CONFLICT DO NOTHING;
+INSERT INTO b_gdml (zmlm, gdm, gdmc) VALUES
+  ('GNW', '01', '货1道'), ('GNW', '02', '货2道') ON CONFLICT DO NOTHING;
+INSERT INTO pg_czzd (qsch, zzch, czm, jm) VALUES ('1400000', '1599999', 'C64', 'C'), ('3000000', '3499999', 'P64', 'P') ON CONFLICT DO NOTHING;
+INSERT INTO pg_fyym (dm, mc) VALUES ('01', '普通') ON CONFLICT DO NOTHING;
+INSERT INTO jfzmpym (dblm, fxh, fxh1) VALUES ('GZQ', '1', '1'), ('GXQ', '1', '1'), ('SHH', '2', '2') ON CONFLICT DO NOTHING;
