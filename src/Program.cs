@@ -20,6 +20,9 @@ namespace Ixvonix.Client.CalraLio
             Screen(nameof(FreightDyInfo), "车辆动态分布", () => new FreightDyInfo()),
             Screen(nameof(FreightDyInfoVer2), "车辆动态分布(图表)", () => new FreightDyInfoVer2()),
             Screen(nameof(JH_YH5), "运货五请求车", () => new JH_YH5()),
+            Screen(nameof(FreightStatistics), "货运十八点统计(日报)", () => new FreightStatistics()),
+            Screen(nameof(FreightSQua), "货运十八点统计(季报)", () => new FreightSQua()),
+            Screen(nameof(FreightSum), "货运汇总", () => new FreightSum()),
         };
 
         static Tuple<string, string, Func<Control>> Screen(string name, string text, Func<Control> make)
