@@ -111,6 +111,132 @@ ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS hzpm varchar(40);
 CREATE TABLE IF NOT EXISTS hy_yjh (nyslh varchar(20) PRIMARY KEY, zmlm varchar(10));
 -- The numbers of the requests (SEQNUM).
 CREATE SEQUENCE IF NOT EXISTS yh5_seqnum;
+-- <issue 4>: Oracle functions of the client's SQL; the dictionaries of the pickers and lookups
+-- (stations, bureaus, goods, goods categories, car kinds, shippers), cars, freight tickets, car
+-- requests, the loading/unloading ledger hy_zxqj and its monthly statistics qj_tj_1.
+-- nvl(a, b): b where a is NULL.
+CREATE OR REPLACE FUNCTION nvl(anycompatible, anycompatible) RETURNS anycompatible
+  AS 'SELECT coalesce($1, $2)' LANGUAGE sql IMMUTABLE;
+-- decode(e, s, r[, d]): r where e equals s (NULL equals NULL, as in Oracle), else d.
+CREATE OR REPLACE FUNCTION decode(anyelement, anyelement, anycompatible, anycompatible) RETURNS anycompatible
+  AS 'SELECT CASE WHEN $1 IS NOT DISTINCT FROM $2 THEN $3 ELSE $4 END' LANGUAGE sql IMMUTABLE;
+CREATE OR REPLACE FUNCTION decode(anyelement, anyelement, anycompatible) RETURNS anycompatible
+  AS 'SELECT CASE WHEN $1 IS NOT DISTINCT FROM $2 THEN $3 END' LANGUAGE sql IMMUTABLE;
+-- to_char(n): the number as text.
+CREATE OR REPLACE FUNCTION to_char(numeric) RETURNS text AS 'SELECT $1::text' LANGUAGE sql IMMUTABLE;
+
+-- 站名: telegraph code dblm, name zm, pinyin code pym, bureau ljdm, sub-bureau fjdm.
+CREATE TABLE IF NOT EXISTS pg_zm (dblm varchar(10) PRIMARY KEY);
+ALTER TABLE pg_zm ADD COLUMN IF NOT EXISTS zm varchar(40);
+ALTER TABLE pg_zm ADD COLUMN IF NOT EXISTS pym varchar(20);
+ALTER TABLE pg_zm ADD COLUMN IF NOT EXISTS ljdm varchar(10);
+ALTER TABLE pg_zm ADD COLUMN IF NOT EXISTS fjdm varchar(10);
+-- 路局: code ljdm, short name ljjc.
+CREATE TABLE IF NOT EXISTS pg_jm (ljdm varchar(10) PRIMARY KEY);
+ALTER TABLE pg_jm ADD COLUMN IF NOT EXISTS ljjc varchar(20);
+-- 品名: code dm (its first two characters are the category), name pm, pinyin code pym,
+-- jybz '1' for fresh goods that need quarantine.
+CREATE TABLE IF NOT EXISTS pg_pm (dm varchar(10) PRIMARY KEY);
+ALTER TABLE pg_pm ADD COLUMN IF NOT EXISTS pm varchar(40);
+ALTER TABLE pg_pm ADD COLUMN IF NOT EXISTS pym varchar(20);
+ALTER TABLE pg_pm ADD COLUMN IF NOT EXISTS jybz varchar(1);
+-- 品类: code dldm, name hzdl.
+CREATE TABLE IF NOT EXISTS pg_pmdl (dldm varchar(10) PRIMARY KEY);
+ALTER TABLE pg_pmdl ADD COLUMN IF NOT EXISTS hzdl varchar(40);
+-- 车种: code dm, short name jm, kind code czm, class khbz, tare zz, owner sz.
+CREATE TABLE IF NOT EXISTS pg_cz (dm varchar(10) PRIMARY KEY);
+ALTER TABLE pg_cz ADD COLUMN IF NOT EXISTS jm varchar(10);
+ALTER TABLE pg_cz ADD COLUMN IF NOT EXISTS czm varchar(10);
+-- 收发货人: code dm, pinyin code pym, full name hzqc.
+CREATE TABLE IF NOT EXISTS pg_sfhr (dm varchar(20) PRIMARY KEY);
+ALTER TABLE pg_sfhr ADD COLUMN IF NOT EXISTS pym varchar(20);
+ALTER TABLE pg_sfhr ADD COLUMN IF NOT EXISTS hzqc varchar(100);
+-- 车辆库: the cars of a station (xzc '1' while the car is on site).
+CREATE TABLE IF NOT EXISTS b_clk (cid varchar(30) PRIMARY KEY);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS zmlm varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS ch varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS cz varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS czjm varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS yz varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS ddcc varchar(20);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS ddrq varchar(20);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS pm varchar(40);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS pmdm varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS fzh varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS dzh varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS zaiz varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS fhr varchar(100);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS shr varchar(100);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS xzc varchar(1);
+-- 货票: ticket number hph, arrival/departure dfb, stations, goods, pieces, weight, shipper and
+-- consignee, sheets sfpbs and seals sfpb1..sfpb4.
+CREATE TABLE IF NOT EXISTS hy_hp (hpid varchar(30) PRIMARY KEY);
+ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS hph varchar(20);
+ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS dfb varchar(1);
+ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS fzh varchar(10);
+ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS dzh varchar(10);
+ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS pmdm varchar(10);
+ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS pm varchar(40);
+ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS hjjs varchar(10);
+ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS hjzl varchar(10);
+ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS srhz varchar(100);
+ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS frhz varchar(100);
+ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS sfpbs varchar(4);
+ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS sfpb1 varchar(20);
+ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS sfpb2 varchar(20);
+ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS sfpb3 varchar(20);
+ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS sfpb4 varchar(20);
+-- 运货五: the approved car requests (plans) of a loading date zcrq.
+CREATE TABLE IF NOT EXISTS hy_yh5 (pk varchar(40) PRIMARY KEY);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS zcrq varchar(8);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pzycfh varchar(20);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS fz varchar(10);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS fzhzzm varchar(40);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS dz varchar(10);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS dzhzzm varchar(40);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS fhdwmc varchar(100);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS shdwmc varchar(100);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pm varchar(10);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS hzpm varchar(40);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pzcs integer;
+-- 装卸七甲: the loading (zxbz Z) and unloading (X) ledger of a station, by date qjrq; tjrq is
+-- set when the day is posted.
+CREATE TABLE IF NOT EXISTS hy_zxqj (pk varchar(40) PRIMARY KEY);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zmlm varchar(10);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zxbz varchar(1);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS qjrq varchar(8);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS tjrq varchar(8);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS jhh varchar(20);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS jhid varchar(40);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS cid varchar(30);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS ch varchar(10);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS cz varchar(10);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS czjm varchar(10);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS pm varchar(40);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS pl varchar(40);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS fzm varchar(40);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS dzm varchar(40);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS dj varchar(20);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zaz varchar(10);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS hph varchar(20);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS gddm varchar(20);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS pbs varchar(4);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS fhr varchar(100);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS shr varchar(100);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS ddcc varchar(20);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS ddsj varchar(20);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS drsj varchar(20);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zcsj varchar(20);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zwsj varchar(20);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS kxsj varchar(20);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS xwsj varchar(20);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS dcsj varchar(20);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zbr varchar(20);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS bc varchar(10);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS yz varchar(10);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS bz varchar(200);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zcbz varchar(10);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS xcbz varchar(10);
 -- <issue 3>: freight reports (FreightStatistics, FreightSQua, FreightSum).
 -- 报表目录: a station's reports (SBBZ 'H' = freight), code TCODE, short name BBJC, title TITLE.
 CREATE TABLE IF NOT EXISTS tj_bbwhml (zmlm varchar(10), sbbz varchar(2), tcode varchar(20), bbjc varchar(40), title varchar(100), PRIMARY KEY (zmlm, sbbz, tcode));
@@ -129,3 +255,107 @@ DO $$ BEGIN
     EXECUTE format('ALTER TABLE data_date ADD COLUMN IF NOT EXISTS entry%s numeric', lpad(i::text, 3, '0'));
   END LOOP;
 END $$;
+-- <issue 13>: car analyses (HD_Qbcsfx, HD_Dbcsfx) and daily unloading (HD_RXC).
+-- Oracle's date + days (HD_RXC: zyjssj+(0.25*1)) and DECODE(x, a, then, else).
+CREATE OR REPLACE FUNCTION ora_add_days(timestamp, numeric) RETURNS timestamp
+  AS $$ SELECT $1 + $2 * interval '1 day' $$ LANGUAGE sql IMMUTABLE;
+DO $$ BEGIN
+  CREATE OPERATOR + (LEFTARG = timestamp, RIGHTARG = numeric, FUNCTION = ora_add_days);
+EXCEPTION WHEN duplicate_function THEN NULL; END $$;
+CREATE OR REPLACE FUNCTION decode(anyelement, anyelement, anycompatible, anycompatible) RETURNS anycompatible
+  AS $$ SELECT CASE WHEN $1 IS NOT DISTINCT FROM $2 THEN $3 ELSE $4 END $$ LANGUAGE sql IMMUTABLE;
+-- Report lists (确报 CCH_YSDBML, 到报 CCH_LSDBML) of the station FBZMLM names, and their wagons.
+CREATE TABLE IF NOT EXISTS cch_ysdbml (qbid varchar(40) PRIMARY KEY);
+CREATE TABLE IF NOT EXISTS cch_lsdbml (qbid varchar(40) PRIMARY KEY);
+CREATE TABLE IF NOT EXISTS cch_ysdbzw (qbid varchar(40), swh integer, PRIMARY KEY (qbid, swh));
+CREATE TABLE IF NOT EXISTS cch_lsdbzw (qbid varchar(40), swh integer, PRIMARY KEY (qbid, swh));
+DO $$ DECLARE t text; BEGIN
+  FOREACH t IN ARRAY ARRAY['cch_ysdbml', 'cch_lsdbml'] LOOP
+    EXECUTE 'ALTER TABLE ' || t || ' ADD COLUMN IF NOT EXISTS fbzmlm varchar(10), ADD COLUMN IF NOT EXISTS zmlm varchar(10),'
+      ' ADD COLUMN IF NOT EXISTS cc varchar(20), ADD COLUMN IF NOT EXISTS dfbrq timestamp, ADD COLUMN IF NOT EXISTS clzs integer,'
+      ' ADD COLUMN IF NOT EXISTS blzd1 varchar(20)';
+  END LOOP;
+  FOREACH t IN ARRAY ARRAY['cch_ysdbzw', 'cch_lsdbzw'] LOOP
+    EXECUTE 'ALTER TABLE ' || t || ' ADD COLUMN IF NOT EXISTS ch varchar(10), ADD COLUMN IF NOT EXISTS cz varchar(10),'
+      ' ADD COLUMN IF NOT EXISTS czjm varchar(4), ADD COLUMN IF NOT EXISTS czlb varchar(10), ADD COLUMN IF NOT EXISTS dzh varchar(10),'
+      ' ADD COLUMN IF NOT EXISTS dzm varchar(20), ADD COLUMN IF NOT EXISTS pm varchar(40), ADD COLUMN IF NOT EXISTS fzm varchar(20),'
+      ' ADD COLUMN IF NOT EXISTS zaiz numeric(8,1), ADD COLUMN IF NOT EXISTS ziz numeric(8,1), ADD COLUMN IF NOT EXISTS hc numeric(8,1),'
+      ' ADD COLUMN IF NOT EXISTS jsl varchar(100), ADD COLUMN IF NOT EXISTS fxh varchar(10), ADD COLUMN IF NOT EXISTS fybz varchar(2),'
+      ' ADD COLUMN IF NOT EXISTS kzbz varchar(2), ADD COLUMN IF NOT EXISTS fyym varchar(4)';
+  END LOOP;
+END $$;
+-- <issue 12>: car dashboards (FreightDyInfo, FreightDyInfoVer2).
+-- Directions of a station (DirectionMgr): a car's direction code FXH and the direction's name.
+CREATE TABLE IF NOT EXISTS b_fx (zmlm varchar(10), fxh varchar(10), fxmc varchar(40), PRIMARY KEY (zmlm, fxh));
+-- <issue 13>: HD_RXC. The ledger of cars to load/unload (the columns HD_RXC reads), and the
+-- daily unloading summaries: waiting cars by period (X_DXC) and unloaded cars by car type (X_XCRBJH).
+CREATE TABLE IF NOT EXISTS hy_zxqj (pk varchar(40) PRIMARY KEY);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS qjrq varchar(8), ADD COLUMN IF NOT EXISTS zmlm varchar(10),
+  ADD COLUMN IF NOT EXISTS zxbz varchar(1), ADD COLUMN IF NOT EXISTS tjbz varchar(1), ADD COLUMN IF NOT EXISTS state varchar(10),
+  ADD COLUMN IF NOT EXISTS gxcbz varchar(1), ADD COLUMN IF NOT EXISTS ch varchar(10), ADD COLUMN IF NOT EXISTS cz varchar(10),
+  ADD COLUMN IF NOT EXISTS czjm varchar(10), ADD COLUMN IF NOT EXISTS dzh varchar(10), ADD COLUMN IF NOT EXISTS dzm varchar(40),
+  ADD COLUMN IF NOT EXISTS pm varchar(40), ADD COLUMN IF NOT EXISTS shr varchar(100), ADD COLUMN IF NOT EXISTS zjs integer,
+  ADD COLUMN IF NOT EXISTS zaz varchar(10), ADD COLUMN IF NOT EXISTS gddm varchar(20), ADD COLUMN IF NOT EXISTS hph varchar(20),
+  ADD COLUMN IF NOT EXISTS zxzl varchar(10), ADD COLUMN IF NOT EXISTS ddcc varchar(20), ADD COLUMN IF NOT EXISTS ddsj varchar(20),
+  ADD COLUMN IF NOT EXISTS drsj varchar(20), ADD COLUMN IF NOT EXISTS dcsj varchar(20),
+  ADD COLUMN IF NOT EXISTS zykssj timestamp, ADD COLUMN IF NOT EXISTS zyjssj timestamp;
+-- Oracle's SUM of a text column of numbers (SUM(ZAZ)).
+CREATE OR REPLACE FUNCTION ora_sum_text(numeric, varchar) RETURNS numeric
+  AS $$ SELECT CASE WHEN $2 IS NULL OR $2 = '' THEN $1 ELSE coalesce($1, 0) + $2::numeric END $$ LANGUAGE sql IMMUTABLE;
+CREATE OR REPLACE AGGREGATE sum(varchar) (SFUNC = ora_sum_text, STYPE = numeric);
+CREATE TABLE IF NOT EXISTS x_dxc (
+  pk varchar(60) PRIMARY KEY, dxrq varchar(8), lbbs varchar(4), jdbs integer, czdm varchar(10), cz varchar(10),
+  czhz varchar(40), shdwmc varchar(100), pmhz varchar(100), dxcs integer, dxds numeric(10,1), dxyyhz varchar(100));
+CREATE TABLE IF NOT EXISTS x_xcrbjh (
+  pk varchar(60) PRIMARY KEY, xcrq varchar(8), xczdm varchar(10), xccz varchar(10), xczhz varchar(40),
+  xcrjh integer, dybxcjh integer, xccs0 integer, dxccs0 integer, yjxccs0 integer, xccs6 integer, dxccs6 integer,
+  yjxccs6 integer, tzxccs6 integer, xcjh12 integer, xccs12 integer, dxccs12 integer, yjxccs12 integer, xccs18 integer,
+  dxccs18 integer, yjxccs18 integer, yjcrxccs integer, yjxc16 integer, yjdxc16 integer, sbbz varchar(2), th varchar(20),
+  rksj timestamp);
+-- <issue 5>: the loading ledger 七甲装车 (HD_zqj) and its dialogs: its columns of the ledger
+-- hy_zxqj, of the car records b_clk (Tjhqj code 88) and their tracks b_gdsy, the station's tracks
+-- b_gdml, car kinds by number range pg_czzd, fee codes pg_fyym, directions of stations jfzmpym,
+-- the cars' YT8 rows tj_yt8, the plans hy_yh5 and the key sequence of ledger rows.
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS fzh varchar(10);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS dzh varchar(10);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS dfj varchar(10);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS pmdm varchar(40);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zjs varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS ct varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS fzm varchar(40);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS dzm varchar(40);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS dj varchar(20);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS dfj varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS kzbz varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS zybz varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS fxh varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS xgd varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS jsl varchar(200);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS cfrq varchar(20);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS cfcc varchar(20);
+CREATE TABLE IF NOT EXISTS b_gdsy (cid varchar(30) PRIMARY KEY);
+ALTER TABLE b_gdsy ADD COLUMN IF NOT EXISTS zmlm varchar(10);
+ALTER TABLE b_gdsy ADD COLUMN IF NOT EXISTS gdm varchar(10);
+ALTER TABLE b_gdsy ADD COLUMN IF NOT EXISTS gdmc varchar(20);
+ALTER TABLE b_gdsy ADD COLUMN IF NOT EXISTS swh integer;
+CREATE TABLE IF NOT EXISTS b_gdml (zmlm varchar(10), gdm varchar(10), gdmc varchar(20), PRIMARY KEY (zmlm, gdm));
+CREATE TABLE IF NOT EXISTS pg_czzd (qsch varchar(10) PRIMARY KEY);
+ALTER TABLE pg_czzd ADD COLUMN IF NOT EXISTS zzch varchar(10);
+ALTER TABLE pg_czzd ADD COLUMN IF NOT EXISTS czm varchar(10);
+ALTER TABLE pg_czzd ADD COLUMN IF NOT EXISTS jm varchar(10);
+CREATE TABLE IF NOT EXISTS pg_fyym (dm varchar(4) PRIMARY KEY, mc varchar(40));
+CREATE TABLE IF NOT EXISTS jfzmpym (dblm varchar(10) PRIMARY KEY);
+ALTER TABLE jfzmpym ADD COLUMN IF NOT EXISTS fxh varchar(10);
+ALTER TABLE jfzmpym ADD COLUMN IF NOT EXISTS fxh1 varchar(10);
+-- YT8: a car's row at a station: its current load (XC*), empty/loaded KZBZ, loading (ZX*) and
+-- work (ZY*) start and end, date and time apart.
+CREATE TABLE IF NOT EXISTS tj_yt8 (
+  cid varchar(30), zmlm varchar(10), ch varchar(10), xczaiz varchar(10), xcshr varchar(100), xcpm varchar(40),
+  xcfzh varchar(10), xcfzm varchar(40), xcyfbz varchar(1), xcdzh varchar(10), xcdzm varchar(40), xcdj varchar(20),
+  xcdfj varchar(10), xcfxh varchar(10), xcfjk varchar(10), kzbz varchar(10), zxksrq varchar(10), zxkssj varchar(8),
+  zxjsrq varchar(10), zxjssj varchar(8), zyksrq varchar(10), zykssj varchar(8), zyjsrq varchar(10), zyjssj varchar(8),
+  PRIMARY KEY (cid, zmlm));
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS hzpl varchar(40);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS djhz varchar(20);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pzds varchar(10);
+CREATE SEQUENCE IF NOT EXISTS tjhqj_seq;
