@@ -187,6 +187,7 @@ namespace Ixvonix.Client.CalraLio
             // 
             // Grid_ViewResult
             // 
+            this.Grid_ViewResult.AllowUserToAddRows = false;
             this.Grid_ViewResult.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCellsExceptHeader;
             this.Grid_ViewResult.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.AllCellsExceptHeaders;
             this.Grid_ViewResult.BackgroundColor = System.Drawing.SystemColors.ActiveBorder;

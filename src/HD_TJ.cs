@@ -254,6 +254,7 @@ namespace Ixvonix.Client.CalraLio
                     // not yet tallied shows empty boxes.
                     if (dt_datadate.Rows.Count > 0)
                     {
+                        flag_MutiSelect = "SingleSelect";
                         ShowData(dt_datadate);
                     }
 

@@ -26,6 +26,7 @@ namespace Ixvonix.Client.CalraLio
             Screen(nameof(HD_Qbcsfx), "确报车数分析", () => new HD_Qbcsfx()),
             Screen(nameof(HD_Dbcsfx), "到报车数分析", () => new HD_Dbcsfx()),
             Screen(nameof(HD_RXC), "每日卸车信息", () => new HD_RXC()),
+            Screen(nameof(HD_TJ), "货报统计", () => new HD_TJ()),
         };
 
         static Tuple<string, string, Func<Control>> Screen(string name, string text, Func<Control> make)

@@ -62,3 +62,14 @@ INSERT INTO b_gdml (zmlm, gdm, gdmc) VALUES
 INSERT INTO pg_czzd (qsch, zzch, czm, jm) VALUES ('1400000', '1599999', 'C64', 'C'), ('3000000', '3499999', 'P64', 'P') ON CONFLICT DO NOTHING;
 INSERT INTO pg_fyym (dm, mc) VALUES ('01', '普通') ON CONFLICT DO NOTHING;
 INSERT INTO jfzmpym (dblm, fxh, fxh1) VALUES ('GZQ', '1', '1'), ('GXQ', '1', '1'), ('SHH', '2', '2') ON CONFLICT DO NOTHING;
+-- <issue 9>: the freight reports of the statistics and their upload flag (T = uploaded), the upload
+-- target (the FTP stand-in copies into TJFTPDir), and the rules of the reports: each total is the
+-- sum of its goods; the unloaded cars of 货报一 are the unloaded cars of 货报二.
+INSERT INTO configuration (ckey, cvalue) VALUES ('货运统计表', 'BX1|T,QX1|T,ZX1|T,BX2|T,QX2|T,ZX2|T'), ('TJFTP', '127.0.0.1'),
+  ('TJFTPDir', 'C:\TxtFiles\HYSBUpload'), ('TJFTPUser', 'hy'), ('TJFTPPass', 'hy'), ('TJFTPPort', '21') ON CONFLICT DO NOTHING;
+INSERT INTO tj_bbwhbn (tcode, xh, relation, distext)
+  SELECT c, k, 'F' || k || '=' || (SELECT string_agg('F' || (2 * i + k), '+') FROM generate_series(1, 28) i),
+    CASE k WHEN 1 THEN '合计车数不等于各品类车数之和' ELSE '合计吨数不等于各品类吨数之和' END
+  FROM unnest(ARRAY['BX1','QX1','ZX1','BX2','QX2','ZX2']) c, generate_series(1, 2) k
+  UNION ALL SELECT c || '1', 3, 'F63=R(' || c || '2.F1)', '卸车数不等于货报二卸车合计车数' FROM unnest(ARRAY['BX','QX','ZX']) c
+  ON CONFLICT DO NOTHING;

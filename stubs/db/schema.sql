@@ -359,3 +359,35 @@ ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS hzpl varchar(40);
 ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS djhz varchar(20);
 ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pzds varchar(10);
 CREATE SEQUENCE IF NOT EXISTS tjhqj_seq;
+
+-- <issue 9>: freight statistics and day close (HY_TjAndGb, HY_GbMgr, HD_TJ).
+-- 作业计划 (the plan rows hy_zxqj): the columns the day close copies; TJBZ holds the codes 10..55.
+DO $$ DECLARE c text; BEGIN
+  FOREACH c IN ARRAY ARRAY['zmlm','zxbz','zxdm','zxzl','ch','cid','cz','czjm','qjrq','hcdm','gddm','hqdm','hwdm','drsj','zykssj',
+    'zyjssj','dcsj','fzh','fzm','fhr','dzh','dzm','dj','shr','pm','pmdm','pldm','zjs','zaz','ddcc','ddsj','hpid','hph','sfpbs','sfpbh',
+    'jhh','jhid','zypbsj','zyzxbz','drsj2','dcsj2','kssj2','jssj2','zcsj2','zwsj2','yz','bz','bc','zbr','zyhyr','zyzxbz2','zcbz2zrr',
+    'state','gxcbz','xjhbz','tjbz','tjrq'] LOOP
+    EXECUTE format('ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS %I varchar(200)', c);
+  END LOOP;
+END $$;
+ALTER TABLE hy_zxqj ALTER COLUMN tjbz TYPE varchar(4);
+-- 作业大表 (HY_RKB): the rows of the day's loading (ZXBZ Z) and unloading (X), TJRQ = the
+-- statistics day, TJBZ the statistics code; the same columns as the plan rows.
+CREATE TABLE IF NOT EXISTS hy_rkb (pk varchar(40) PRIMARY KEY);
+DO $$ DECLARE c text; BEGIN
+  FOR c IN SELECT column_name FROM information_schema.columns WHERE table_name = 'hy_zxqj' AND table_schema = current_schema() LOOP
+    EXECUTE format('ALTER TABLE hy_rkb ADD COLUMN IF NOT EXISTS %I varchar(200)', c);
+  END LOOP;
+END $$;
+-- The log of day closes (OPR_TYPE HYGB) and roll-backs (ZYHT).
+CREATE TABLE IF NOT EXISTS log_redo (pk varchar(40) PRIMARY KEY, zmlm varchar(10), username varchar(40), opr_time timestamp(0),
+  opr_type varchar(10), gdm varchar(40), qbid_cid varchar(200), opr_description varchar(400), cid_prevvalue varchar(100),
+  redouser varchar(40));
+-- 货运计划 (HY_HT1): a plan number PZYCFH of a station LWDW valid QSRQ..ZZRQ and the cars/tons loaded
+-- on it so far (LJWCCS/LJWCDS, from the loading rows of HY_RKB with that JHH).
+CREATE TABLE IF NOT EXISTS hy_ht1 (pzycfh varchar(20) PRIMARY KEY, lwdw varchar(10), qsrq varchar(8), zzrq varchar(8),
+  ljwccs numeric, ljwcds numeric);
+-- The rules of a report (XH order): RELATION over its entries Fn and entries R(TCODE.Fn) of other
+-- reports, DISTEXT the text of a broken rule; the findings of the checks of a day (RQ).
+CREATE TABLE IF NOT EXISTS tj_bbwhbn (tcode varchar(20), xh integer, relation varchar(400), distext varchar(200), PRIMARY KEY (tcode, xh));
+CREATE TABLE IF NOT EXISTS tj_lgerror (zmlm varchar(10), rq varchar(8), errtype varchar(20), error varchar(200), gzdm varchar(20));

@@ -9,7 +9,8 @@ namespace Ixvonix.Server
     {
         /// <summary>
         /// args (kind SBBZ, "", "77", ""): [0] the station's reports of that kind (TJ_BBWHML: TCODE,
-        /// BBJC, TITLE, ...), [1] their entries (TJ_BBWHZW: TCODE, XH, PROMPT).
+        /// BBJC, TITLE, ...), [1] their entries (TJ_BBWHZW: TCODE, XH, PROMPT); for the day close [2] the
+        /// station's plan rows (HY_ZXQJ), [3] its rows of the work sheet (HY_RKB), [4] its log (LOG_REDO).
         /// </summary>
         public Result Code77(string station, object[] args)
         {
@@ -19,7 +20,13 @@ namespace Ixvonix.Server
             DataTable zw = Db.Table("SELECT * FROM tj_bbwhzw WHERE tcode IN (SELECT tcode FROM tj_bbwhml WHERE sbbz = @p0 AND zmlm = @p1) " +
                 "ORDER BY tcode, xh", kind, station);
             zw.TableName = "TJ_BBWHZW";
-            return Ok(new List<DataTable> { ml, zw });
+            DataTable jh = Db.Table("SELECT * FROM hy_zxqj WHERE zmlm = @p0 ORDER BY qjrq, pk", station);
+            jh.TableName = "HY_ZXQJ";
+            DataTable rk = Db.Table("SELECT * FROM hy_rkb WHERE zmlm = @p0 ORDER BY tjrq, pk", station);
+            rk.TableName = "HY_RKB";
+            DataTable log = Db.Table("SELECT * FROM log_redo WHERE zmlm = @p0 ORDER BY opr_time", station);
+            log.TableName = "LOG_REDO";
+            return Ok(new List<DataTable> { ml, zw, jh, rk, log });
         }
     }
 }
