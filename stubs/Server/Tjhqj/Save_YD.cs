@@ -8,8 +8,10 @@ namespace Ixvonix.Server
     public partial class Tjhqj : Manager
     {
         /// <summary>args: (X_DXC table, X_XCRBJH table), as LoadTable handed them out and the client changed them.</summary>
+        /// Or args: ({plan rows HY_ZXQJ, work sheet rows HY_RKB}) of the day close, saved by their own names.
         public Result Save_YD(string station, object[] args)
         {
+            if (args is DataTable[]) return Save_1111(station, args);
             DataTable dxc = (DataTable)args[0], xcrb = (DataTable)args[1];
             dxc.TableName = "X_DXC";
             xcrb.TableName = "X_XCRBJH";
