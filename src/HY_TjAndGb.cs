@@ -8,7 +8,6 @@ using System.Text;
 using System.Management;//win32操作类
 using System.Windows.Forms;
 using Ixvonix.Client.AppControls;
-using Ixvonix.Client.AppPages.TJ.TJControls;
 using Ixvonix.Client.PresentationService;
 using Ixvonix.Common;
 using Ixvonix.Core;
@@ -377,9 +376,7 @@ namespace Ixvonix.Client.CalraLio
         //过表
         private void _Ctrl_btnGb_Click(object sender, EventArgs e)
         {
-            // FLock guards the ledger against concurrent use. Every path that takes the lock must
-            // call FUnLock. The early return on an empty bottom grid, and the "No" answer in the
-            // confirm dialog, both leave it locked.
+            // FLock guards the ledger against concurrent use; the lock is released on every path.
             if (_HyGb.FLock())
             {
                 try
@@ -445,7 +442,7 @@ namespace Ixvonix.Client.CalraLio
                         }
                         else
                         {
-                            _strPks += "作业大表过表{成功},";
+                            _strPks += "作业大表过表{失败},";
                         }
                         //时间更新
                         Srv.Configuration.SaveDbConfiguration(Srv.OnlineUser.StationCode, "QJRQ", _Ctrl_dTP.Value.AddDays(1).ToString("yyyyMMdd"));
@@ -501,6 +498,10 @@ namespace Ixvonix.Client.CalraLio
                 {
                     _HyGb.FUnLock();
                     MessageBox.Show(ep.Message);
+                }
+                finally
+                {
+                    _HyGb.FUnLock();
                 }
 
             }

@@ -27,6 +27,9 @@ namespace Ixvonix.Client.CalraLio
             Screen(nameof(HD_Dbcsfx), "到报车数分析", () => new HD_Dbcsfx()),
             Screen(nameof(HD_RXC), "每日卸车信息", () => new HD_RXC()),
             Screen(nameof(HD_TJ), "货报统计", () => new HD_TJ()),
+            Screen(nameof(HY_TjAndGb), "货运统计|货运过表", () => new HY_TjAndGb()),
+            Screen(nameof(HD_Zxjh), "装卸七甲", () => new HD_Zxjh()),
+            Screen(nameof(HD_Zxzy), "装卸作业大表", () => new HD_Zxzy()),
         };
 
         static Tuple<string, string, Func<Control>> Screen(string name, string text, Func<Control> make)

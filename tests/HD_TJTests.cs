@@ -15,10 +15,10 @@ namespace CalraLio.Tests
         static readonly DateTime Day = new DateTime(2030, 3, 5, 18, 0, 0);
 
         /// <summary>
-        /// Runs act, answering each modal window it opens with the button of that text (or closing
-        /// it); answers the texts of the message boxes.
+        /// Runs act, handing each modal window it opens to fill, then answering it with the button of
+        /// that text (or closing it); answers the texts of the message boxes.
         /// </summary>
-        public static List<string> Answer(Action act, string button = null)
+        public static List<string> Answer(Action act, string button = null, Action<Form> fill = null)
         {
             var said = new List<string>();
             var before = Application.OpenForms.Cast<Form>().ToList();
@@ -30,6 +30,7 @@ namespace CalraLio.Tests
                     if (before.Contains(f) || !f.Visible || !f.Modal) continue;
                     FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                     said.Add(text != null ? (string)text.GetValue(f) : f.Text);
+                    if (fill != null) fill(f);
                     Button b = button == null ? null : All(f).OfType<Button>().FirstOrDefault(x => x.Text.Replace("&", "").StartsWith(button));
                     if (b != null) b.PerformClick();
                     if (!f.IsDisposed && f.Visible) f.Close();

@@ -111,6 +111,65 @@ ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS hzpm varchar(40);
 CREATE TABLE IF NOT EXISTS hy_yjh (nyslh varchar(20) PRIMARY KEY, zmlm varchar(10));
 -- The numbers of the requests (SEQNUM).
 CREATE SEQUENCE IF NOT EXISTS yh5_seqnum;
+-- <issue 7>: the loading/unloading plan 装卸七甲 (HD_Zxjh): the plan rows hy_zxqj (time columns
+-- as text 'yyyy-MM-dd HH:mm:ss'), the cars b_clk and their tracks b_gdsy, the car snapshots of
+-- work end hy_clzk, the station's tracks b_gdml, car kinds by number range pg_czzd, job types
+-- dp_hdzxzl, direction codes of stations jfzmpym, and the key sequence of plan rows.
+CREATE TABLE IF NOT EXISTS hy_zxqj (pk varchar(40) PRIMARY KEY);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zmlm varchar(10);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS qjrq varchar(8);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zxbz varchar(1);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zxdm varchar(2);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zxzl varchar(40);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS cid varchar(30);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS ch varchar(10);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS cz varchar(10);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS czjm varchar(10);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS yz varchar(10);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS gddm varchar(20);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS fzh varchar(10);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS fzm varchar(40);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS fjm varchar(10);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS fj varchar(20);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS ffjm varchar(10);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS dzh varchar(10);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS dzm varchar(40);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS djm varchar(10);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS dj varchar(20);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS dfjm varchar(10);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS pm varchar(40);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS pmdm varchar(10);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS pldm varchar(10);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS pl varchar(40);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS fhr varchar(100);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS shr varchar(100);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zaz varchar(10);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zjs varchar(10);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS sfpbh varchar(100);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS sfpbs varchar(4);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS hph varchar(20);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS hpid varchar(30);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS gwm varchar(40);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS bc varchar(10);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zbr varchar(20);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS state varchar(2);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS bz varchar(200);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zzfah varchar(40);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zyzxbz varchar(20);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS hwdm varchar(20);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS ddcc varchar(20);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS jhh varchar(20);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS jhid varchar(40);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS tjrq varchar(8);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS ddsj varchar(20);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS drsj varchar(20);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zykssj varchar(20);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zyjssj varchar(20);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS dcsj varchar(20);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zypbsj varchar(20);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS xdsj varchar(20);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS bdsj varchar(20);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS bzsj varchar(20);
 -- <issue 4>: Oracle functions of the client's SQL; the dictionaries of the pickers and lookups
 -- (stations, bureaus, goods, goods categories, car kinds, shippers), cars, freight tickets, car
 -- requests, the loading/unloading ledger hy_zxqj and its monthly statistics qj_tj_1.
@@ -160,6 +219,84 @@ ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS czjm varchar(10);
 ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS yz varchar(10);
 ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS ddcc varchar(20);
 ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS ddrq varchar(20);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS pmdm varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS pm varchar(40);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS pldm varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS fzh varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS fzm varchar(40);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS dzh varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS dzm varchar(40);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS dj varchar(20);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS dfj varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS zaiz varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS fhr varchar(100);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS shr varchar(100);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS ct varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS kzbz varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS fxh varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS fxh2 varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS zdzh varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS zdzm varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS pb varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS xgd varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS jsl varchar(200);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS sfh varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS pbh1 varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS pbh2 varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS pbh3 varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS pbh4 varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS wpdm varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS shrjc varchar(40);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS fhrjc varchar(40);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS hph varchar(20);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS hpid varchar(30);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS xzc varchar(10);
+CREATE TABLE IF NOT EXISTS hy_clzk (zyid varchar(40) PRIMARY KEY);
+ALTER TABLE hy_clzk ADD COLUMN IF NOT EXISTS cid varchar(30);
+ALTER TABLE hy_clzk ADD COLUMN IF NOT EXISTS zaiz varchar(10);
+ALTER TABLE hy_clzk ADD COLUMN IF NOT EXISTS kzbz varchar(10);
+ALTER TABLE hy_clzk ADD COLUMN IF NOT EXISTS dzh varchar(10);
+ALTER TABLE hy_clzk ADD COLUMN IF NOT EXISTS dzm varchar(40);
+ALTER TABLE hy_clzk ADD COLUMN IF NOT EXISTS dj varchar(20);
+ALTER TABLE hy_clzk ADD COLUMN IF NOT EXISTS dfj varchar(10);
+ALTER TABLE hy_clzk ADD COLUMN IF NOT EXISTS fxh varchar(10);
+ALTER TABLE hy_clzk ADD COLUMN IF NOT EXISTS fxh2 varchar(10);
+ALTER TABLE hy_clzk ADD COLUMN IF NOT EXISTS pm varchar(40);
+ALTER TABLE hy_clzk ADD COLUMN IF NOT EXISTS shr varchar(100);
+ALTER TABLE hy_clzk ADD COLUMN IF NOT EXISTS fzh varchar(10);
+ALTER TABLE hy_clzk ADD COLUMN IF NOT EXISTS fzm varchar(40);
+ALTER TABLE hy_clzk ADD COLUMN IF NOT EXISTS pb varchar(10);
+ALTER TABLE hy_clzk ADD COLUMN IF NOT EXISTS jsl varchar(200);
+ALTER TABLE hy_clzk ADD COLUMN IF NOT EXISTS sfh varchar(10);
+ALTER TABLE hy_clzk ADD COLUMN IF NOT EXISTS pbh1 varchar(10);
+ALTER TABLE hy_clzk ADD COLUMN IF NOT EXISTS pbh2 varchar(10);
+ALTER TABLE hy_clzk ADD COLUMN IF NOT EXISTS pbh3 varchar(10);
+ALTER TABLE hy_clzk ADD COLUMN IF NOT EXISTS pbh4 varchar(10);
+ALTER TABLE hy_clzk ADD COLUMN IF NOT EXISTS pmdm varchar(10);
+ALTER TABLE hy_clzk ADD COLUMN IF NOT EXISTS pldm varchar(10);
+ALTER TABLE hy_clzk ADD COLUMN IF NOT EXISTS wpdm varchar(10);
+ALTER TABLE hy_clzk ADD COLUMN IF NOT EXISTS shrjc varchar(40);
+ALTER TABLE hy_clzk ADD COLUMN IF NOT EXISTS ct varchar(10);
+ALTER TABLE hy_clzk ADD COLUMN IF NOT EXISTS xgd varchar(10);
+ALTER TABLE hy_clzk ADD COLUMN IF NOT EXISTS fhr varchar(100);
+ALTER TABLE hy_clzk ADD COLUMN IF NOT EXISTS fhrjc varchar(40);
+ALTER TABLE hy_clzk ADD COLUMN IF NOT EXISTS hph varchar(20);
+CREATE TABLE IF NOT EXISTS b_gdsy (cid varchar(30) PRIMARY KEY);
+ALTER TABLE b_gdsy ADD COLUMN IF NOT EXISTS zmlm varchar(10);
+ALTER TABLE b_gdsy ADD COLUMN IF NOT EXISTS gdm varchar(10);
+ALTER TABLE b_gdsy ADD COLUMN IF NOT EXISTS gdmc varchar(20);
+ALTER TABLE b_gdsy ADD COLUMN IF NOT EXISTS swh integer;
+CREATE TABLE IF NOT EXISTS b_gdml (zmlm varchar(10), gdm varchar(10), gdmc varchar(20), PRIMARY KEY (zmlm, gdm));
+CREATE TABLE IF NOT EXISTS pg_czzd (qsch varchar(10) PRIMARY KEY);
+ALTER TABLE pg_czzd ADD COLUMN IF NOT EXISTS zzch varchar(10);
+ALTER TABLE pg_czzd ADD COLUMN IF NOT EXISTS czm varchar(10);
+ALTER TABLE pg_czzd ADD COLUMN IF NOT EXISTS jm varchar(10);
+CREATE TABLE IF NOT EXISTS dp_hdzxzl (zxdm varchar(2) PRIMARY KEY);
+ALTER TABLE dp_hdzxzl ADD COLUMN IF NOT EXISTS zxzl varchar(40);
+CREATE TABLE IF NOT EXISTS jfzmpym (dblm varchar(10) PRIMARY KEY);
+ALTER TABLE jfzmpym ADD COLUMN IF NOT EXISTS fxh varchar(10);
+ALTER TABLE jfzmpym ADD COLUMN IF NOT EXISTS fxh1 varchar(10);
+CREATE SEQUENCE IF NOT EXISTS tjhqj_seq;
 ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS pm varchar(40);
 ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS pmdm varchar(10);
 ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS fzh varchar(10);
@@ -255,6 +392,60 @@ DO $$ BEGIN
     EXECUTE format('ALTER TABLE data_date ADD COLUMN IF NOT EXISTS entry%s numeric', lpad(i::text, 3, '0'));
   END LOOP;
 END $$;
+-- <issue 8>: the loading/unloading work sheet 装卸作业大表 (HD_Zxzy): its columns of the ledger
+-- hy_zxqj (times as text), of the cars b_clk and their tracks b_gdsy, of the tickets hy_hp (by car)
+-- and of the plans hy_yh5.
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS state varchar(10);
+ALTER TABLE hy_zxqj ALTER COLUMN state TYPE varchar(10);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS pmdm varchar(10);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS pldm varchar(10);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS fzh varchar(10);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS dzh varchar(10);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zjs varchar(10);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS sfpbh varchar(100);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS sfpbs varchar(4);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS hpid varchar(30);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zxzl varchar(40);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zzfzh varchar(10);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS xjhbz varchar(1);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS gxcbz varchar(1);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zyzxbz varchar(20);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zyzxbz2 varchar(1);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS hwdm varchar(20);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS ddsj varchar(30);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS drsj varchar(30);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zykssj varchar(30);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zyjssj varchar(30);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS dcsj varchar(30);
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zypbsj varchar(30);
+ALTER TABLE hy_zxqj ALTER COLUMN ddsj TYPE varchar(30), ALTER COLUMN drsj TYPE varchar(30), ALTER COLUMN zykssj TYPE varchar(30),
+  ALTER COLUMN zyjssj TYPE varchar(30), ALTER COLUMN dcsj TYPE varchar(30), ALTER COLUMN zypbsj TYPE varchar(30);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS blzd1 varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS js varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS sfpbh varchar(100);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS sfpbs varchar(4);
+CREATE TABLE IF NOT EXISTS b_gdsy (cid varchar(30) PRIMARY KEY);
+ALTER TABLE b_gdsy ADD COLUMN IF NOT EXISTS zmlm varchar(10);
+ALTER TABLE b_gdsy ADD COLUMN IF NOT EXISTS gdm varchar(10);
+ALTER TABLE b_gdsy ADD COLUMN IF NOT EXISTS gdmc varchar(20);
+ALTER TABLE b_gdsy ADD COLUMN IF NOT EXISTS swh integer;
+ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS ch varchar(10);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS qqlx varchar(1);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pzcz varchar(10);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pzds varchar(10);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS djhz varchar(20);
+-- The arrival (到报 cch_lsdbml) and confirmed (确报 cch_ysdbml) reports for a station fbzmlm, and
+-- their cars by position swh.
+CREATE TABLE IF NOT EXISTS cch_lsdbml (qbid varchar(40) PRIMARY KEY);
+CREATE TABLE IF NOT EXISTS cch_ysdbml (qbid varchar(40) PRIMARY KEY);
+CREATE TABLE IF NOT EXISTS cch_lsdbzw (qbid varchar(40), swh integer, PRIMARY KEY (qbid, swh));
+CREATE TABLE IF NOT EXISTS cch_ysdbzw (qbid varchar(40), swh integer, PRIMARY KEY (qbid, swh));
+ALTER TABLE cch_lsdbml ADD COLUMN IF NOT EXISTS fbzmlm varchar(10), ADD COLUMN IF NOT EXISTS cc varchar(20), ADD COLUMN IF NOT EXISTS dfbrq timestamp;
+ALTER TABLE cch_ysdbml ADD COLUMN IF NOT EXISTS fbzmlm varchar(10), ADD COLUMN IF NOT EXISTS cc varchar(20), ADD COLUMN IF NOT EXISTS dfbrq timestamp;
+ALTER TABLE cch_lsdbzw ADD COLUMN IF NOT EXISTS ch varchar(10), ADD COLUMN IF NOT EXISTS cz varchar(10), ADD COLUMN IF NOT EXISTS dzh varchar(10),
+  ADD COLUMN IF NOT EXISTS dzm varchar(20), ADD COLUMN IF NOT EXISTS pm varchar(40), ADD COLUMN IF NOT EXISTS fzm varchar(20), ADD COLUMN IF NOT EXISTS zaiz numeric(8,1);
+ALTER TABLE cch_ysdbzw ADD COLUMN IF NOT EXISTS ch varchar(10), ADD COLUMN IF NOT EXISTS cz varchar(10), ADD COLUMN IF NOT EXISTS dzh varchar(10),
+  ADD COLUMN IF NOT EXISTS dzm varchar(20), ADD COLUMN IF NOT EXISTS pm varchar(40), ADD COLUMN IF NOT EXISTS fzm varchar(20), ADD COLUMN IF NOT EXISTS zaiz numeric(8,1);
 -- <issue 13>: car analyses (HD_Qbcsfx, HD_Dbcsfx) and daily unloading (HD_RXC).
 -- Oracle's date + days (HD_RXC: zyjssj+(0.25*1)) and DECODE(x, a, then, else).
 CREATE OR REPLACE FUNCTION ora_add_days(timestamp, numeric) RETURNS timestamp
@@ -360,6 +551,43 @@ ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS djhz varchar(20);
 ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pzds varchar(10);
 CREATE SEQUENCE IF NOT EXISTS tjhqj_seq;
 
+-- <issue 11>: 货运施封管理 (HY_SFGL, HYSfhMgr)
+-- 施封号: one row a seal number; FHLX 出发/到达, ZT 正常/损坏/使用, JCDID the in/out list (hy_sfjcd.pk).
+CREATE TABLE IF NOT EXISTS hy_sfgl (
+  pk varchar(60) PRIMARY KEY, zmlm varchar(10), fh varchar(40), fhlx varchar(10), zt varchar(10),
+  rkgw varchar(40), rkrq timestamp(0), ckgw varchar(40), ckrq timestamp(0), qlr varchar(40),
+  syrq timestamp(0), syr varchar(40), ch varchar(20), jcdid varchar(60));
+-- 施封号进出单: the in/out lists; JCBZ 进/出/到达, QSHM-ZZHM the range, SL the count, SYSL the count issued.
+CREATE TABLE IF NOT EXISTS hy_sfjcd (
+  pk varchar(60) PRIMARY KEY, zmlm varchar(10), jcbz varchar(10), qshm varchar(40), zzhm varchar(40),
+  sl integer, sysl integer, blr varchar(40), blgw varchar(40), jcrq timestamp(0));
+-- <issue 3>: freight reports (FreightStatistics, FreightSQua, FreightSum).
+-- 报表目录: a station's reports (SBBZ 'H' = freight), code TCODE, short name BBJC, title TITLE.
+CREATE TABLE IF NOT EXISTS tj_bbwhml (zmlm varchar(10), sbbz varchar(2), tcode varchar(20), bbjc varchar(40), title varchar(100), PRIMARY KEY (zmlm, sbbz, tcode));
+ALTER TABLE tj_bbwhml ADD COLUMN IF NOT EXISTS bbbm varchar(20);
+-- 报表栏目: the entries of each report, XH = 1, 2, ... (entry XH is column ENTRYnnn of DATA_DATE).
+CREATE TABLE IF NOT EXISTS tj_bbwhzw (tcode varchar(20), xh integer, prompt varchar(100), PRIMARY KEY (tcode, xh));
+-- 报表表头: the header cells of a report's grid: text BT on header row HH over the columns LH
+-- (comma-separated, 1 = the first entry), in the order XH (FGridMgr.FGetTitle).
+CREATE TABLE IF NOT EXISTS tj_bbwhbt (tcode varchar(20), xh integer, hh integer, lh varchar(400), bt varchar(100), PRIMARY KEY (tcode, xh));
+-- 十八点统计数据: one row a report and statistics day (D18_DATE = 18:00 that ends the day), station UNIT,
+-- entries ENTRY001..ENTRY120 in this order.
+CREATE TABLE IF NOT EXISTS data_date (d18_date timestamp, report_name varchar(20), unit varchar(10),
+  PRIMARY KEY (d18_date, report_name, unit));
+DO $$ BEGIN
+  FOR i IN 1..120 LOOP
+    EXECUTE format('ALTER TABLE data_date ADD COLUMN IF NOT EXISTS entry%s numeric', lpad(i::text, 3, '0'));
+  END LOOP;
+END $$;
+-- What HY_TjAndGb (opened from the work sheet) reads: the posted ledger rows hy_rkb (the columns of
+-- hy_zxqj), the log of roll-overs log_redo, and the month's plans hy_ht1 of a station lwdw.
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS tjbz varchar(2);
+CREATE TABLE IF NOT EXISTS hy_rkb (LIKE hy_zxqj INCLUDING ALL);
+CREATE TABLE IF NOT EXISTS log_redo (pk varchar(40) PRIMARY KEY, zmlm varchar(10), username varchar(20), opr_time timestamp,
+  opr_type varchar(10), gdm varchar(100), qbid_cid varchar(200), opr_description text, cid_prevvalue varchar(100), redouser varchar(20));
+CREATE TABLE IF NOT EXISTS hy_ht1 (lwdw varchar(10), pzycfh varchar(20), qsrq varchar(8), zzrq varchar(8), ljwccs integer, ljwcds numeric(10,1),
+  PRIMARY KEY (lwdw, pzycfh));
+
 -- <issue 9>: freight statistics and day close (HY_TjAndGb, HY_GbMgr, HD_TJ).
 -- 作业计划 (the plan rows hy_zxqj): the columns the day close copies; TJBZ holds the codes 10..55.
 DO $$ DECLARE c text; BEGIN
@@ -379,14 +607,7 @@ DO $$ DECLARE c text; BEGIN
     EXECUTE format('ALTER TABLE hy_rkb ADD COLUMN IF NOT EXISTS %I varchar(200)', c);
   END LOOP;
 END $$;
--- The log of day closes (OPR_TYPE HYGB) and roll-backs (ZYHT).
-CREATE TABLE IF NOT EXISTS log_redo (pk varchar(40) PRIMARY KEY, zmlm varchar(10), username varchar(40), opr_time timestamp(0),
-  opr_type varchar(10), gdm varchar(40), qbid_cid varchar(200), opr_description varchar(400), cid_prevvalue varchar(100),
-  redouser varchar(40));
--- 货运计划 (HY_HT1): a plan number PZYCFH of a station LWDW valid QSRQ..ZZRQ and the cars/tons loaded
--- on it so far (LJWCCS/LJWCDS, from the loading rows of HY_RKB with that JHH).
-CREATE TABLE IF NOT EXISTS hy_ht1 (pzycfh varchar(20) PRIMARY KEY, lwdw varchar(10), qsrq varchar(8), zzrq varchar(8),
-  ljwccs numeric, ljwcds numeric);
+ALTER TABLE hy_rkb ALTER COLUMN tjbz TYPE varchar(4);
 -- The rules of a report (XH order): RELATION over its entries Fn and entries R(TCODE.Fn) of other
 -- reports, DISTEXT the text of a broken rule; the findings of the checks of a day (RQ).
 CREATE TABLE IF NOT EXISTS tj_bbwhbn (tcode varchar(20), xh integer, relation varchar(400), distext varchar(200), PRIMARY KEY (tcode, xh));
