@@ -9,8 +9,13 @@ using Xunit;
 
 namespace CalraLio.Tests
 {
-    public class HD_TJTests
+    public class HD_TJTests : IDisposable
     {
+        public void Dispose()
+        {
+            Ui.Sql("DELETE FROM hy_rkb WHERE tjrq LIKE '203003%'; DELETE FROM data_date WHERE d18_date >= '2030-03-01' AND d18_date < '2030-04-01'");
+        }
+
         // The statistics day 2030-03-05 (2030-03-04 18:00 .. 2030-03-05 18:00) of station GDW.
         static readonly DateTime Day = new DateTime(2030, 3, 5, 18, 0, 0);
 

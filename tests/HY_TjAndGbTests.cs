@@ -11,8 +11,17 @@ using Xunit;
 
 namespace CalraLio.Tests
 {
-    public class HY_TjAndGbTests
+    public class HY_TjAndGbTests : IDisposable
     {
+        readonly object qjrq = Ui.Query("SELECT cvalue FROM configuration WHERE ckey = 'GDW.QJRQ'").Rows[0][0];
+
+        /// <summary>Puts the ledger date back and takes this class's rows away.</summary>
+        public void Dispose()
+        {
+            Ui.Sql("UPDATE configuration SET cvalue = @p0 WHERE ckey = 'GDW.QJRQ'", qjrq);
+            Ui.Sql("DELETE FROM hy_zxqj WHERE pk LIKE 'TG%'; DELETE FROM hy_rkb WHERE pk LIKE 'TG%'; DELETE FROM data_date WHERE d18_date = @p0", Day);
+        }
+
         // The ledger date of GDW is 2030-03-10; its statistics day runs 2030-03-09 18:00 .. 2030-03-10 18:00.
         static readonly DateTime Day = new DateTime(2030, 3, 10, 18, 0, 0);
 
