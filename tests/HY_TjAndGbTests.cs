@@ -85,14 +85,25 @@ namespace CalraLio.Tests
             Close(f);
         }
 
+        /// <summary>The day's 部 and 企 reports, as 货报统计 builds them.</summary>
+        static void Reports()
+        {
+            Ixvonix.Server.EighteenTJCreateMgr.Build("GDW", Day, new List<string> { "BX1", "QX1", "BX2", "QX2" });
+            Ui.Sql("UPDATE data_date SET entry001 = 2, entry003 = 2 WHERE report_name = 'QX1' AND d18_date = @p0", Day);
+        }
+
         [Fact]
         public void Statistics_fills_the_entries_and_marks_the_days_rows_and_query_and_confirm_edit_keep_them()
         {
             HY_TjAndGb f = Open();
+            Reports();
             Assert.Empty(Click(f, "_Ctrl_btnTj"));
             Assert.Equal("1", Box(f, "BX1_ENTRY001").ColumnResult);
             Assert.Equal("60", Box(f, "BX1_ENTRY002").ColumnResult);
             Assert.Equal("58", Box(f, "BX2_ENTRY002").ColumnResult);
+            // 综 = 部 + 企.
+            Assert.Equal("3", Box(f, "ZX1_ENTRY001").ColumnResult);
+            Assert.Equal("3", Box(f, "ZX1_ENTRY003").ColumnResult);
             Assert.Equal(new[] { "40", "40" }, Ui.Query("SELECT tjbz FROM hy_rkb WHERE zmlm = 'GDW' ORDER BY pk").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
 
             Box(f, "BX1_ENTRY059").ColumnResult = "7";
@@ -110,10 +121,11 @@ namespace CalraLio.Tests
         public void Check_lists_the_broken_rules_of_the_day()
         {
             HY_TjAndGb f = Open();
+            Reports();
             Click(f, "_Ctrl_btnTj");
             Click(f, "_Ctrl_btnTjCk");
             Assert.Equal("统计结果正确。", Ui.Get<Label>(f, "_Ctrl_LbResInfo").Text);
-            Ui.Sql("UPDATE data_date SET entry003 = 2 WHERE report_name = 'QX1' AND d18_date = @p0", Day);
+            Ui.Sql("UPDATE data_date SET entry003 = 1 WHERE report_name = 'QX1' AND d18_date = @p0", Day);
             Click(f, "_Ctrl_btnTjCk");
             Assert.Equal("校验结果：\r\n表内校验  合计车数不等于各品类车数之和 QX1\r\n", Ui.Get<Label>(f, "_Ctrl_LbResInfo").Text);
             Close(f);
@@ -123,6 +135,7 @@ namespace CalraLio.Tests
         public void Upload_writes_the_days_file_and_copies_it_to_the_ftp_folder()
         {
             HY_TjAndGb f = Open();
+            Reports();
             Click(f, "_Ctrl_btnTj");
             // The program's folder holds C:\TxtFiles\HYSBFiles (Mono makes a folder of another name where the code creates it).
             Directory.CreateDirectory("C:/TxtFiles/HYSBFiles");
