@@ -1165,7 +1165,8 @@ namespace Ixvonix.Client.CalraLio
                 }
                 else
                 {
-                    _fs = new System.IO.FileStream("C:\\TxtFiles\\HYSBFiles\\" + _FileName, System.IO.FileMode.Append);
+                    // Create, as Append, starts a new file; it also empties one that Mono's FileInfo does not see at a C:\ path.
+                    _fs = new System.IO.FileStream("C:\\TxtFiles\\HYSBFiles\\" + _FileName, System.IO.FileMode.Create);
                     _sw = new System.IO.StreamWriter(_fs, System.Text.Encoding.GetEncoding("GB2312"));
                     try
                     {

@@ -137,8 +137,6 @@ namespace CalraLio.Tests
             HY_TjAndGb f = Open();
             Reports();
             Click(f, "_Ctrl_btnTj");
-            // The program's folder holds C:\TxtFiles\HYSBFiles (Mono makes a folder of another name where the code creates it).
-            Directory.CreateDirectory("C:/TxtFiles/HYSBFiles");
             string copy = Path.Combine("FTP", "127.0.0.1", "HYSB", "GDWHY0310.DAT");
             if (File.Exists(copy)) File.Delete(copy);
             List<string> said = Click(f, "_Ctrl_btnFtp", "Yes");
