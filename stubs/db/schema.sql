@@ -641,3 +641,7 @@ ALTER TABLE hy_rkb ALTER COLUMN tjbz TYPE varchar(4);
 -- reports, DISTEXT the text of a broken rule; the findings of the checks of a day (RQ).
 CREATE TABLE IF NOT EXISTS tj_bbwhbn (tcode varchar(20), xh integer, relation varchar(400), distext varchar(200), PRIMARY KEY (tcode, xh));
 CREATE TABLE IF NOT EXISTS tj_lgerror (zmlm varchar(10), rq varchar(8), errtype varchar(20), error varchar(200), gzdm varchar(20));
+-- 七甲月统计: cars a day (rq, yyyyMMdd) on each track, by month mm, as 打印 hands them in (HD_GB).
+CREATE TABLE IF NOT EXISTS qj_tj_1 (
+  zmlm varchar(10), mm varchar(2), zxbz varchar(1), gddm varchar(20), rq varchar(8), cs integer,
+  PRIMARY KEY (zmlm, rq, zxbz, gddm));
