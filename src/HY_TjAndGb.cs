@@ -710,9 +710,8 @@ namespace Ixvonix.Client.CalraLio
                 }
             }
             _Ctrl_btnSelJh.Text = "全选";
-            // Bumping the counter keeps the select-all toggle in step with the "全选" label set
-            // here, so the next click selects all again.
-            _hitJh++;
+            // The counter starts again with the "全选" label set here, so the next click selects all.
+            _hitJh = 0;
             _rs = (Result)_HyGb.FHyJInGB(_Ctrl_dTP.Value.ToString("yyyyMMdd"), new List<DataTable>() { _dtJh, _dtRk }, strPk);
             _rs = PresentationService.Srv.bcf.Get("Tjhqj", Srv.OnlineUser.StationCode, "", "H", "", "77", "");
             _dtJh = ((List<DataTable>)_rs.Data)[2];
@@ -733,7 +732,7 @@ namespace Ixvonix.Client.CalraLio
                 }
             }
             _Ctrl_btnSelRk.Text = "全 选";
-            _hitRk++;
+            _hitRk = 0;
             _rs = (Result)_HyGb.FHyJOutGB(_Ctrl_dTP.Value.ToString("yyyyMMdd"), new List<DataTable>() { _dtJh, _dtRk }, strPk);
             _rs = PresentationService.Srv.bcf.Get("Tjhqj", Srv.OnlineUser.StationCode, "", "H", "", "77", "");
             _dtJh = ((List<DataTable>)_rs.Data)[2];

@@ -199,6 +199,9 @@ namespace CalraLio.Tests
             DataRow r = Ui.Query("SELECT tjrq, tjbz FROM hy_rkb WHERE pk = 'TG2'").Rows[0];
             Assert.Equal(new object[] { "20300310", "10" }, r.ItemArray);
             Assert.Equal(new[] { "TG2" }, Keys(Bottom(f)));
+            // After 确定 the next 全选 selects all again, whatever was checked by hand.
+            Ui.Click(f, "_Ctrl_btnSelJh");
+            Assert.All(Enumerable.Range(0, Up(f).RowCount), i => Assert.Equal(1, Up(f)[i, 1]));
 
             Ui.Click(f, "_Ctrl_btnSelRk");
             Assert.Equal(1, Bottom(f)[0, 1]);
