@@ -1,6 +1,16 @@
 -- The fewest dictionary rows the jobs need.
 INSERT INTO configuration (ckey, cvalue) VALUES ('GDW.QJRQ', to_char(current_date, 'YYYYMMDD'));
 
+-- <issue 13>: the station whose report lists the car analyses show (this machine's station).
+INSERT INTO configuration (ckey, cvalue) VALUES ('FBZMLM', 'GDW') ON CONFLICT DO NOTHING;
+-- <issue 12>: car dashboards. Directions of the station.
+INSERT INTO b_fx (zmlm, fxh, fxmc) VALUES ('GDW','1','成都'), ('GDW','2','重庆'), ('GDW','3','本') ON CONFLICT DO NOTHING;
+-- The dashboard's tile count; the station's tracks; the bureaus.
+INSERT INTO configuration (ckey, cvalue) VALUES ('动态分布数', '9') ON CONFLICT DO NOTHING;
+INSERT INTO b_gdml (zmlm, gdm, gdmc) VALUES ('GDW','01','1道'), ('GDW','02','2道'), ('GDW','03','货1线') ON CONFLICT DO NOTHING;
+INSERT INTO b_jm (key, name) VALUES ('成','成都局'), ('京','北京局'), ('广','广铁集团') ON CONFLICT DO NOTHING;
+-- <issue 11>: 货运施封管理: the user's right to edit seals (普通 = read only) and the longest letter prefix of a seal number.
+INSERT INTO configuration (ckey, cvalue) VALUES ('施封号权限配置', '管理'), ('施封号字母长度配置', '2') ON CONFLICT DO NOTHING;
 -- <issue 11>: 货运施封管理: the user's right to edit seals (普通 = read only) and the longest letter prefix of a seal number.
 INSERT INTO configuration (ckey, cvalue) VALUES ('施封号权限配置', '管理'), ('施封号字母长度配置', '2') ON CONFLICT DO NOTHING;
 -- <issue 4>: bureaus, stations, goods categories, goods, car kinds, shippers.
@@ -40,10 +50,6 @@ INSERT INTO configuration (ckey, cvalue) VALUES ('施封号权限配置', '管�
 INSERT INTO configuration (ckey, cvalue) VALUES ('FBZMLM', 'GDW') ON CONFLICT DO NOTHING;
 -- <issue 12>: car dashboards. Directions of the station.
 INSERT INTO b_fx (zmlm, fxh, fxmc) VALUES ('GDW','1','成都'), ('GDW','2','重庆'), ('GDW','3','本') ON CONFLICT DO NOTHING;
--- The dashboard's tile count; the station's tracks; the bureaus.
-INSERT INTO configuration (ckey, cvalue) VALUES ('动态分布数', '9') ON CONFLICT DO NOTHING;
-INSERT INTO b_gdml (zmlm, gdm, gdmc) VALUES ('GDW','01','1道'), ('GDW','02','2道'), ('GDW','03','货1线') ON CONFLICT DO NOTHING;
-INSERT INTO b_jm (key, name) VALUES ('成','成都局'), ('京','北京局'), ('广','广铁集团') ON CONFLICT DO NOTHING;
 -- <issue 11>: 货运施封管理: the user's right to edit seals (普通 = read only) and the longest letter prefix of a seal number.
 INSERT INTO configuration (ckey, cvalue) VALUES ('施封号权限配置', '管理'), ('施封号字母长度配置', '2') ON CONFLICT DO NOTHING;
 -- <issue 3>: the freight reports of the station and their entries (titles as in TxtFiles/XB*.JTLE).
@@ -87,3 +93,17 @@ INSERT INTO b_gdml (zmlm, gdm, gdmc) VALUES
 INSERT INTO pg_czzd (qsch, zzch, czm, jm) VALUES ('1400000', '1599999', 'C64', 'C'), ('3000000', '3499999', 'P64', 'P') ON CONFLICT DO NOTHING;
 INSERT INTO pg_fyym (dm, mc) VALUES ('01', '普通') ON CONFLICT DO NOTHING;
 INSERT INTO jfzmpym (dblm, fxh, fxh1) VALUES ('GZQ', '1', '1'), ('GXQ', '1', '1'), ('SHH', '2', '2') ON CONFLICT DO NOTHING;
+-- The reports that 货运统计|货运过表 lists (key|flag).
+INSERT INTO configuration (ckey, cvalue) VALUES ('货运统计表', 'BX1|T,QX1|T,ZX1|T,BX2|T,QX2|T,ZX2|T') ON CONFLICT DO NOTHING;
+
+-- <issue 9>: the upload
+-- target (the FTP stand-in copies into FTP/<TJFTP>/<TJFTPDir>), and the rules of the reports: each total is the
+-- sum of its goods; the unloaded cars of 货报一 are the unloaded cars of 货报二.
+INSERT INTO configuration (ckey, cvalue) VALUES ('TJFTP', '127.0.0.1'),
+  ('TJFTPDir', 'HYSB'), ('TJFTPUser', 'hy'), ('TJFTPPass', 'hy'), ('TJFTPPort', '21') ON CONFLICT DO NOTHING;
+INSERT INTO tj_bbwhbn (tcode, xh, relation, distext)
+  SELECT c, k, 'F' || k || '=' || (SELECT string_agg('F' || (2 * i + k), '+') FROM generate_series(1, 28) i),
+    CASE k WHEN 1 THEN '合计车数不等于各品类车数之和' ELSE '合计吨数不等于各品类吨数之和' END
+  FROM unnest(ARRAY['BX1','QX1','ZX1','BX2','QX2','ZX2']) c, generate_series(1, 2) k
+  UNION ALL SELECT c || '1', 3, 'F63=R(' || c || '2.F1)', '卸车数不等于货报二卸车合计车数' FROM unnest(ARRAY['BX','QX','ZX']) c
+  ON CONFLICT DO NOTHING;

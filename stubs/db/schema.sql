@@ -95,6 +95,116 @@ ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS sfpb3 varchar(20);
 ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS sfpb4 varchar(20);
 -- 运货五: the approved car requests (plans) of a loading date zcrq.
 CREATE TABLE IF NOT EXISTS hy_yh5 (pk varchar(40) PRIMARY KEY);
+-- <issue 13>: car analyses (HD_Qbcsfx, HD_Dbcsfx) and daily unloading (HD_RXC).
+-- Oracle's date + days (HD_RXC: zyjssj+(0.25*1)) and DECODE(x, a, then, else).
+CREATE OR REPLACE FUNCTION ora_add_days(timestamp, numeric) RETURNS timestamp
+  AS $$ SELECT $1 + $2 * interval '1 day' $$ LANGUAGE sql IMMUTABLE;
+DO $$ BEGIN
+  CREATE OPERATOR + (LEFTARG = timestamp, RIGHTARG = numeric, FUNCTION = ora_add_days);
+EXCEPTION WHEN duplicate_function THEN NULL; END $$;
+CREATE OR REPLACE FUNCTION decode(anyelement, anyelement, anycompatible, anycompatible) RETURNS anycompatible
+  AS $$ SELECT CASE WHEN $1 IS NOT DISTINCT FROM $2 THEN $3 ELSE $4 END $$ LANGUAGE sql IMMUTABLE;
+-- Report lists (确报 CCH_YSDBML, 到报 CCH_LSDBML) of the station FBZMLM names, and their wagons.
+CREATE TABLE IF NOT EXISTS cch_ysdbml (qbid varchar(40) PRIMARY KEY);
+CREATE TABLE IF NOT EXISTS cch_lsdbml (qbid varchar(40) PRIMARY KEY);
+CREATE TABLE IF NOT EXISTS cch_ysdbzw (qbid varchar(40), swh integer, PRIMARY KEY (qbid, swh));
+CREATE TABLE IF NOT EXISTS cch_lsdbzw (qbid varchar(40), swh integer, PRIMARY KEY (qbid, swh));
+DO $$ DECLARE t text; BEGIN
+  FOREACH t IN ARRAY ARRAY['cch_ysdbml', 'cch_lsdbml'] LOOP
+    EXECUTE 'ALTER TABLE ' || t || ' ADD COLUMN IF NOT EXISTS fbzmlm varchar(10), ADD COLUMN IF NOT EXISTS zmlm varchar(10),'
+      ' ADD COLUMN IF NOT EXISTS cc varchar(20), ADD COLUMN IF NOT EXISTS dfbrq timestamp, ADD COLUMN IF NOT EXISTS clzs integer,'
+      ' ADD COLUMN IF NOT EXISTS blzd1 varchar(20)';
+  END LOOP;
+  FOREACH t IN ARRAY ARRAY['cch_ysdbzw', 'cch_lsdbzw'] LOOP
+    EXECUTE 'ALTER TABLE ' || t || ' ADD COLUMN IF NOT EXISTS ch varchar(10), ADD COLUMN IF NOT EXISTS cz varchar(10),'
+      ' ADD COLUMN IF NOT EXISTS czjm varchar(4), ADD COLUMN IF NOT EXISTS czlb varchar(10), ADD COLUMN IF NOT EXISTS dzh varchar(10),'
+      ' ADD COLUMN IF NOT EXISTS dzm varchar(20), ADD COLUMN IF NOT EXISTS pm varchar(40), ADD COLUMN IF NOT EXISTS fzm varchar(20),'
+      ' ADD COLUMN IF NOT EXISTS zaiz numeric(8,1), ADD COLUMN IF NOT EXISTS ziz numeric(8,1), ADD COLUMN IF NOT EXISTS hc numeric(8,1),'
+      ' ADD COLUMN IF NOT EXISTS jsl varchar(100), ADD COLUMN IF NOT EXISTS fxh varchar(10), ADD COLUMN IF NOT EXISTS fybz varchar(2),'
+      ' ADD COLUMN IF NOT EXISTS kzbz varchar(2), ADD COLUMN IF NOT EXISTS fyym varchar(4)';
+  END LOOP;
+END $$;
+-- <issue 12>: car dashboards (FreightDyInfo, FreightDyInfoVer2).
+-- Directions of a station (DirectionMgr): a car's direction code FXH and the direction's name.
+CREATE TABLE IF NOT EXISTS b_fx (zmlm varchar(10), fxh varchar(10), fxmc varchar(40), PRIMARY KEY (zmlm, fxh));
+-- The station's cars (QZGDMgr YJXT): XZC '1' on the station, KZBZ '1' loaded, FYBZ/JYBZ the
+-- out-of-use and inspection flags, DDRQ the arrival time 'yyyy-MM-dd HH:mm:ss'.
+CREATE TABLE IF NOT EXISTS b_clk (cid varchar(30) PRIMARY KEY);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS zmlm varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS xzc varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS kzbz varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS fybz varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS jybz varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS ch varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS cz varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS czjm varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS cl varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS dj varchar(20);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS yz varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS hc varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS wpdm varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS zaiz varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS dzh varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS dzm varchar(40);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS dfj varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS pmdm varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS shr varchar(100);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS fhr varchar(100);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS xgd varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS jsl varchar(200);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS fxh varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS pldm varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS pm varchar(40);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS ct varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS fzh varchar(10);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS fzm varchar(40);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS hph varchar(20);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS js varchar(200);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS ddcc varchar(20);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS ddrq varchar(20);
+-- The cars' places on the station's tracks, and the tracks.
+CREATE TABLE IF NOT EXISTS b_gdsy (cid varchar(30) PRIMARY KEY);
+ALTER TABLE b_gdsy ADD COLUMN IF NOT EXISTS zmlm varchar(10);
+ALTER TABLE b_gdsy ADD COLUMN IF NOT EXISTS gdm varchar(10);
+ALTER TABLE b_gdsy ADD COLUMN IF NOT EXISTS gdmc varchar(20);
+ALTER TABLE b_gdsy ADD COLUMN IF NOT EXISTS swh integer;
+CREATE TABLE IF NOT EXISTS b_gdml (zmlm varchar(10), gdm varchar(10), gdmc varchar(20), PRIMARY KEY (zmlm, gdm));
+-- Bureaus: code (a car's DJ) and name.
+CREATE TABLE IF NOT EXISTS b_jm (key varchar(20) PRIMARY KEY, name varchar(40));
+-- Alarm rules of the car dashboard (JSLMgr).
+CREATE TABLE IF NOT EXISTS b_jsl (zmlm varchar(10), cxlevel varchar(2), cxtype varchar(20), cxvalue varchar(40),
+  cxsymbol varchar(2), cxshow varchar(100), PRIMARY KEY (zmlm, cxtype, cxvalue));
+-- <issue 11>: 货运施封管理 (HY_SFGL, HYSfhMgr)
+-- 施封号: one row a seal number; FHLX 出发/到达, ZT 正常/损坏/使用, JCDID the in/out list (hy_sfjcd.pk).
+CREATE TABLE IF NOT EXISTS hy_sfgl (
+  pk varchar(60) PRIMARY KEY, zmlm varchar(10), fh varchar(40), fhlx varchar(10), zt varchar(10),
+  rkgw varchar(40), rkrq timestamp(0), ckgw varchar(40), ckrq timestamp(0), qlr varchar(40),
+  syrq timestamp(0), syr varchar(40), ch varchar(20), jcdid varchar(60));
+-- 施封号进出单: the in/out lists; JCBZ 进/出/到达, QSHM-ZZHM the range, SL the count, SYSL the count issued.
+CREATE TABLE IF NOT EXISTS hy_sfjcd (
+  pk varchar(60) PRIMARY KEY, zmlm varchar(10), jcbz varchar(10), qshm varchar(40), zzhm varchar(40),
+  sl integer, sysl integer, blr varchar(40), blgw varchar(40), jcrq timestamp(0));
+-- <issue 10>: 运货五 car requests (JH_YH5): waybills, requests, plan numbers, request numbers.
+-- 运单: a station's waybills of a date; GKZH "1" once a request is made from it; PZ Z or J.
+CREATE TABLE IF NOT EXISTS hy_zypk (
+  hpid varchar(20) PRIMARY KEY, zmlm varchar(10), rq varchar(8), jhyh varchar(20), gkzm varchar(4),
+  pm varchar(40), pmdm varchar(10), frhz varchar(100), srhz varchar(100), fzh varchar(10),
+  fzm varchar(40), dzh varchar(10), dzm varchar(40), pz varchar(1), hjzl integer, gkzh varchar(1));
+-- 运货五: the car requests (QQ*) of a loading date ZCRQ and their approvals (PZ*); SBBZ "1" once reported.
+CREATE TABLE IF NOT EXISTS hy_yh5 (pk varchar(60) PRIMARY KEY);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pzycfh varchar(20);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS sbbz varchar(1);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS qqlx varchar(1);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS fzhzzm varchar(40);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS fhdwmc varchar(100);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS dzhzzm varchar(40);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS shdwmc varchar(100);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS qqcz varchar(4);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS qqcs integer;
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS qqds integer;
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pzcz varchar(4);
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pzcs integer;
+ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pzds integer;
 ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS zcrq varchar(8);
 ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pzycfh varchar(20);
 ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS fz varchar(10);
@@ -775,42 +885,6 @@ ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS xgd varchar(10);
 ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS jsl varchar(200);
 ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS cfrq varchar(20);
 ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS cfcc varchar(20);
--- The station's cars (QZGDMgr YJXT): XZC '1' on the station, KZBZ '1' loaded, FYBZ/JYBZ the
--- out-of-use and inspection flags, DDRQ the arrival time 'yyyy-MM-dd HH:mm:ss'.
-CREATE TABLE IF NOT EXISTS b_clk (cid varchar(30) PRIMARY KEY);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS zmlm varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS xzc varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS kzbz varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS fybz varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS jybz varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS ch varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS cz varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS czjm varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS cl varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS dj varchar(20);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS yz varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS hc varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS wpdm varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS zaiz varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS dzh varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS dzm varchar(40);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS dfj varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS pmdm varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS shr varchar(100);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS fhr varchar(100);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS xgd varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS jsl varchar(200);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS fxh varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS pldm varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS pm varchar(40);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS ct varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS fzh varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS fzm varchar(40);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS hph varchar(20);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS js varchar(200);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS ddcc varchar(20);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS ddrq varchar(20);
--- The cars' places on the station's tracks, and the tracks.
 CREATE TABLE IF NOT EXISTS b_gdsy (cid varchar(30) PRIMARY KEY);
 ALTER TABLE b_gdsy ADD COLUMN IF NOT EXISTS zmlm varchar(10);
 ALTER TABLE b_gdsy ADD COLUMN IF NOT EXISTS gdm varchar(10);
@@ -849,6 +923,7 @@ CREATE TABLE IF NOT EXISTS b_jm (key varchar(20) PRIMARY KEY, name varchar(40));
 -- Alarm rules of the car dashboard (JSLMgr).
 CREATE TABLE IF NOT EXISTS b_jsl (zmlm varchar(10), cxlevel varchar(2), cxtype varchar(20), cxvalue varchar(40),
   cxsymbol varchar(2), cxshow varchar(100), PRIMARY KEY (zmlm, cxtype, cxvalue));
+
 -- <issue 11>: 货运施封管理 (HY_SFGL, HYSfhMgr)
 -- 施封号: one row a seal number; FHLX 出发/到达, ZT 正常/损坏/使用, JCDID the in/out list (hy_sfjcd.pk).
 CREATE TABLE IF NOT EXISTS hy_sfgl (
@@ -859,39 +934,6 @@ CREATE TABLE IF NOT EXISTS hy_sfgl (
 CREATE TABLE IF NOT EXISTS hy_sfjcd (
   pk varchar(60) PRIMARY KEY, zmlm varchar(10), jcbz varchar(10), qshm varchar(40), zzhm varchar(40),
   sl integer, sysl integer, blr varchar(40), blgw varchar(40), jcrq timestamp(0));
--- <issue 10>: 运货五 car requests (JH_YH5): waybills, requests, plan numbers, request numbers.
--- 运单: a station's waybills of a date; GKZH "1" once a request is made from it; PZ Z or J.
-CREATE TABLE IF NOT EXISTS hy_zypk (
-  hpid varchar(20) PRIMARY KEY, zmlm varchar(10), rq varchar(8), jhyh varchar(20), gkzm varchar(4),
-  pm varchar(40), pmdm varchar(10), frhz varchar(100), srhz varchar(100), fzh varchar(10),
-  fzm varchar(40), dzh varchar(10), dzm varchar(40), pz varchar(1), hjzl integer, gkzh varchar(1));
--- 运货五: the car requests (QQ*) of a loading date ZCRQ and their approvals (PZ*); SBBZ "1" once reported.
-CREATE TABLE IF NOT EXISTS hy_yh5 (pk varchar(60) PRIMARY KEY);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pzycfh varchar(20);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS sbbz varchar(1);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS qqlx varchar(1);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS fzhzzm varchar(40);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS fhdwmc varchar(100);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS dzhzzm varchar(40);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS shdwmc varchar(100);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS qqcz varchar(4);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS qqcs integer;
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS qqds integer;
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pzcz varchar(4);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pzcs integer;
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pzds integer;
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS zcrq varchar(8);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS lwdw varchar(10);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS seqnum integer;
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS sbxh integer;
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS fz varchar(10);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS dz varchar(10);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pm varchar(10);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS hzpm varchar(40);
--- 月计划: a station's plan numbers (NYSLH).
-CREATE TABLE IF NOT EXISTS hy_yjh (nyslh varchar(20) PRIMARY KEY, zmlm varchar(10));
--- The numbers of the requests (SEQNUM).
-CREATE SEQUENCE IF NOT EXISTS yh5_seqnum;
 -- <issue 3>: freight reports (FreightStatistics, FreightSQua, FreightSum).
 -- 报表目录: a station's reports (SBBZ 'H' = freight), code TCODE, short name BBJC, title TITLE.
 CREATE TABLE IF NOT EXISTS tj_bbwhml (zmlm varchar(10), sbbz varchar(2), tcode varchar(20), bbjc varchar(40), title varchar(100), PRIMARY KEY (zmlm, sbbz, tcode));
@@ -910,3 +952,40 @@ DO $$ BEGIN
     EXECUTE format('ALTER TABLE data_date ADD COLUMN IF NOT EXISTS entry%s numeric', lpad(i::text, 3, '0'));
   END LOOP;
 END $$;
+-- What HY_TjAndGb (opened from the work sheet) reads: the posted ledger rows hy_rkb (the columns of
+-- hy_zxqj), the log of roll-overs log_redo, and the month's plans hy_ht1 of a station lwdw.
+ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS tjbz varchar(2);
+CREATE TABLE IF NOT EXISTS hy_rkb (LIKE hy_zxqj INCLUDING ALL);
+CREATE TABLE IF NOT EXISTS log_redo (pk varchar(40) PRIMARY KEY, zmlm varchar(10), username varchar(20), opr_time timestamp,
+  opr_type varchar(10), gdm varchar(100), qbid_cid varchar(200), opr_description text, cid_prevvalue varchar(100), redouser varchar(20));
+CREATE TABLE IF NOT EXISTS hy_ht1 (lwdw varchar(10), pzycfh varchar(20), qsrq varchar(8), zzrq varchar(8), ljwccs integer, ljwcds numeric(10,1),
+  PRIMARY KEY (lwdw, pzycfh));
+
+-- <issue 9>: freight statistics and day close (HY_TjAndGb, HY_GbMgr, HD_TJ).
+-- 作业计划 (the plan rows hy_zxqj): the columns the day close copies; TJBZ holds the codes 10..55.
+DO $$ DECLARE c text; BEGIN
+  FOREACH c IN ARRAY ARRAY['zmlm','zxbz','zxdm','zxzl','ch','cid','cz','czjm','qjrq','hcdm','gddm','hqdm','hwdm','drsj','zykssj',
+    'zyjssj','dcsj','fzh','fzm','fhr','dzh','dzm','dj','shr','pm','pmdm','pldm','zjs','zaz','ddcc','ddsj','hpid','hph','sfpbs','sfpbh',
+    'jhh','jhid','zypbsj','zyzxbz','drsj2','dcsj2','kssj2','jssj2','zcsj2','zwsj2','yz','bz','bc','zbr','zyhyr','zyzxbz2','zcbz2zrr',
+    'state','gxcbz','xjhbz','tjbz','tjrq'] LOOP
+    EXECUTE format('ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS %I varchar(200)', c);
+  END LOOP;
+END $$;
+ALTER TABLE hy_zxqj ALTER COLUMN tjbz TYPE varchar(4);
+-- 作业大表 (HY_RKB): the rows of the day's loading (ZXBZ Z) and unloading (X), TJRQ = the
+-- statistics day, TJBZ the statistics code; the same columns as the plan rows.
+CREATE TABLE IF NOT EXISTS hy_rkb (pk varchar(40) PRIMARY KEY);
+DO $$ DECLARE c text; BEGIN
+  FOR c IN SELECT column_name FROM information_schema.columns WHERE table_name = 'hy_zxqj' AND table_schema = current_schema() LOOP
+    EXECUTE format('ALTER TABLE hy_rkb ADD COLUMN IF NOT EXISTS %I varchar(200)', c);
+  END LOOP;
+END $$;
+ALTER TABLE hy_rkb ALTER COLUMN tjbz TYPE varchar(4);
+-- The rules of a report (XH order): RELATION over its entries Fn and entries R(TCODE.Fn) of other
+-- reports, DISTEXT the text of a broken rule; the findings of the checks of a day (RQ).
+CREATE TABLE IF NOT EXISTS tj_bbwhbn (tcode varchar(20), xh integer, relation varchar(400), distext varchar(200), PRIMARY KEY (tcode, xh));
+CREATE TABLE IF NOT EXISTS tj_lgerror (zmlm varchar(10), rq varchar(8), errtype varchar(20), error varchar(200), gzdm varchar(20));
+-- 七甲月统计: cars a day (rq, yyyyMMdd) on each track, by month mm, as 打印 hands them in (HD_GB).
+CREATE TABLE IF NOT EXISTS qj_tj_1 (
+  zmlm varchar(10), mm varchar(2), zxbz varchar(1), gddm varchar(20), rq varchar(8), cs integer,
+  PRIMARY KEY (zmlm, rq, zxbz, gddm));
