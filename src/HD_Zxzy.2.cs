@@ -3,17 +3,10 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Printing;
-using System.Management;
 using System.Windows.Forms;
-using C1.Win.C1Chart;
-using C1.Win.C1FlexGrid;
-using C1.Win.C1TrueDBGrid;
-using Microsoft.Office.Interop.Excel;
-using Ixvonix.Client.AppControls;
 using Ixvonix.Client.PresentationService;
 using Smis.Common;
 using DataTable = System.Data.DataTable;
-using JProgressBar;
 
 namespace Ixvonix.Client.CalraLio
 {
@@ -659,11 +652,11 @@ namespace Ixvonix.Client.CalraLio
                     }
                 }
                 // All date fields for a new load entry start at today.
-                dtDRRQ.Text = DateTime.Today.ToShortDateString();
-                dtKSRQ.Text = DateTime.Today.ToShortDateString();
-                dtJSRQ.Text = DateTime.Today.ToShortDateString();
-                dtDCRQ.Text = DateTime.Today.ToShortDateString();
-                dtPBRQ.Text = DateTime.Today.ToShortDateString();
+                dtDRRQ.Text = DateTime.Today.ToString("yyyy-MM-dd");
+                dtKSRQ.Text = DateTime.Today.ToString("yyyy-MM-dd");
+                dtJSRQ.Text = DateTime.Today.ToString("yyyy-MM-dd");
+                dtDCRQ.Text = DateTime.Today.ToString("yyyy-MM-dd");
+                dtPBRQ.Text = DateTime.Today.ToString("yyyy-MM-dd");
                 zxbz = 'Z';
                 // For a load, this station is the origin; for an unload (in the other branch), it
                 // is the destination.
@@ -742,7 +735,7 @@ namespace Ixvonix.Client.CalraLio
                 // selection. Indexing by i would skip rows.
                 for (int i = 0; i < tempnum; i++)
                 {
-                    dataGridView1.Rows.Remove(dataGridView1.SelectedRows[0]);
+                    ((DataRowView)dataGridView1.SelectedRows[0].DataBoundItem).Delete();
                 }
             }
             // The save runs whether or not the delete was confirmed. With no changes it only

@@ -8,7 +8,6 @@ using System.Text;
 using System.Management;//win32操作类
 using System.Windows.Forms;
 using Ixvonix.Client.AppControls;
-using Ixvonix.Client.AppPages.TJ.TJControls;
 using Ixvonix.Client.PresentationService;
 using Ixvonix.Common;
 using Ixvonix.Core;
@@ -377,9 +376,7 @@ namespace Ixvonix.Client.CalraLio
         //过表
         private void _Ctrl_btnGb_Click(object sender, EventArgs e)
         {
-            // FLock guards the ledger against concurrent use. Every path that takes the lock must
-            // call FUnLock. The early return on an empty bottom grid, and the "No" answer in the
-            // confirm dialog, both leave it locked.
+            // FLock guards the ledger against concurrent use; the lock is released on every path.
             if (_HyGb.FLock())
             {
                 try
@@ -445,7 +442,7 @@ namespace Ixvonix.Client.CalraLio
                         }
                         else
                         {
-                            _strPks += "作业大表过表{成功},";
+                            _strPks += "作业大表过表{失败},";
                         }
                         //时间更新
                         Srv.Configuration.SaveDbConfiguration(Srv.OnlineUser.StationCode, "QJRQ", _Ctrl_dTP.Value.AddDays(1).ToString("yyyyMMdd"));
@@ -501,6 +498,10 @@ namespace Ixvonix.Client.CalraLio
                 {
                     _HyGb.FUnLock();
                     MessageBox.Show(ep.Message);
+                }
+                finally
+                {
+                    _HyGb.FUnLock();
                 }
 
             }
@@ -709,9 +710,8 @@ namespace Ixvonix.Client.CalraLio
                 }
             }
             _Ctrl_btnSelJh.Text = "全选";
-            // Bumping the counter keeps the select-all toggle in step with the "全选" label set
-            // here, so the next click selects all again.
-            _hitJh++;
+            // The counter starts again with the "全选" label set here, so the next click selects all.
+            _hitJh = 0;
             _rs = (Result)_HyGb.FHyJInGB(_Ctrl_dTP.Value.ToString("yyyyMMdd"), new List<DataTable>() { _dtJh, _dtRk }, strPk);
             _rs = PresentationService.Srv.bcf.Get("Tjhqj", Srv.OnlineUser.StationCode, "", "H", "", "77", "");
             _dtJh = ((List<DataTable>)_rs.Data)[2];
@@ -732,7 +732,7 @@ namespace Ixvonix.Client.CalraLio
                 }
             }
             _Ctrl_btnSelRk.Text = "全 选";
-            _hitRk++;
+            _hitRk = 0;
             _rs = (Result)_HyGb.FHyJOutGB(_Ctrl_dTP.Value.ToString("yyyyMMdd"), new List<DataTable>() { _dtJh, _dtRk }, strPk);
             _rs = PresentationService.Srv.bcf.Get("Tjhqj", Srv.OnlineUser.StationCode, "", "H", "", "77", "");
             _dtJh = ((List<DataTable>)_rs.Data)[2];
@@ -1164,7 +1164,8 @@ namespace Ixvonix.Client.CalraLio
                 }
                 else
                 {
-                    _fs = new System.IO.FileStream("C:\\TxtFiles\\HYSBFiles\\" + _FileName, System.IO.FileMode.Append);
+                    // Create, as Append, starts a new file; it also empties one that Mono's FileInfo does not see at a C:\ path.
+                    _fs = new System.IO.FileStream("C:\\TxtFiles\\HYSBFiles\\" + _FileName, System.IO.FileMode.Create);
                     _sw = new System.IO.StreamWriter(_fs, System.Text.Encoding.GetEncoding("GB2312"));
                     try
                     {

@@ -1,19 +1,13 @@
 // Members of the C1 TrueDBGrid stand-in (C1TrueDBGrid.cs) that HD_Zxqj_print uses: a data
-// column's caption and data field.
+// column's data field (its caption is in C1TrueDBGrid.FreightDyInfoVer2.cs).
 namespace C1.Win.C1TrueDBGrid
 {
     public partial class C1DataColumn
     {
-        public string Caption
-        {
-            get { return column.HeaderText; }
-            set { column.HeaderText = value; }
-        }
-
         public string DataField
         {
-            get { return column.DataPropertyName; }
-            set { column.DataPropertyName = value; }
+            get { return Live.DataPropertyName; }
+            set { Live.DataPropertyName = value; }
         }
     }
 }
