@@ -61,6 +61,23 @@ namespace CalraLio.Tests
         }
 
         [Fact]
+        public void Car_check_takes_the_kind_of_the_car_and_marks_fresh_goods()
+        {
+            DataTable t = new DataTable();
+            foreach (string c in new[] { "CZ", "PM", "CZJM", "CZDM", "CZLB", "ZIZ", "SYSX", "ZUBZ", "JYBZ" }) t.Columns.Add(c);
+            DataRow car = t.Rows.Add("P64", "鲜鱼");
+            Assert.True((bool)Common("carCheck", car));
+            Assert.Equal("P", car["CZJM"]);
+            Assert.Equal("24", car["ZIZ"]);
+            Assert.Equal("1", car["JYBZ"]);
+            car = t.Rows.Add("X1K", "原煤");
+            Common("carCheck", car);
+            Assert.Equal("X1K", car["CZDM"]);
+            Assert.Equal("1", car["SYSX"]);
+            Assert.Equal("0", car["JYBZ"]);
+        }
+
+        [Fact]
         public void Failed_sql_answers_false_with_the_database_message()
         {
             var rs = Srv.bcf.Get("HyzyMgr", "GDW", "SQL", "T", "select nosuch from pg_zm");

@@ -107,3 +107,7 @@ INSERT INTO tj_bbwhbn (tcode, xh, relation, distext)
   FROM unnest(ARRAY['BX1','QX1','ZX1','BX2','QX2','ZX2']) c, generate_series(1, 2) k
   UNION ALL SELECT c || '1', 3, 'F63=R(' || c || '2.F1)', '卸车数不等于货报二卸车合计车数' FROM unnest(ARRAY['BX','QX','ZX']) c
   ON CONFLICT DO NOTHING;
+
+-- <issue 4>: the car kinds' class and tare.
+UPDATE pg_cz SET khbz = 'H', zz = '22' WHERE dm IN ('C64', 'C70') AND khbz IS NULL;
+UPDATE pg_cz SET khbz = 'H', zz = '24', sz = '0' WHERE dm = 'P64' AND khbz IS NULL;

@@ -989,3 +989,8 @@ CREATE TABLE IF NOT EXISTS tj_lgerror (zmlm varchar(10), rq varchar(8), errtype 
 CREATE TABLE IF NOT EXISTS qj_tj_1 (
   zmlm varchar(10), mm varchar(2), zxbz varchar(1), gddm varchar(20), rq varchar(8), cs integer,
   PRIMARY KEY (zmlm, rq, zxbz, gddm));
+
+-- <issue 4>: the car kinds' class khbz, tare zz and owner sz (TrainGDXCXGMgr Get, HD_Common.carCheck).
+ALTER TABLE pg_cz ADD COLUMN IF NOT EXISTS khbz varchar(4);
+ALTER TABLE pg_cz ADD COLUMN IF NOT EXISTS zz varchar(10);
+ALTER TABLE pg_cz ADD COLUMN IF NOT EXISTS sz varchar(4);
