@@ -23,6 +23,8 @@ namespace CalraLio.Tests
                    "('TP3','GDW','Z','20200305','J02','4900013','P64','小麦','上海','示例站','50','4','李四','')," +
                    "('TP4','GDW','X','20200305','','4900014','C70','烟煤','示例站','广州','62','5','王五','41001')," +
                    "('TP5','GDW','Z','20200304','J03','4900015','C64','鲜鱼','广州','示例站','60','3','李四','')");
+            // The screen keeps the station of its first use (a static field): another test's may be there.
+            HD_Zxqj_print.hd_zmlm = Ixvonix.Client.PresentationService.Srv.OnlineUser.StationCode;
             HD_Zxqj_print f = Ui.Open(new HD_Zxqj_print(zxbz));
             Ui.Get<DateTimePicker>(f, "dtp_qjrq").Value = Day;
             Application.DoEvents();
