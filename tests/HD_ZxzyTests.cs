@@ -448,7 +448,10 @@ namespace CalraLio.Tests
         public void Print_analysis_and_statistics_open_their_windows()
         {
             Open();
+            // HD_Zxqj_print reads the station once, statically: it is opened as the program's own.
+            Srv.OnlineUser.StationCode = station;
             Ui.Click(f, "toolStripButton7");
+            Srv.OnlineUser.StationCode = "T8";
             HD_Zxqj_print print = Application.OpenForms.OfType<HD_Zxqj_print>().Single();
             Assert.StartsWith("卸七甲", print.Text);
             print.Close();

@@ -18,19 +18,8 @@ INSERT INTO pg_pm (dm, pm, pym, jybz) VALUES
 INSERT INTO pg_cz (dm, jm, czm) VALUES ('C64', 'C', 'C'), ('P64', 'P', 'P'), ('C70', 'C', 'C') ON CONFLICT DO NOTHING;
 INSERT INTO pg_sfhr (dm, pym, hzqc) VALUES
   ('1001', 'GZMT', '广州煤炭公司'), ('1002', 'GZLS', '广州粮食公司') ON CONFLICT DO NOTHING;
--- <issue 8>: job types of the work sheet, two cars on site (one empty to load, one loaded for this
--- station to unload) on the station's tracks, a ticket of the loaded car, a plan of the ledger date.
+-- <issue 8>: the job types the work sheet writes (装车, 增使用, 增卸空).
 INSERT INTO dp_hdzxzl (zxdm, zxzl) VALUES ('10', '装车'), ('13', '增使用'), ('23', '增卸空') ON CONFLICT DO NOTHING;
-INSERT INTO b_clk (cid, zmlm, ch, cz, czjm, xzc, kzbz, fzh, fzm, dzh, dzm, pm, pmdm, pldm, zaiz, xgd, blzd1) VALUES
-  ('8CID0001', 'GDW', '1500001', 'C64', 'C', '1', '0', '', '', '', '', '空', '', '', '0', '', ''),
-  ('8CID0002', 'GDW', '3000002', 'P64', 'P', '1', '1', 'GZQ', '广州', 'GDW', '示例站', '小麦', '1110001', '11', '60', '', '')
-  ON CONFLICT DO NOTHING;
-INSERT INTO b_gdsy (cid, zmlm, gdm, gdmc, swh) VALUES ('8CID0001', 'GDW', '01', '货1道', 1), ('8CID0002', 'GDW', '02', '货2道', 1) ON CONFLICT DO NOTHING;
-INSERT INTO hy_hp (hpid, hph, ch, fzh, dzh, pmdm, pm, hjjs, hjzl, srhz, sfpbs, sfpb1) VALUES
-  ('8HP0001', 'A000101', '3000002', 'GZQ', 'GDW', '1110001', '小麦', '1200', '60', '广州粮食公司', '1', 'F0001') ON CONFLICT DO NOTHING;
-INSERT INTO hy_yh5 (pk, zcrq, pzycfh, qqlx, fz, fzhzzm, dz, dzhzzm, djhz, fhdwmc, shdwmc, pm, hzpm, pzcs) VALUES
-  ('8YH50001', to_char(current_date, 'YYYYMMDD'), '20261213001', '0', 'GDW', '示例站', 'SHH', '上海', '上海', '广州煤炭公司', '上海煤炭公司', '0110001', '原煤', 2)
-  ON CONFLICT DO NOTHING;
 -- <issue 13>: the station whose report lists the car analyses show (this machine's station).
 INSERT INTO configuration (ckey, cvalue) VALUES ('FBZMLM', 'GDW') ON CONFLICT DO NOTHING;
 -- <issue 12>: car dashboards. Directions of the station.
