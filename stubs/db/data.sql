@@ -46,6 +46,8 @@ INSERT INTO hy_yh5 (pk, zcrq, pzycfh, qqlx, fz, fzhzzm, dz, dzhzzm, djhz, fhdwmc
   ON CONFLICT DO NOTHING;
 -- <issue 11>: 货运施封管理: the user's right to edit seals (普通 = read only) and the longest letter prefix of a seal number.
 INSERT INTO configuration (ckey, cvalue) VALUES ('施封号权限配置', '管理'), ('施封号字母长度配置', '2') ON CONFLICT DO NOTHING;
+-- <issue 8>: the job types the work sheet writes (装车, 增使用, 增卸空).
+INSERT INTO dp_hdzxzl (zxdm, zxzl) VALUES ('10', '装车'), ('13', '增使用'), ('23', '增卸空') ON CONFLICT DO NOTHING;
 -- <issue 13>: the station whose report lists the car analyses show (this machine's station).
 INSERT INTO configuration (ckey, cvalue) VALUES ('FBZMLM', 'GDW') ON CONFLICT DO NOTHING;
 -- <issue 12>: car dashboards. Directions of the station.
