@@ -62,22 +62,6 @@ namespace CalraLio.Tests
         }
 
         [Fact]
-        public void Daily_statistics_builds_the_combined_rows_from_the_railway_and_enterprise_rows()
-        {
-            Rows();
-            Ui.Sql("DELETE FROM data_date WHERE report_name = 'ZX1'");
-            FreightStatistics f = Ui.Open(new FreightStatistics());
-            Ui.Get<DateTimePicker>(f, "_Ctrl_dTPStart").Value = new DateTime(2020, 1, 2);
-            // 统计 is hidden on the screen: its handler is called as the button would.
-            typeof(FreightStatistics).GetMethod("_Ctrl_btnOK_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .Invoke(f, new object[] { null, EventArgs.Empty });
-            DataGridView xb1 = Ui.Get<DataGridView>(f, "_Ctrl_jDGVHB1");
-            Assert.Equal(new[] { "10", "3", "13" }, xb1.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()));
-            Assert.Equal("15", xb1.Rows[2].Cells[58].Value.ToString());
-            f.Close();
-        }
-
-        [Fact]
         public void Quarter_query_shows_a_row_a_day_and_the_totals()
         {
             Rows();

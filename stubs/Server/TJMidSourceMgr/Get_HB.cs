@@ -1,6 +1,7 @@
 // Stand-in for the application server's TJMidSourceMgr op HB: builds the day's 货报 rows.
 using System;
-using System.Text;
+using System.Collections.Generic;
+using System.Data;
 using Ixvonix.Common;
 
 namespace Ixvonix.Server
@@ -8,26 +9,21 @@ namespace Ixvonix.Server
     public partial class TJMidSourceMgr : Manager
     {
         /// <summary>
-        /// args (station, D18_DATE, ""): writes the station's 综 rows (ZX1, ZX2) of that day as the sums
-        /// of its 部 (BXn) and 企 (QXn) rows; Status=false where the day has neither.
+        /// args (station, D18_DATE, ""): writes anew the station's 部 reports of the day that ends at
+        /// D18_DATE from the day's loading/unloading rows, then its 综 reports as the sums of the 部
+        /// and 企 rows (EighteenTJCreateMgr.Build); Status=false where the station has no such report.
         /// </summary>
         public Result Get_HB(string station, object[] args)
         {
             string unit = args[0].ToString();
             DateTime day = (DateTime)args[1];
-            var cols = new StringBuilder();
-            var sums = new StringBuilder();
-            for (int i = 1; i <= 120; i++)
+            var reports = new List<string>();
+            foreach (DataRow r in Db.Table("SELECT tcode FROM tj_bbwhml WHERE zmlm = @p0 AND (bbjc LIKE '部%' OR bbjc LIKE '综%')", unit).Rows)
             {
-                cols.Append(", entry").Append(i.ToString("000"));
-                sums.Append(", sum(entry").Append(i.ToString("000")).Append(")");
+                reports.Add(r["TCODE"].ToString());
             }
-            Db.Execute("DELETE FROM data_date WHERE unit = @p0 AND d18_date = @p1 AND report_name IN ('ZX1', 'ZX2') " +
-                "AND EXISTS (SELECT 1 FROM data_date WHERE unit = @p0 AND d18_date = @p1 AND report_name IN ('BX1', 'QX1', 'BX2', 'QX2'))", unit, day);
-            int n = Db.Execute("INSERT INTO data_date (d18_date, report_name, unit" + cols + ") " +
-                "SELECT @p1, 'ZX' || substr(report_name, 3), @p0" + sums + " FROM data_date " +
-                "WHERE unit = @p0 AND d18_date = @p1 AND report_name IN ('BX1', 'QX1', 'BX2', 'QX2') GROUP BY substr(report_name, 3)", unit, day);
-            return n > 0 ? Ok(null) : new Result(false, "没有" + day.ToString("yyyy-MM-dd") + "的货报数据", null);
+            return EighteenTJCreateMgr.Build(unit, day, reports) > 0 ? Ok(null)
+                : new Result(false, "没有" + day.ToString("yyyy-MM-dd") + "的货报数据", null);
         }
     }
 }
