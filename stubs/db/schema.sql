@@ -1,991 +1,235 @@
 -- Stand-in for the station's Oracle database: the tables and columns that the jobs read and
 -- write, as their callers name them, and what PostgreSQL lacks of Oracle's SQL.
+-- Codes and dates the code treats as text are varchar; column names lower-case (Db.Table
+-- upper-cases the names it returns, as Oracle did).
 
--- Oracle's one-row table and the functions the client's SQL calls.
+-- ---------------------------------------------------------------------------------------------
+-- Oracle compatibility
+-- ---------------------------------------------------------------------------------------------
+-- Oracle's one-row table.
 CREATE VIEW dual AS SELECT 'X'::varchar AS dummy, LOCALTIMESTAMP(0)::timestamp AS sysdate;
+-- nvl(a, b): b where a is NULL.
+CREATE FUNCTION nvl(anycompatible, anycompatible) RETURNS anycompatible
+  AS 'SELECT coalesce($1, $2)' LANGUAGE sql IMMUTABLE;
+-- decode(e, s, r[, d]): r where e equals s (NULL equals NULL, as in Oracle), else d.
+CREATE FUNCTION decode(anyelement, anyelement, anycompatible, anycompatible) RETURNS anycompatible
+  AS 'SELECT CASE WHEN $1 IS NOT DISTINCT FROM $2 THEN $3 ELSE $4 END' LANGUAGE sql IMMUTABLE;
+CREATE FUNCTION decode(anyelement, anyelement, anycompatible) RETURNS anycompatible
+  AS 'SELECT CASE WHEN $1 IS NOT DISTINCT FROM $2 THEN $3 END' LANGUAGE sql IMMUTABLE;
+-- to_char(n): the number as text.
+CREATE FUNCTION to_char(numeric) RETURNS text AS 'SELECT $1::text' LANGUAGE sql IMMUTABLE;
+-- date + days (HD_RXC: zyjssj+(0.25*1)).
+CREATE FUNCTION ora_add_days(timestamp, numeric) RETURNS timestamp
+  AS $$ SELECT $1 + $2 * interval '1 day' $$ LANGUAGE sql IMMUTABLE;
+CREATE OPERATOR + (LEFTARG = timestamp, RIGHTARG = numeric, FUNCTION = ora_add_days);
+-- SUM of a text column of numbers (SUM(ZAZ)).
+CREATE FUNCTION ora_sum_text(numeric, varchar) RETURNS numeric
+  AS $$ SELECT CASE WHEN $2 IS NULL OR $2 = '' THEN $1 ELSE coalesce($1, 0) + $2::numeric END $$ LANGUAGE sql IMMUTABLE;
+CREATE AGGREGATE sum(varchar) (SFUNC = ora_sum_text, STYPE = numeric);
 
+-- ---------------------------------------------------------------------------------------------
+-- The shell and the application server
+-- ---------------------------------------------------------------------------------------------
 -- The shell's configuration: key, value (a station's ledger date is "<station>.QJRQ").
 CREATE TABLE configuration (ckey varchar(100) PRIMARY KEY, cvalue varchar(400));
-
--- 阶段计划: a station's stage plan rows, arrivals (DFB=D), departures (F) and key notes (Z).
-CREATE TABLE hd_jdjh (
-  zmlm varchar(10), rq varchar(8), jdsj varchar(4), dfb varchar(1), swh integer,
-  cc varchar(20), jcxh varchar(20), sj varchar(10), gd varchar(10), cs integer,
-  clly varchar(40), bznr varchar(200), zdsy varchar(400));
-
 -- Locks of the application server (GJHLockMgr): kind "HD" (ledger, record) or "CH" (car).
 CREATE TABLE gjh_lock (
   zmlm varchar(10), kind varchar(10), item varchar(60), session_id varchar(60), gwmc varchar(40),
   PRIMARY KEY (zmlm, kind, item));
 
--- <issue 4>: Oracle functions of the client's SQL; the dictionaries of the pickers and lookups
--- (stations, bureaus, goods, goods categories, car kinds, shippers), cars, freight tickets, car
--- requests, the loading/unloading ledger hy_zxqj and its monthly statistics qj_tj_1.
--- nvl(a, b): b where a is NULL.
-CREATE OR REPLACE FUNCTION nvl(anycompatible, anycompatible) RETURNS anycompatible
-  AS 'SELECT coalesce($1, $2)' LANGUAGE sql IMMUTABLE;
--- decode(e, s, r[, d]): r where e equals s (NULL equals NULL, as in Oracle), else d.
-CREATE OR REPLACE FUNCTION decode(anyelement, anyelement, anycompatible, anycompatible) RETURNS anycompatible
-  AS 'SELECT CASE WHEN $1 IS NOT DISTINCT FROM $2 THEN $3 ELSE $4 END' LANGUAGE sql IMMUTABLE;
-CREATE OR REPLACE FUNCTION decode(anyelement, anyelement, anycompatible) RETURNS anycompatible
-  AS 'SELECT CASE WHEN $1 IS NOT DISTINCT FROM $2 THEN $3 END' LANGUAGE sql IMMUTABLE;
--- to_char(n): the number as text.
-CREATE OR REPLACE FUNCTION to_char(numeric) RETURNS text AS 'SELECT $1::text' LANGUAGE sql IMMUTABLE;
-
+-- ---------------------------------------------------------------------------------------------
+-- Dictionaries
+-- ---------------------------------------------------------------------------------------------
 -- 站名: telegraph code dblm, name zm, pinyin code pym, bureau ljdm, sub-bureau fjdm.
-CREATE TABLE IF NOT EXISTS pg_zm (dblm varchar(10) PRIMARY KEY);
-ALTER TABLE pg_zm ADD COLUMN IF NOT EXISTS zm varchar(40);
-ALTER TABLE pg_zm ADD COLUMN IF NOT EXISTS pym varchar(20);
-ALTER TABLE pg_zm ADD COLUMN IF NOT EXISTS ljdm varchar(10);
-ALTER TABLE pg_zm ADD COLUMN IF NOT EXISTS fjdm varchar(10);
+CREATE TABLE pg_zm (dblm varchar(10) PRIMARY KEY, zm varchar(40), pym varchar(20), ljdm varchar(10), fjdm varchar(10));
 -- 路局: code ljdm, short name ljjc.
-CREATE TABLE IF NOT EXISTS pg_jm (ljdm varchar(10) PRIMARY KEY);
-ALTER TABLE pg_jm ADD COLUMN IF NOT EXISTS ljjc varchar(20);
+CREATE TABLE pg_jm (ljdm varchar(10) PRIMARY KEY, ljjc varchar(20));
+-- Bureaus of the car dashboard: code (a car's DJ) and name.
+CREATE TABLE b_jm (key varchar(20) PRIMARY KEY, name varchar(40));
 -- 品名: code dm (its first two characters are the category), name pm, pinyin code pym,
 -- jybz '1' for fresh goods that need quarantine.
-CREATE TABLE IF NOT EXISTS pg_pm (dm varchar(10) PRIMARY KEY);
-ALTER TABLE pg_pm ADD COLUMN IF NOT EXISTS pm varchar(40);
-ALTER TABLE pg_pm ADD COLUMN IF NOT EXISTS pym varchar(20);
-ALTER TABLE pg_pm ADD COLUMN IF NOT EXISTS jybz varchar(1);
+CREATE TABLE pg_pm (dm varchar(10) PRIMARY KEY, pm varchar(40), pym varchar(20), jybz varchar(1));
 -- 品类: code dldm, name hzdl.
-CREATE TABLE IF NOT EXISTS pg_pmdl (dldm varchar(10) PRIMARY KEY);
-ALTER TABLE pg_pmdl ADD COLUMN IF NOT EXISTS hzdl varchar(40);
--- 车种: code dm, short name jm, kind code czm, class khbz, tare zz, owner sz.
-CREATE TABLE IF NOT EXISTS pg_cz (dm varchar(10) PRIMARY KEY);
-ALTER TABLE pg_cz ADD COLUMN IF NOT EXISTS jm varchar(10);
-ALTER TABLE pg_cz ADD COLUMN IF NOT EXISTS czm varchar(10);
+CREATE TABLE pg_pmdl (dldm varchar(10) PRIMARY KEY, hzdl varchar(40));
+-- 车种: code dm, short name jm, kind code czm.
+CREATE TABLE pg_cz (dm varchar(10) PRIMARY KEY, jm varchar(10), czm varchar(10));
+-- Car kinds by car number range qsch..zzch.
+CREATE TABLE pg_czzd (qsch varchar(10) PRIMARY KEY, zzch varchar(10), czm varchar(10), jm varchar(10));
 -- 收发货人: code dm, pinyin code pym, full name hzqc.
-CREATE TABLE IF NOT EXISTS pg_sfhr (dm varchar(20) PRIMARY KEY);
-ALTER TABLE pg_sfhr ADD COLUMN IF NOT EXISTS pym varchar(20);
-ALTER TABLE pg_sfhr ADD COLUMN IF NOT EXISTS hzqc varchar(100);
--- 车辆库: the cars of a station (xzc '1' while the car is on site).
-CREATE TABLE IF NOT EXISTS b_clk (cid varchar(30) PRIMARY KEY);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS zmlm varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS ch varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS cz varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS czjm varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS yz varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS ddcc varchar(20);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS ddrq varchar(20);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS pm varchar(40);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS pmdm varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS fzh varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS dzh varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS zaiz varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS fhr varchar(100);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS shr varchar(100);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS xzc varchar(1);
--- 货票: ticket number hph, arrival/departure dfb, stations, goods, pieces, weight, shipper and
--- consignee, sheets sfpbs and seals sfpb1..sfpb4.
-CREATE TABLE IF NOT EXISTS hy_hp (hpid varchar(30) PRIMARY KEY);
-ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS hph varchar(20);
-ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS dfb varchar(1);
-ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS fzh varchar(10);
-ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS dzh varchar(10);
-ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS pmdm varchar(10);
-ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS pm varchar(40);
-ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS hjjs varchar(10);
-ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS hjzl varchar(10);
-ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS srhz varchar(100);
-ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS frhz varchar(100);
-ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS sfpbs varchar(4);
-ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS sfpb1 varchar(20);
-ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS sfpb2 varchar(20);
-ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS sfpb3 varchar(20);
-ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS sfpb4 varchar(20);
--- 运货五: the approved car requests (plans) of a loading date zcrq.
-CREATE TABLE IF NOT EXISTS hy_yh5 (pk varchar(40) PRIMARY KEY);
--- <issue 13>: car analyses (HD_Qbcsfx, HD_Dbcsfx) and daily unloading (HD_RXC).
--- Oracle's date + days (HD_RXC: zyjssj+(0.25*1)) and DECODE(x, a, then, else).
-CREATE OR REPLACE FUNCTION ora_add_days(timestamp, numeric) RETURNS timestamp
-  AS $$ SELECT $1 + $2 * interval '1 day' $$ LANGUAGE sql IMMUTABLE;
-DO $$ BEGIN
-  CREATE OPERATOR + (LEFTARG = timestamp, RIGHTARG = numeric, FUNCTION = ora_add_days);
-EXCEPTION WHEN duplicate_function THEN NULL; END $$;
-CREATE OR REPLACE FUNCTION decode(anyelement, anyelement, anycompatible, anycompatible) RETURNS anycompatible
-  AS $$ SELECT CASE WHEN $1 IS NOT DISTINCT FROM $2 THEN $3 ELSE $4 END $$ LANGUAGE sql IMMUTABLE;
--- Report lists (确报 CCH_YSDBML, 到报 CCH_LSDBML) of the station FBZMLM names, and their wagons.
-CREATE TABLE IF NOT EXISTS cch_ysdbml (qbid varchar(40) PRIMARY KEY);
-CREATE TABLE IF NOT EXISTS cch_lsdbml (qbid varchar(40) PRIMARY KEY);
-CREATE TABLE IF NOT EXISTS cch_ysdbzw (qbid varchar(40), swh integer, PRIMARY KEY (qbid, swh));
-CREATE TABLE IF NOT EXISTS cch_lsdbzw (qbid varchar(40), swh integer, PRIMARY KEY (qbid, swh));
-DO $$ DECLARE t text; BEGIN
-  FOREACH t IN ARRAY ARRAY['cch_ysdbml', 'cch_lsdbml'] LOOP
-    EXECUTE 'ALTER TABLE ' || t || ' ADD COLUMN IF NOT EXISTS fbzmlm varchar(10), ADD COLUMN IF NOT EXISTS zmlm varchar(10),'
-      ' ADD COLUMN IF NOT EXISTS cc varchar(20), ADD COLUMN IF NOT EXISTS dfbrq timestamp, ADD COLUMN IF NOT EXISTS clzs integer,'
-      ' ADD COLUMN IF NOT EXISTS blzd1 varchar(20)';
-  END LOOP;
-  FOREACH t IN ARRAY ARRAY['cch_ysdbzw', 'cch_lsdbzw'] LOOP
-    EXECUTE 'ALTER TABLE ' || t || ' ADD COLUMN IF NOT EXISTS ch varchar(10), ADD COLUMN IF NOT EXISTS cz varchar(10),'
-      ' ADD COLUMN IF NOT EXISTS czjm varchar(4), ADD COLUMN IF NOT EXISTS czlb varchar(10), ADD COLUMN IF NOT EXISTS dzh varchar(10),'
-      ' ADD COLUMN IF NOT EXISTS dzm varchar(20), ADD COLUMN IF NOT EXISTS pm varchar(40), ADD COLUMN IF NOT EXISTS fzm varchar(20),'
-      ' ADD COLUMN IF NOT EXISTS zaiz numeric(8,1), ADD COLUMN IF NOT EXISTS ziz numeric(8,1), ADD COLUMN IF NOT EXISTS hc numeric(8,1),'
-      ' ADD COLUMN IF NOT EXISTS jsl varchar(100), ADD COLUMN IF NOT EXISTS fxh varchar(10), ADD COLUMN IF NOT EXISTS fybz varchar(2),'
-      ' ADD COLUMN IF NOT EXISTS kzbz varchar(2), ADD COLUMN IF NOT EXISTS fyym varchar(4)';
-  END LOOP;
-END $$;
--- <issue 12>: car dashboards (FreightDyInfo, FreightDyInfoVer2).
+CREATE TABLE pg_sfhr (dm varchar(20) PRIMARY KEY, pym varchar(20), hzqc varchar(100));
+-- Fee codes.
+CREATE TABLE pg_fyym (dm varchar(4) PRIMARY KEY, mc varchar(40));
+-- Direction codes of the stations.
+CREATE TABLE jfzmpym (dblm varchar(10) PRIMARY KEY, fxh varchar(10), fxh1 varchar(10));
 -- Directions of a station (DirectionMgr): a car's direction code FXH and the direction's name.
-CREATE TABLE IF NOT EXISTS b_fx (zmlm varchar(10), fxh varchar(10), fxmc varchar(40), PRIMARY KEY (zmlm, fxh));
--- The station's cars (QZGDMgr YJXT): XZC '1' on the station, KZBZ '1' loaded, FYBZ/JYBZ the
--- out-of-use and inspection flags, DDRQ the arrival time 'yyyy-MM-dd HH:mm:ss'.
-CREATE TABLE IF NOT EXISTS b_clk (cid varchar(30) PRIMARY KEY);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS zmlm varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS xzc varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS kzbz varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS fybz varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS jybz varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS ch varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS cz varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS czjm varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS cl varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS dj varchar(20);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS yz varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS hc varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS wpdm varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS zaiz varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS dzh varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS dzm varchar(40);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS dfj varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS pmdm varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS shr varchar(100);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS fhr varchar(100);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS xgd varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS jsl varchar(200);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS fxh varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS pldm varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS pm varchar(40);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS ct varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS fzh varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS fzm varchar(40);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS hph varchar(20);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS js varchar(200);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS ddcc varchar(20);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS ddrq varchar(20);
--- The cars' places on the station's tracks, and the tracks.
-CREATE TABLE IF NOT EXISTS b_gdsy (cid varchar(30) PRIMARY KEY);
-ALTER TABLE b_gdsy ADD COLUMN IF NOT EXISTS zmlm varchar(10);
-ALTER TABLE b_gdsy ADD COLUMN IF NOT EXISTS gdm varchar(10);
-ALTER TABLE b_gdsy ADD COLUMN IF NOT EXISTS gdmc varchar(20);
-ALTER TABLE b_gdsy ADD COLUMN IF NOT EXISTS swh integer;
-CREATE TABLE IF NOT EXISTS b_gdml (zmlm varchar(10), gdm varchar(10), gdmc varchar(20), PRIMARY KEY (zmlm, gdm));
--- Bureaus: code (a car's DJ) and name.
-CREATE TABLE IF NOT EXISTS b_jm (key varchar(20) PRIMARY KEY, name varchar(40));
+CREATE TABLE b_fx (zmlm varchar(10), fxh varchar(10), fxmc varchar(40), PRIMARY KEY (zmlm, fxh));
+-- Job types of the loading/unloading ledger.
+CREATE TABLE dp_hdzxzl (zxdm varchar(2) PRIMARY KEY, zxzl varchar(40));
+-- A station's tracks.
+CREATE TABLE b_gdml (zmlm varchar(10), gdm varchar(10), gdmc varchar(20), PRIMARY KEY (zmlm, gdm));
 -- Alarm rules of the car dashboard (JSLMgr).
-CREATE TABLE IF NOT EXISTS b_jsl (zmlm varchar(10), cxlevel varchar(2), cxtype varchar(20), cxvalue varchar(40),
+CREATE TABLE b_jsl (zmlm varchar(10), cxlevel varchar(2), cxtype varchar(20), cxvalue varchar(40),
   cxsymbol varchar(2), cxshow varchar(100), PRIMARY KEY (zmlm, cxtype, cxvalue));
--- <issue 11>: 货运施封管理 (HY_SFGL, HYSfhMgr)
--- 施封号: one row a seal number; FHLX 出发/到达, ZT 正常/损坏/使用, JCDID the in/out list (hy_sfjcd.pk).
-CREATE TABLE IF NOT EXISTS hy_sfgl (
-  pk varchar(60) PRIMARY KEY, zmlm varchar(10), fh varchar(40), fhlx varchar(10), zt varchar(10),
-  rkgw varchar(40), rkrq timestamp(0), ckgw varchar(40), ckrq timestamp(0), qlr varchar(40),
-  syrq timestamp(0), syr varchar(40), ch varchar(20), jcdid varchar(60));
--- 施封号进出单: the in/out lists; JCBZ 进/出/到达, QSHM-ZZHM the range, SL the count, SYSL the count issued.
-CREATE TABLE IF NOT EXISTS hy_sfjcd (
-  pk varchar(60) PRIMARY KEY, zmlm varchar(10), jcbz varchar(10), qshm varchar(40), zzhm varchar(40),
-  sl integer, sysl integer, blr varchar(40), blgw varchar(40), jcrq timestamp(0));
--- <issue 10>: 运货五 car requests (JH_YH5): waybills, requests, plan numbers, request numbers.
--- 运单: a station's waybills of a date; GKZH "1" once a request is made from it; PZ Z or J.
-CREATE TABLE IF NOT EXISTS hy_zypk (
-  hpid varchar(20) PRIMARY KEY, zmlm varchar(10), rq varchar(8), jhyh varchar(20), gkzm varchar(4),
-  pm varchar(40), pmdm varchar(10), frhz varchar(100), srhz varchar(100), fzh varchar(10),
-  fzm varchar(40), dzh varchar(10), dzm varchar(40), pz varchar(1), hjzl integer, gkzh varchar(1));
--- 运货五: the car requests (QQ*) of a loading date ZCRQ and their approvals (PZ*); SBBZ "1" once reported.
-CREATE TABLE IF NOT EXISTS hy_yh5 (pk varchar(60) PRIMARY KEY);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pzycfh varchar(20);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS sbbz varchar(1);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS qqlx varchar(1);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS fzhzzm varchar(40);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS fhdwmc varchar(100);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS dzhzzm varchar(40);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS shdwmc varchar(100);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS qqcz varchar(4);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS qqcs integer;
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS qqds integer;
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pzcz varchar(4);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pzcs integer;
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pzds integer;
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS zcrq varchar(8);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pzycfh varchar(20);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS fz varchar(10);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS fzhzzm varchar(40);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS dz varchar(10);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS dzhzzm varchar(40);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS fhdwmc varchar(100);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS shdwmc varchar(100);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pm varchar(10);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS hzpm varchar(40);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pzcs integer;
--- 装卸七甲: the loading (zxbz Z) and unloading (X) ledger of a station, by date qjrq; tjrq is
--- set when the day is posted.
-CREATE TABLE IF NOT EXISTS hy_zxqj (pk varchar(40) PRIMARY KEY);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zmlm varchar(10);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zxbz varchar(1);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS qjrq varchar(8);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS tjrq varchar(8);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS jhh varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS jhid varchar(40);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS cid varchar(30);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS ch varchar(10);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS cz varchar(10);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS czjm varchar(10);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS pm varchar(40);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS pl varchar(40);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS fzm varchar(40);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS dzm varchar(40);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS dj varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zaz varchar(10);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS hph varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS gddm varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS pbs varchar(4);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS fhr varchar(100);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS shr varchar(100);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS ddcc varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS ddsj varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS drsj varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zcsj varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zwsj varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS kxsj varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS xwsj varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS dcsj varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zbr varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS bc varchar(10);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS yz varchar(10);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS bz varchar(200);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zcbz varchar(10);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS xcbz varchar(10);
 
--- <issue 7>: the loading/unloading plan 装卸七甲 (HD_Zxjh): the plan rows hy_zxqj (its own time columns
--- as timestamps), the cars b_clk and their tracks b_gdsy, the car snapshots of
--- work end hy_clzk, the station's tracks b_gdml, car kinds by number range pg_czzd, job types
--- dp_hdzxzl, direction codes of stations jfzmpym, and the key sequence of plan rows.
-CREATE TABLE IF NOT EXISTS hy_zxqj (pk varchar(40) PRIMARY KEY);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zmlm varchar(10);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS qjrq varchar(8);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zxbz varchar(1);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zxdm varchar(2);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zxzl varchar(40);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS cid varchar(30);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS ch varchar(10);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS cz varchar(10);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS czjm varchar(10);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS yz varchar(10);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS gddm varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS fzh varchar(10);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS fzm varchar(40);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS fjm varchar(10);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS fj varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS ffjm varchar(10);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS dzh varchar(10);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS dzm varchar(40);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS djm varchar(10);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS dj varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS dfjm varchar(10);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS pm varchar(40);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS pmdm varchar(10);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS pldm varchar(10);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS pl varchar(40);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS fhr varchar(100);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS shr varchar(100);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zaz varchar(10);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zjs varchar(10);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS sfpbh varchar(100);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS sfpbs varchar(4);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS hph varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS hpid varchar(30);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS gwm varchar(40);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS bc varchar(10);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zbr varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS state varchar(2);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS bz varchar(200);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zzfah varchar(40);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zyzxbz varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS hwdm varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS ddcc varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS jhh varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS jhid varchar(40);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS tjrq varchar(8);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS ddsj varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS drsj varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zykssj timestamp;
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zyjssj timestamp;
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS dcsj varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zypbsj timestamp;
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS xdsj timestamp;
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS bdsj timestamp;
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS bzsj timestamp;
-CREATE TABLE IF NOT EXISTS b_clk (cid varchar(30) PRIMARY KEY);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS zmlm varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS ch varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS cz varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS czjm varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS yz varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS ddcc varchar(20);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS ddrq varchar(20);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS pmdm varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS pm varchar(40);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS pldm varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS fzh varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS fzm varchar(40);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS dzh varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS dzm varchar(40);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS dj varchar(20);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS dfj varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS zaiz varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS fhr varchar(100);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS shr varchar(100);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS ct varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS kzbz varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS fxh varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS fxh2 varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS zdzh varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS zdzm varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS pb varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS xgd varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS jsl varchar(200);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS sfh varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS pbh1 varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS pbh2 varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS pbh3 varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS pbh4 varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS wpdm varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS shrjc varchar(40);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS fhrjc varchar(40);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS hph varchar(20);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS hpid varchar(30);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS xzc varchar(10);
-CREATE TABLE IF NOT EXISTS hy_clzk (zyid varchar(40) PRIMARY KEY);
-ALTER TABLE hy_clzk ADD COLUMN IF NOT EXISTS cid varchar(30);
-ALTER TABLE hy_clzk ADD COLUMN IF NOT EXISTS zaiz varchar(10);
-ALTER TABLE hy_clzk ADD COLUMN IF NOT EXISTS kzbz varchar(10);
-ALTER TABLE hy_clzk ADD COLUMN IF NOT EXISTS dzh varchar(10);
-ALTER TABLE hy_clzk ADD COLUMN IF NOT EXISTS dzm varchar(40);
-ALTER TABLE hy_clzk ADD COLUMN IF NOT EXISTS dj varchar(20);
-ALTER TABLE hy_clzk ADD COLUMN IF NOT EXISTS dfj varchar(10);
-ALTER TABLE hy_clzk ADD COLUMN IF NOT EXISTS fxh varchar(10);
-ALTER TABLE hy_clzk ADD COLUMN IF NOT EXISTS fxh2 varchar(10);
-ALTER TABLE hy_clzk ADD COLUMN IF NOT EXISTS pm varchar(40);
-ALTER TABLE hy_clzk ADD COLUMN IF NOT EXISTS shr varchar(100);
-ALTER TABLE hy_clzk ADD COLUMN IF NOT EXISTS fzh varchar(10);
-ALTER TABLE hy_clzk ADD COLUMN IF NOT EXISTS fzm varchar(40);
-ALTER TABLE hy_clzk ADD COLUMN IF NOT EXISTS pb varchar(10);
-ALTER TABLE hy_clzk ADD COLUMN IF NOT EXISTS jsl varchar(200);
-ALTER TABLE hy_clzk ADD COLUMN IF NOT EXISTS sfh varchar(10);
-ALTER TABLE hy_clzk ADD COLUMN IF NOT EXISTS pbh1 varchar(10);
-ALTER TABLE hy_clzk ADD COLUMN IF NOT EXISTS pbh2 varchar(10);
-ALTER TABLE hy_clzk ADD COLUMN IF NOT EXISTS pbh3 varchar(10);
-ALTER TABLE hy_clzk ADD COLUMN IF NOT EXISTS pbh4 varchar(10);
-ALTER TABLE hy_clzk ADD COLUMN IF NOT EXISTS pmdm varchar(10);
-ALTER TABLE hy_clzk ADD COLUMN IF NOT EXISTS pldm varchar(10);
-ALTER TABLE hy_clzk ADD COLUMN IF NOT EXISTS wpdm varchar(10);
-ALTER TABLE hy_clzk ADD COLUMN IF NOT EXISTS shrjc varchar(40);
-ALTER TABLE hy_clzk ADD COLUMN IF NOT EXISTS ct varchar(10);
-ALTER TABLE hy_clzk ADD COLUMN IF NOT EXISTS xgd varchar(10);
-ALTER TABLE hy_clzk ADD COLUMN IF NOT EXISTS fhr varchar(100);
-ALTER TABLE hy_clzk ADD COLUMN IF NOT EXISTS fhrjc varchar(40);
-ALTER TABLE hy_clzk ADD COLUMN IF NOT EXISTS hph varchar(20);
-CREATE TABLE IF NOT EXISTS b_gdsy (cid varchar(30) PRIMARY KEY);
-ALTER TABLE b_gdsy ADD COLUMN IF NOT EXISTS zmlm varchar(10);
-ALTER TABLE b_gdsy ADD COLUMN IF NOT EXISTS gdm varchar(10);
-ALTER TABLE b_gdsy ADD COLUMN IF NOT EXISTS gdmc varchar(20);
-ALTER TABLE b_gdsy ADD COLUMN IF NOT EXISTS swh integer;
-CREATE TABLE IF NOT EXISTS b_gdml (zmlm varchar(10), gdm varchar(10), gdmc varchar(20), PRIMARY KEY (zmlm, gdm));
-CREATE TABLE IF NOT EXISTS pg_czzd (qsch varchar(10) PRIMARY KEY);
-ALTER TABLE pg_czzd ADD COLUMN IF NOT EXISTS zzch varchar(10);
-ALTER TABLE pg_czzd ADD COLUMN IF NOT EXISTS czm varchar(10);
-ALTER TABLE pg_czzd ADD COLUMN IF NOT EXISTS jm varchar(10);
-CREATE TABLE IF NOT EXISTS dp_hdzxzl (zxdm varchar(2) PRIMARY KEY);
-ALTER TABLE dp_hdzxzl ADD COLUMN IF NOT EXISTS zxzl varchar(40);
-CREATE TABLE IF NOT EXISTS jfzmpym (dblm varchar(10) PRIMARY KEY);
-ALTER TABLE jfzmpym ADD COLUMN IF NOT EXISTS fxh varchar(10);
-ALTER TABLE jfzmpym ADD COLUMN IF NOT EXISTS fxh1 varchar(10);
-CREATE SEQUENCE IF NOT EXISTS tjhqj_seq;
--- 运货五 columns that the 运货五 panel (HD_AppYHW) shows: request kind, bureau, category.
-CREATE TABLE IF NOT EXISTS hy_yh5 (pk varchar(40) PRIMARY KEY);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS qqlx varchar(1);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS dj varchar(20);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS djhz varchar(20);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS hzpl varchar(40);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS zcrq varchar(8);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pzycfh varchar(20);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS fz varchar(10);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS fzhzzm varchar(40);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS dz varchar(10);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS dzhzzm varchar(40);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS fhdwmc varchar(100);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS shdwmc varchar(100);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pm varchar(10);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS hzpm varchar(40);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pzcs integer;
--- 装卸七甲: the loading (zxbz Z) and unloading (X) ledger of a station, by date qjrq; tjrq is
--- set when the day is posted.
-CREATE TABLE IF NOT EXISTS hy_zxqj (pk varchar(40) PRIMARY KEY);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zmlm varchar(10);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zxbz varchar(1);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS qjrq varchar(8);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS tjrq varchar(8);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS jhh varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS jhid varchar(40);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS cid varchar(30);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS ch varchar(10);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS cz varchar(10);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS czjm varchar(10);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS pm varchar(40);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS pl varchar(40);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS fzm varchar(40);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS dzm varchar(40);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS dj varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zaz varchar(10);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS hph varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS gddm varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS pbs varchar(4);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS fhr varchar(100);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS shr varchar(100);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS ddcc varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS ddsj varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS drsj varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zcsj varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zwsj varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS kxsj varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS xwsj varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS dcsj varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zbr varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS bc varchar(10);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS yz varchar(10);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS bz varchar(200);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zcbz varchar(10);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS xcbz varchar(10);
--- <issue 8>: the loading/unloading work sheet 装卸作业大表 (HD_Zxzy): its columns of the ledger
--- hy_zxqj (times as text or timestamps), of the cars b_clk and their tracks b_gdsy, of the tickets hy_hp (by car)
--- and of the plans hy_yh5.
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS state varchar(10);
-ALTER TABLE hy_zxqj ALTER COLUMN state TYPE varchar(10);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS pmdm varchar(10);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS pldm varchar(10);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS fzh varchar(10);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS dzh varchar(10);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zjs varchar(10);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS sfpbh varchar(100);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS sfpbs varchar(4);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS hpid varchar(30);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zxzl varchar(40);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zzfzh varchar(10);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS xjhbz varchar(1);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS gxcbz varchar(1);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zyzxbz varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zyzxbz2 varchar(1);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS hwdm varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS ddsj varchar(30);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS drsj varchar(30);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zykssj varchar(30);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zyjssj varchar(30);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS dcsj varchar(30);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zypbsj varchar(30);
-ALTER TABLE hy_zxqj ALTER COLUMN ddsj TYPE varchar(30), ALTER COLUMN drsj TYPE varchar(30), ALTER COLUMN dcsj TYPE varchar(30);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS blzd1 varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS js varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS sfpbh varchar(100);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS sfpbs varchar(4);
-CREATE TABLE IF NOT EXISTS b_gdsy (cid varchar(30) PRIMARY KEY);
-ALTER TABLE b_gdsy ADD COLUMN IF NOT EXISTS zmlm varchar(10);
-ALTER TABLE b_gdsy ADD COLUMN IF NOT EXISTS gdm varchar(10);
-ALTER TABLE b_gdsy ADD COLUMN IF NOT EXISTS gdmc varchar(20);
-ALTER TABLE b_gdsy ADD COLUMN IF NOT EXISTS swh integer;
-ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS ch varchar(10);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS qqlx varchar(1);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pzcz varchar(10);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pzds varchar(10);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS djhz varchar(20);
--- The arrival (到报 cch_lsdbml) and confirmed (确报 cch_ysdbml) reports for a station fbzmlm, and
--- their cars by position swh.
-CREATE TABLE IF NOT EXISTS cch_lsdbml (qbid varchar(40) PRIMARY KEY);
-CREATE TABLE IF NOT EXISTS cch_ysdbml (qbid varchar(40) PRIMARY KEY);
-CREATE TABLE IF NOT EXISTS cch_lsdbzw (qbid varchar(40), swh integer, PRIMARY KEY (qbid, swh));
-CREATE TABLE IF NOT EXISTS cch_ysdbzw (qbid varchar(40), swh integer, PRIMARY KEY (qbid, swh));
-ALTER TABLE cch_lsdbml ADD COLUMN IF NOT EXISTS fbzmlm varchar(10), ADD COLUMN IF NOT EXISTS cc varchar(20), ADD COLUMN IF NOT EXISTS dfbrq timestamp;
-ALTER TABLE cch_ysdbml ADD COLUMN IF NOT EXISTS fbzmlm varchar(10), ADD COLUMN IF NOT EXISTS cc varchar(20), ADD COLUMN IF NOT EXISTS dfbrq timestamp;
-ALTER TABLE cch_lsdbzw ADD COLUMN IF NOT EXISTS ch varchar(10), ADD COLUMN IF NOT EXISTS cz varchar(10), ADD COLUMN IF NOT EXISTS dzh varchar(10),
-  ADD COLUMN IF NOT EXISTS dzm varchar(20), ADD COLUMN IF NOT EXISTS pm varchar(40), ADD COLUMN IF NOT EXISTS fzm varchar(20), ADD COLUMN IF NOT EXISTS zaiz numeric(8,1);
-ALTER TABLE cch_ysdbzw ADD COLUMN IF NOT EXISTS ch varchar(10), ADD COLUMN IF NOT EXISTS cz varchar(10), ADD COLUMN IF NOT EXISTS dzh varchar(10),
-  ADD COLUMN IF NOT EXISTS dzm varchar(20), ADD COLUMN IF NOT EXISTS pm varchar(40), ADD COLUMN IF NOT EXISTS fzm varchar(20), ADD COLUMN IF NOT EXISTS zaiz numeric(8,1);
--- <issue 13>: car analyses (HD_Qbcsfx, HD_Dbcsfx) and daily unloading (HD_RXC).
--- Oracle's date + days (HD_RXC: zyjssj+(0.25*1)) and DECODE(x, a, then, else).
-CREATE OR REPLACE FUNCTION ora_add_days(timestamp, numeric) RETURNS timestamp
-  AS $$ SELECT $1 + $2 * interval '1 day' $$ LANGUAGE sql IMMUTABLE;
-DO $$ BEGIN
-  CREATE OPERATOR + (LEFTARG = timestamp, RIGHTARG = numeric, FUNCTION = ora_add_days);
-EXCEPTION WHEN duplicate_function THEN NULL; END $$;
-CREATE OR REPLACE FUNCTION decode(anyelement, anyelement, anycompatible, anycompatible) RETURNS anycompatible
-  AS $$ SELECT CASE WHEN $1 IS NOT DISTINCT FROM $2 THEN $3 ELSE $4 END $$ LANGUAGE sql IMMUTABLE;
--- Report lists (确报 CCH_YSDBML, 到报 CCH_LSDBML) of the station FBZMLM names, and their wagons.
-CREATE TABLE IF NOT EXISTS cch_ysdbml (qbid varchar(40) PRIMARY KEY);
-CREATE TABLE IF NOT EXISTS cch_lsdbml (qbid varchar(40) PRIMARY KEY);
-CREATE TABLE IF NOT EXISTS cch_ysdbzw (qbid varchar(40), swh integer, PRIMARY KEY (qbid, swh));
-CREATE TABLE IF NOT EXISTS cch_lsdbzw (qbid varchar(40), swh integer, PRIMARY KEY (qbid, swh));
-DO $$ DECLARE t text; BEGIN
-  FOREACH t IN ARRAY ARRAY['cch_ysdbml', 'cch_lsdbml'] LOOP
-    EXECUTE 'ALTER TABLE ' || t || ' ADD COLUMN IF NOT EXISTS fbzmlm varchar(10), ADD COLUMN IF NOT EXISTS zmlm varchar(10),'
-      ' ADD COLUMN IF NOT EXISTS cc varchar(20), ADD COLUMN IF NOT EXISTS dfbrq timestamp, ADD COLUMN IF NOT EXISTS clzs integer,'
-      ' ADD COLUMN IF NOT EXISTS blzd1 varchar(20)';
-  END LOOP;
-  FOREACH t IN ARRAY ARRAY['cch_ysdbzw', 'cch_lsdbzw'] LOOP
-    EXECUTE 'ALTER TABLE ' || t || ' ADD COLUMN IF NOT EXISTS ch varchar(10), ADD COLUMN IF NOT EXISTS cz varchar(10),'
-      ' ADD COLUMN IF NOT EXISTS czjm varchar(4), ADD COLUMN IF NOT EXISTS czlb varchar(10), ADD COLUMN IF NOT EXISTS dzh varchar(10),'
-      ' ADD COLUMN IF NOT EXISTS dzm varchar(20), ADD COLUMN IF NOT EXISTS pm varchar(40), ADD COLUMN IF NOT EXISTS fzm varchar(20),'
-      ' ADD COLUMN IF NOT EXISTS zaiz numeric(8,1), ADD COLUMN IF NOT EXISTS ziz numeric(8,1), ADD COLUMN IF NOT EXISTS hc numeric(8,1),'
-      ' ADD COLUMN IF NOT EXISTS jsl varchar(100), ADD COLUMN IF NOT EXISTS fxh varchar(10), ADD COLUMN IF NOT EXISTS fybz varchar(2),'
-      ' ADD COLUMN IF NOT EXISTS kzbz varchar(2), ADD COLUMN IF NOT EXISTS fyym varchar(4)';
-  END LOOP;
-END $$;
--- <issue 12>: car dashboards (FreightDyInfo, FreightDyInfoVer2).
--- Directions of a station (DirectionMgr): a car's direction code FXH and the direction's name.
-CREATE TABLE IF NOT EXISTS b_fx (zmlm varchar(10), fxh varchar(10), fxmc varchar(40), PRIMARY KEY (zmlm, fxh));
--- <issue 13>: HD_RXC. The ledger of cars to load/unload (the columns HD_RXC reads), and the
--- daily unloading summaries: waiting cars by period (X_DXC) and unloaded cars by car type (X_XCRBJH).
-CREATE TABLE IF NOT EXISTS hy_zxqj (pk varchar(40) PRIMARY KEY);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS qjrq varchar(8), ADD COLUMN IF NOT EXISTS zmlm varchar(10),
-  ADD COLUMN IF NOT EXISTS zxbz varchar(1), ADD COLUMN IF NOT EXISTS tjbz varchar(1), ADD COLUMN IF NOT EXISTS state varchar(10),
-  ADD COLUMN IF NOT EXISTS gxcbz varchar(1), ADD COLUMN IF NOT EXISTS ch varchar(10), ADD COLUMN IF NOT EXISTS cz varchar(10),
-  ADD COLUMN IF NOT EXISTS czjm varchar(10), ADD COLUMN IF NOT EXISTS dzh varchar(10), ADD COLUMN IF NOT EXISTS dzm varchar(40),
-  ADD COLUMN IF NOT EXISTS pm varchar(40), ADD COLUMN IF NOT EXISTS shr varchar(100), ADD COLUMN IF NOT EXISTS zjs integer,
-  ADD COLUMN IF NOT EXISTS zaz varchar(10), ADD COLUMN IF NOT EXISTS gddm varchar(20), ADD COLUMN IF NOT EXISTS hph varchar(20),
-  ADD COLUMN IF NOT EXISTS zxzl varchar(10), ADD COLUMN IF NOT EXISTS ddcc varchar(20), ADD COLUMN IF NOT EXISTS ddsj varchar(20),
-  ADD COLUMN IF NOT EXISTS drsj varchar(20), ADD COLUMN IF NOT EXISTS dcsj varchar(20),
-  ADD COLUMN IF NOT EXISTS zykssj timestamp, ADD COLUMN IF NOT EXISTS zyjssj timestamp;
--- Oracle's SUM of a text column of numbers (SUM(ZAZ)).
-CREATE OR REPLACE FUNCTION ora_sum_text(numeric, varchar) RETURNS numeric
-  AS $$ SELECT CASE WHEN $2 IS NULL OR $2 = '' THEN $1 ELSE coalesce($1, 0) + $2::numeric END $$ LANGUAGE sql IMMUTABLE;
-CREATE OR REPLACE AGGREGATE sum(varchar) (SFUNC = ora_sum_text, STYPE = numeric);
-CREATE TABLE IF NOT EXISTS x_dxc (
-  pk varchar(60) PRIMARY KEY, dxrq varchar(8), lbbs varchar(4), jdbs integer, czdm varchar(10), cz varchar(10),
-  czhz varchar(40), shdwmc varchar(100), pmhz varchar(100), dxcs integer, dxds numeric(10,1), dxyyhz varchar(100));
-CREATE TABLE IF NOT EXISTS x_xcrbjh (
-  pk varchar(60) PRIMARY KEY, xcrq varchar(8), xczdm varchar(10), xccz varchar(10), xczhz varchar(40),
-  xcrjh integer, dybxcjh integer, xccs0 integer, dxccs0 integer, yjxccs0 integer, xccs6 integer, dxccs6 integer,
-  yjxccs6 integer, tzxccs6 integer, xcjh12 integer, xccs12 integer, dxccs12 integer, yjxccs12 integer, xccs18 integer,
-  dxccs18 integer, yjxccs18 integer, yjcrxccs integer, yjxc16 integer, yjdxc16 integer, sbbz varchar(2), th varchar(20),
-  rksj timestamp);
--- The station's cars (QZGDMgr YJXT): XZC '1' on the station, KZBZ '1' loaded, FYBZ/JYBZ the
+-- ---------------------------------------------------------------------------------------------
+-- Stage plan, cars and train reports
+-- ---------------------------------------------------------------------------------------------
+-- 阶段计划: a station's stage plan rows, arrivals (DFB=D), departures (F) and key notes (Z).
+CREATE TABLE hd_jdjh (
+  zmlm varchar(10), rq varchar(8), jdsj varchar(4), dfb varchar(1), swh integer,
+  cc varchar(20), jcxh varchar(20), sj varchar(10), gd varchar(10), cs integer,
+  clly varchar(40), bznr varchar(200), zdsy varchar(400));
+-- 车辆库: the cars of a station: XZC '1' while the car is on site, KZBZ '1' loaded, FYBZ/JYBZ the
 -- out-of-use and inspection flags, DDRQ the arrival time 'yyyy-MM-dd HH:mm:ss'.
-CREATE TABLE IF NOT EXISTS b_clk (cid varchar(30) PRIMARY KEY);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS zmlm varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS xzc varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS kzbz varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS fybz varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS jybz varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS ch varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS cz varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS czjm varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS cl varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS dj varchar(20);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS yz varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS hc varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS wpdm varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS zaiz varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS dzh varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS dzm varchar(40);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS dfj varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS pmdm varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS shr varchar(100);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS fhr varchar(100);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS xgd varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS jsl varchar(200);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS fxh varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS pldm varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS pm varchar(40);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS ct varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS fzh varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS fzm varchar(40);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS hph varchar(20);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS js varchar(200);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS ddcc varchar(20);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS ddrq varchar(20);
--- The cars' places on the station's tracks, and the tracks.
-CREATE TABLE IF NOT EXISTS b_gdsy (cid varchar(30) PRIMARY KEY);
-ALTER TABLE b_gdsy ADD COLUMN IF NOT EXISTS zmlm varchar(10);
-ALTER TABLE b_gdsy ADD COLUMN IF NOT EXISTS gdm varchar(10);
-ALTER TABLE b_gdsy ADD COLUMN IF NOT EXISTS gdmc varchar(20);
-ALTER TABLE b_gdsy ADD COLUMN IF NOT EXISTS swh integer;
-CREATE TABLE IF NOT EXISTS b_gdml (zmlm varchar(10), gdm varchar(10), gdmc varchar(20), PRIMARY KEY (zmlm, gdm));
--- Bureaus: code (a car's DJ) and name.
-CREATE TABLE IF NOT EXISTS b_jm (key varchar(20) PRIMARY KEY, name varchar(40));
--- Alarm rules of the car dashboard (JSLMgr).
-CREATE TABLE IF NOT EXISTS b_jsl (zmlm varchar(10), cxlevel varchar(2), cxtype varchar(20), cxvalue varchar(40),
-  cxsymbol varchar(2), cxshow varchar(100), PRIMARY KEY (zmlm, cxtype, cxvalue));
--- <issue 11>: 货运施封管理 (HY_SFGL, HYSfhMgr)
--- 施封号: one row a seal number; FHLX 出发/到达, ZT 正常/损坏/使用, JCDID the in/out list (hy_sfjcd.pk).
-CREATE TABLE IF NOT EXISTS hy_sfgl (
-  pk varchar(60) PRIMARY KEY, zmlm varchar(10), fh varchar(40), fhlx varchar(10), zt varchar(10),
-  rkgw varchar(40), rkrq timestamp(0), ckgw varchar(40), ckrq timestamp(0), qlr varchar(40),
-  syrq timestamp(0), syr varchar(40), ch varchar(20), jcdid varchar(60));
--- 施封号进出单: the in/out lists; JCBZ 进/出/到达, QSHM-ZZHM the range, SL the count, SYSL the count issued.
-CREATE TABLE IF NOT EXISTS hy_sfjcd (
-  pk varchar(60) PRIMARY KEY, zmlm varchar(10), jcbz varchar(10), qshm varchar(40), zzhm varchar(40),
-  sl integer, sysl integer, blr varchar(40), blgw varchar(40), jcrq timestamp(0));
--- <issue 10>: 运货五 car requests (JH_YH5): waybills, requests, plan numbers, request numbers.
--- 运单: a station's waybills of a date; GKZH "1" once a request is made from it; PZ Z or J.
-CREATE TABLE IF NOT EXISTS hy_zypk (
-  hpid varchar(20) PRIMARY KEY, zmlm varchar(10), rq varchar(8), jhyh varchar(20), gkzm varchar(4),
-  pm varchar(40), pmdm varchar(10), frhz varchar(100), srhz varchar(100), fzh varchar(10),
-  fzm varchar(40), dzh varchar(10), dzm varchar(40), pz varchar(1), hjzl integer, gkzh varchar(1));
--- 运货五: the car requests (QQ*) of a loading date ZCRQ and their approvals (PZ*); SBBZ "1" once reported.
-CREATE TABLE IF NOT EXISTS hy_yh5 (pk varchar(60) PRIMARY KEY);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pzycfh varchar(20);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS sbbz varchar(1);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS qqlx varchar(1);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS fzhzzm varchar(40);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS fhdwmc varchar(100);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS dzhzzm varchar(40);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS shdwmc varchar(100);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS qqcz varchar(4);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS qqcs integer;
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS qqds integer;
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pzcz varchar(4);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pzcs integer;
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pzds integer;
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS zcrq varchar(8);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS lwdw varchar(10);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS seqnum integer;
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS sbxh integer;
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS fz varchar(10);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS dz varchar(10);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pm varchar(10);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS hzpm varchar(40);
--- 月计划: a station's plan numbers (NYSLH).
-CREATE TABLE IF NOT EXISTS hy_yjh (nyslh varchar(20) PRIMARY KEY, zmlm varchar(10));
--- The numbers of the requests (SEQNUM).
-CREATE SEQUENCE IF NOT EXISTS yh5_seqnum;
--- <issue 4>: Oracle functions of the client's SQL; the dictionaries of the pickers and lookups
--- (stations, bureaus, goods, goods categories, car kinds, shippers), cars, freight tickets, car
--- requests, the loading/unloading ledger hy_zxqj and its monthly statistics qj_tj_1.
--- nvl(a, b): b where a is NULL.
-CREATE OR REPLACE FUNCTION nvl(anycompatible, anycompatible) RETURNS anycompatible
-  AS 'SELECT coalesce($1, $2)' LANGUAGE sql IMMUTABLE;
--- decode(e, s, r[, d]): r where e equals s (NULL equals NULL, as in Oracle), else d.
-CREATE OR REPLACE FUNCTION decode(anyelement, anyelement, anycompatible, anycompatible) RETURNS anycompatible
-  AS 'SELECT CASE WHEN $1 IS NOT DISTINCT FROM $2 THEN $3 ELSE $4 END' LANGUAGE sql IMMUTABLE;
-CREATE OR REPLACE FUNCTION decode(anyelement, anyelement, anycompatible) RETURNS anycompatible
-  AS 'SELECT CASE WHEN $1 IS NOT DISTINCT FROM $2 THEN $3 END' LANGUAGE sql IMMUTABLE;
--- to_char(n): the number as text.
-CREATE OR REPLACE FUNCTION to_char(numeric) RETURNS text AS 'SELECT $1::text' LANGUAGE sql IMMUTABLE;
-
--- 站名: telegraph code dblm, name zm, pinyin code pym, bureau ljdm, sub-bureau fjdm.
-CREATE TABLE IF NOT EXISTS pg_zm (dblm varchar(10) PRIMARY KEY);
-ALTER TABLE pg_zm ADD COLUMN IF NOT EXISTS zm varchar(40);
-ALTER TABLE pg_zm ADD COLUMN IF NOT EXISTS pym varchar(20);
-ALTER TABLE pg_zm ADD COLUMN IF NOT EXISTS ljdm varchar(10);
-ALTER TABLE pg_zm ADD COLUMN IF NOT EXISTS fjdm varchar(10);
--- 路局: code ljdm, short name ljjc.
-CREATE TABLE IF NOT EXISTS pg_jm (ljdm varchar(10) PRIMARY KEY);
-ALTER TABLE pg_jm ADD COLUMN IF NOT EXISTS ljjc varchar(20);
--- 品名: code dm (its first two characters are the category), name pm, pinyin code pym,
--- jybz '1' for fresh goods that need quarantine.
-CREATE TABLE IF NOT EXISTS pg_pm (dm varchar(10) PRIMARY KEY);
-ALTER TABLE pg_pm ADD COLUMN IF NOT EXISTS pm varchar(40);
-ALTER TABLE pg_pm ADD COLUMN IF NOT EXISTS pym varchar(20);
-ALTER TABLE pg_pm ADD COLUMN IF NOT EXISTS jybz varchar(1);
--- 品类: code dldm, name hzdl.
-CREATE TABLE IF NOT EXISTS pg_pmdl (dldm varchar(10) PRIMARY KEY);
-ALTER TABLE pg_pmdl ADD COLUMN IF NOT EXISTS hzdl varchar(40);
--- 车种: code dm, short name jm, kind code czm, class khbz, tare zz, owner sz.
-CREATE TABLE IF NOT EXISTS pg_cz (dm varchar(10) PRIMARY KEY);
-ALTER TABLE pg_cz ADD COLUMN IF NOT EXISTS jm varchar(10);
-ALTER TABLE pg_cz ADD COLUMN IF NOT EXISTS czm varchar(10);
--- 收发货人: code dm, pinyin code pym, full name hzqc.
-CREATE TABLE IF NOT EXISTS pg_sfhr (dm varchar(20) PRIMARY KEY);
-ALTER TABLE pg_sfhr ADD COLUMN IF NOT EXISTS pym varchar(20);
-ALTER TABLE pg_sfhr ADD COLUMN IF NOT EXISTS hzqc varchar(100);
--- 车辆库: the cars of a station (xzc '1' while the car is on site).
-CREATE TABLE IF NOT EXISTS b_clk (cid varchar(30) PRIMARY KEY);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS zmlm varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS ch varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS cz varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS czjm varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS yz varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS ddcc varchar(20);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS ddrq varchar(20);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS pm varchar(40);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS pmdm varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS fzh varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS dzh varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS zaiz varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS fhr varchar(100);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS shr varchar(100);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS xzc varchar(1);
--- 货票: ticket number hph, arrival/departure dfb, stations, goods, pieces, weight, shipper and
--- consignee, sheets sfpbs and seals sfpb1..sfpb4.
-CREATE TABLE IF NOT EXISTS hy_hp (hpid varchar(30) PRIMARY KEY);
-ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS hph varchar(20);
-ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS dfb varchar(1);
-ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS fzh varchar(10);
-ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS dzh varchar(10);
-ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS pmdm varchar(10);
-ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS pm varchar(40);
-ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS hjjs varchar(10);
-ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS hjzl varchar(10);
-ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS srhz varchar(100);
-ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS frhz varchar(100);
-ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS sfpbs varchar(4);
-ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS sfpb1 varchar(20);
-ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS sfpb2 varchar(20);
-ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS sfpb3 varchar(20);
-ALTER TABLE hy_hp ADD COLUMN IF NOT EXISTS sfpb4 varchar(20);
--- 运货五: the approved car requests (plans) of a loading date zcrq.
-CREATE TABLE IF NOT EXISTS hy_yh5 (pk varchar(40) PRIMARY KEY);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS zcrq varchar(8);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pzycfh varchar(20);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS fz varchar(10);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS fzhzzm varchar(40);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS dz varchar(10);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS dzhzzm varchar(40);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS fhdwmc varchar(100);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS shdwmc varchar(100);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pm varchar(10);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS hzpm varchar(40);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pzcs integer;
--- 装卸七甲: the loading (zxbz Z) and unloading (X) ledger of a station, by date qjrq; tjrq is
--- set when the day is posted.
-CREATE TABLE IF NOT EXISTS hy_zxqj (pk varchar(40) PRIMARY KEY);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zmlm varchar(10);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zxbz varchar(1);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS qjrq varchar(8);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS tjrq varchar(8);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS jhh varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS jhid varchar(40);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS cid varchar(30);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS ch varchar(10);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS cz varchar(10);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS czjm varchar(10);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS pm varchar(40);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS pl varchar(40);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS fzm varchar(40);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS dzm varchar(40);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS dj varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zaz varchar(10);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS hph varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS gddm varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS pbs varchar(4);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS fhr varchar(100);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS shr varchar(100);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS ddcc varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS ddsj varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS drsj varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zcsj varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zwsj varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS kxsj varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS xwsj varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS dcsj varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zbr varchar(20);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS bc varchar(10);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS yz varchar(10);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS bz varchar(200);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zcbz varchar(10);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS xcbz varchar(10);
--- <issue 3>: freight reports (FreightStatistics, FreightSQua, FreightSum).
--- 报表目录: a station's reports (SBBZ 'H' = freight), code TCODE, short name BBJC, title TITLE.
-CREATE TABLE IF NOT EXISTS tj_bbwhml (zmlm varchar(10), sbbz varchar(2), tcode varchar(20), bbjc varchar(40), title varchar(100), PRIMARY KEY (zmlm, sbbz, tcode));
-ALTER TABLE tj_bbwhml ADD COLUMN IF NOT EXISTS bbbm varchar(20);
--- 报表栏目: the entries of each report, XH = 1, 2, ... (entry XH is column ENTRYnnn of DATA_DATE).
-CREATE TABLE IF NOT EXISTS tj_bbwhzw (tcode varchar(20), xh integer, prompt varchar(100), PRIMARY KEY (tcode, xh));
--- 报表表头: the header cells of a report's grid: text BT on header row HH over the columns LH
--- (comma-separated, 1 = the first entry), in the order XH (FGridMgr.FGetTitle).
-CREATE TABLE IF NOT EXISTS tj_bbwhbt (tcode varchar(20), xh integer, hh integer, lh varchar(400), bt varchar(100), PRIMARY KEY (tcode, xh));
--- 十八点统计数据: one row a report and statistics day (D18_DATE = 18:00 that ends the day), station UNIT,
--- entries ENTRY001..ENTRY120 in this order.
-CREATE TABLE IF NOT EXISTS data_date (d18_date timestamp, report_name varchar(20), unit varchar(10),
-  PRIMARY KEY (d18_date, report_name, unit));
-DO $$ BEGIN
-  FOR i IN 1..120 LOOP
-    EXECUTE format('ALTER TABLE data_date ADD COLUMN IF NOT EXISTS entry%s numeric', lpad(i::text, 3, '0'));
-  END LOOP;
-END $$;
--- What HY_TjAndGb (opened from the work sheet) reads: the posted ledger rows hy_rkb (the columns of
--- hy_zxqj), the log of roll-overs log_redo, and the month's plans hy_ht1 of a station lwdw.
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS tjbz varchar(2);
-CREATE TABLE IF NOT EXISTS hy_rkb (LIKE hy_zxqj INCLUDING ALL);
-CREATE TABLE IF NOT EXISTS log_redo (pk varchar(40) PRIMARY KEY, zmlm varchar(10), username varchar(20), opr_time timestamp,
-  opr_type varchar(10), gdm varchar(100), qbid_cid varchar(200), opr_description text, cid_prevvalue varchar(100), redouser varchar(20));
-CREATE TABLE IF NOT EXISTS hy_ht1 (lwdw varchar(10), pzycfh varchar(20), qsrq varchar(8), zzrq varchar(8), ljwccs integer, ljwcds numeric(10,1),
-  PRIMARY KEY (lwdw, pzycfh));
--- <issue 13>: car analyses (HD_Qbcsfx, HD_Dbcsfx) and daily unloading (HD_RXC).
--- Oracle's date + days (HD_RXC: zyjssj+(0.25*1)) and DECODE(x, a, then, else).
-CREATE OR REPLACE FUNCTION ora_add_days(timestamp, numeric) RETURNS timestamp
-  AS $$ SELECT $1 + $2 * interval '1 day' $$ LANGUAGE sql IMMUTABLE;
-DO $$ BEGIN
-  CREATE OPERATOR + (LEFTARG = timestamp, RIGHTARG = numeric, FUNCTION = ora_add_days);
-EXCEPTION WHEN duplicate_function THEN NULL; END $$;
-CREATE OR REPLACE FUNCTION decode(anyelement, anyelement, anycompatible, anycompatible) RETURNS anycompatible
-  AS $$ SELECT CASE WHEN $1 IS NOT DISTINCT FROM $2 THEN $3 ELSE $4 END $$ LANGUAGE sql IMMUTABLE;
--- Report lists (确报 CCH_YSDBML, 到报 CCH_LSDBML) of the station FBZMLM names, and their wagons.
-CREATE TABLE IF NOT EXISTS cch_ysdbml (qbid varchar(40) PRIMARY KEY);
-CREATE TABLE IF NOT EXISTS cch_lsdbml (qbid varchar(40) PRIMARY KEY);
-CREATE TABLE IF NOT EXISTS cch_ysdbzw (qbid varchar(40), swh integer, PRIMARY KEY (qbid, swh));
-CREATE TABLE IF NOT EXISTS cch_lsdbzw (qbid varchar(40), swh integer, PRIMARY KEY (qbid, swh));
-DO $$ DECLARE t text; BEGIN
-  FOREACH t IN ARRAY ARRAY['cch_ysdbml', 'cch_lsdbml'] LOOP
-    EXECUTE 'ALTER TABLE ' || t || ' ADD COLUMN IF NOT EXISTS fbzmlm varchar(10), ADD COLUMN IF NOT EXISTS zmlm varchar(10),'
-      ' ADD COLUMN IF NOT EXISTS cc varchar(20), ADD COLUMN IF NOT EXISTS dfbrq timestamp, ADD COLUMN IF NOT EXISTS clzs integer,'
-      ' ADD COLUMN IF NOT EXISTS blzd1 varchar(20)';
-  END LOOP;
-  FOREACH t IN ARRAY ARRAY['cch_ysdbzw', 'cch_lsdbzw'] LOOP
-    EXECUTE 'ALTER TABLE ' || t || ' ADD COLUMN IF NOT EXISTS ch varchar(10), ADD COLUMN IF NOT EXISTS cz varchar(10),'
-      ' ADD COLUMN IF NOT EXISTS czjm varchar(4), ADD COLUMN IF NOT EXISTS czlb varchar(10), ADD COLUMN IF NOT EXISTS dzh varchar(10),'
-      ' ADD COLUMN IF NOT EXISTS dzm varchar(20), ADD COLUMN IF NOT EXISTS pm varchar(40), ADD COLUMN IF NOT EXISTS fzm varchar(20),'
-      ' ADD COLUMN IF NOT EXISTS zaiz numeric(8,1), ADD COLUMN IF NOT EXISTS ziz numeric(8,1), ADD COLUMN IF NOT EXISTS hc numeric(8,1),'
-      ' ADD COLUMN IF NOT EXISTS jsl varchar(100), ADD COLUMN IF NOT EXISTS fxh varchar(10), ADD COLUMN IF NOT EXISTS fybz varchar(2),'
-      ' ADD COLUMN IF NOT EXISTS kzbz varchar(2), ADD COLUMN IF NOT EXISTS fyym varchar(4)';
-  END LOOP;
-END $$;
--- <issue 12>: car dashboards (FreightDyInfo, FreightDyInfoVer2).
--- Directions of a station (DirectionMgr): a car's direction code FXH and the direction's name.
-CREATE TABLE IF NOT EXISTS b_fx (zmlm varchar(10), fxh varchar(10), fxmc varchar(40), PRIMARY KEY (zmlm, fxh));
--- <issue 13>: HD_RXC. The ledger of cars to load/unload (the columns HD_RXC reads), and the
--- daily unloading summaries: waiting cars by period (X_DXC) and unloaded cars by car type (X_XCRBJH).
-CREATE TABLE IF NOT EXISTS hy_zxqj (pk varchar(40) PRIMARY KEY);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS qjrq varchar(8), ADD COLUMN IF NOT EXISTS zmlm varchar(10),
-  ADD COLUMN IF NOT EXISTS zxbz varchar(1), ADD COLUMN IF NOT EXISTS tjbz varchar(1), ADD COLUMN IF NOT EXISTS state varchar(10),
-  ADD COLUMN IF NOT EXISTS gxcbz varchar(1), ADD COLUMN IF NOT EXISTS ch varchar(10), ADD COLUMN IF NOT EXISTS cz varchar(10),
-  ADD COLUMN IF NOT EXISTS czjm varchar(10), ADD COLUMN IF NOT EXISTS dzh varchar(10), ADD COLUMN IF NOT EXISTS dzm varchar(40),
-  ADD COLUMN IF NOT EXISTS pm varchar(40), ADD COLUMN IF NOT EXISTS shr varchar(100), ADD COLUMN IF NOT EXISTS zjs integer,
-  ADD COLUMN IF NOT EXISTS zaz varchar(10), ADD COLUMN IF NOT EXISTS gddm varchar(20), ADD COLUMN IF NOT EXISTS hph varchar(20),
-  ADD COLUMN IF NOT EXISTS zxzl varchar(10), ADD COLUMN IF NOT EXISTS ddcc varchar(20), ADD COLUMN IF NOT EXISTS ddsj varchar(20),
-  ADD COLUMN IF NOT EXISTS drsj varchar(20), ADD COLUMN IF NOT EXISTS dcsj varchar(20),
-  ADD COLUMN IF NOT EXISTS zykssj timestamp, ADD COLUMN IF NOT EXISTS zyjssj timestamp;
--- Oracle's SUM of a text column of numbers (SUM(ZAZ)).
-CREATE OR REPLACE FUNCTION ora_sum_text(numeric, varchar) RETURNS numeric
-  AS $$ SELECT CASE WHEN $2 IS NULL OR $2 = '' THEN $1 ELSE coalesce($1, 0) + $2::numeric END $$ LANGUAGE sql IMMUTABLE;
-CREATE OR REPLACE AGGREGATE sum(varchar) (SFUNC = ora_sum_text, STYPE = numeric);
-CREATE TABLE IF NOT EXISTS x_dxc (
-  pk varchar(60) PRIMARY KEY, dxrq varchar(8), lbbs varchar(4), jdbs integer, czdm varchar(10), cz varchar(10),
-  czhz varchar(40), shdwmc varchar(100), pmhz varchar(100), dxcs integer, dxds numeric(10,1), dxyyhz varchar(100));
-CREATE TABLE IF NOT EXISTS x_xcrbjh (
-  pk varchar(60) PRIMARY KEY, xcrq varchar(8), xczdm varchar(10), xccz varchar(10), xczhz varchar(40),
-  xcrjh integer, dybxcjh integer, xccs0 integer, dxccs0 integer, yjxccs0 integer, xccs6 integer, dxccs6 integer,
-  yjxccs6 integer, tzxccs6 integer, xcjh12 integer, xccs12 integer, dxccs12 integer, yjxccs12 integer, xccs18 integer,
-  dxccs18 integer, yjxccs18 integer, yjcrxccs integer, yjxc16 integer, yjdxc16 integer, sbbz varchar(2), th varchar(20),
-  rksj timestamp);
--- <issue 5>: the loading ledger 七甲装车 (HD_zqj) and its dialogs: its columns of the ledger
--- hy_zxqj, of the car records b_clk (Tjhqj code 88) and their tracks b_gdsy, the station's tracks
--- b_gdml, car kinds by number range pg_czzd, fee codes pg_fyym, directions of stations jfzmpym,
--- the cars' YT8 rows tj_yt8, the plans hy_yh5 and the key sequence of ledger rows.
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS fzh varchar(10);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS dzh varchar(10);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS dfj varchar(10);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS pmdm varchar(40);
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS zjs varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS ct varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS fzm varchar(40);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS dzm varchar(40);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS dj varchar(20);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS dfj varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS kzbz varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS zybz varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS fxh varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS xgd varchar(10);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS jsl varchar(200);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS cfrq varchar(20);
-ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS cfcc varchar(20);
-CREATE TABLE IF NOT EXISTS b_gdsy (cid varchar(30) PRIMARY KEY);
-ALTER TABLE b_gdsy ADD COLUMN IF NOT EXISTS zmlm varchar(10);
-ALTER TABLE b_gdsy ADD COLUMN IF NOT EXISTS gdm varchar(10);
-ALTER TABLE b_gdsy ADD COLUMN IF NOT EXISTS gdmc varchar(20);
-ALTER TABLE b_gdsy ADD COLUMN IF NOT EXISTS swh integer;
-CREATE TABLE IF NOT EXISTS b_gdml (zmlm varchar(10), gdm varchar(10), gdmc varchar(20), PRIMARY KEY (zmlm, gdm));
-CREATE TABLE IF NOT EXISTS pg_czzd (qsch varchar(10) PRIMARY KEY);
-ALTER TABLE pg_czzd ADD COLUMN IF NOT EXISTS zzch varchar(10);
-ALTER TABLE pg_czzd ADD COLUMN IF NOT EXISTS czm varchar(10);
-ALTER TABLE pg_czzd ADD COLUMN IF NOT EXISTS jm varchar(10);
-CREATE TABLE IF NOT EXISTS pg_fyym (dm varchar(4) PRIMARY KEY, mc varchar(40));
-CREATE TABLE IF NOT EXISTS jfzmpym (dblm varchar(10) PRIMARY KEY);
-ALTER TABLE jfzmpym ADD COLUMN IF NOT EXISTS fxh varchar(10);
-ALTER TABLE jfzmpym ADD COLUMN IF NOT EXISTS fxh1 varchar(10);
+CREATE TABLE b_clk (
+  cid varchar(30) PRIMARY KEY, zmlm varchar(10), ch varchar(10), cz varchar(10), czjm varchar(10), cl varchar(10),
+  yz varchar(10), hc varchar(10), ct varchar(10), xzc varchar(10), kzbz varchar(10), zybz varchar(10), fybz varchar(10),
+  jybz varchar(10), ddcc varchar(20), ddrq varchar(20), cfcc varchar(20), cfrq varchar(20),
+  pm varchar(40), pmdm varchar(10), pldm varchar(10), wpdm varchar(10), zaiz varchar(10), js varchar(200),
+  fzh varchar(10), fzm varchar(40), dzh varchar(10), dzm varchar(40), dj varchar(20), dfj varchar(10),
+  zdzh varchar(10), zdzm varchar(10), fxh varchar(10), fxh2 varchar(10), xgd varchar(10),
+  fhr varchar(100), fhrjc varchar(40), shr varchar(100), shrjc varchar(40), jsl varchar(200),
+  pb varchar(10), sfh varchar(10), pbh1 varchar(10), pbh2 varchar(10), pbh3 varchar(10), pbh4 varchar(10),
+  sfpbh varchar(100), sfpbs varchar(4), hph varchar(20), hpid varchar(30), blzd1 varchar(10));
+-- The cars' places (swh) on the station's tracks.
+CREATE TABLE b_gdsy (cid varchar(30) PRIMARY KEY, zmlm varchar(10), gdm varchar(10), gdmc varchar(20), swh integer);
+-- Car snapshots at work end (HD_Zxjh).
+CREATE TABLE hy_clzk (
+  zyid varchar(40) PRIMARY KEY, cid varchar(30), zaiz varchar(10), kzbz varchar(10), ct varchar(10),
+  pm varchar(40), pmdm varchar(10), pldm varchar(10), wpdm varchar(10),
+  fzh varchar(10), fzm varchar(40), dzh varchar(10), dzm varchar(40), dj varchar(20), dfj varchar(10),
+  fxh varchar(10), fxh2 varchar(10), xgd varchar(10), fhr varchar(100), fhrjc varchar(40), shr varchar(100),
+  shrjc varchar(40), jsl varchar(200), pb varchar(10), sfh varchar(10), pbh1 varchar(10), pbh2 varchar(10),
+  pbh3 varchar(10), pbh4 varchar(10), hph varchar(20));
 -- YT8: a car's row at a station: its current load (XC*), empty/loaded KZBZ, loading (ZX*) and
 -- work (ZY*) start and end, date and time apart.
-CREATE TABLE IF NOT EXISTS tj_yt8 (
+CREATE TABLE tj_yt8 (
   cid varchar(30), zmlm varchar(10), ch varchar(10), xczaiz varchar(10), xcshr varchar(100), xcpm varchar(40),
   xcfzh varchar(10), xcfzm varchar(40), xcyfbz varchar(1), xcdzh varchar(10), xcdzm varchar(40), xcdj varchar(20),
   xcdfj varchar(10), xcfxh varchar(10), xcfjk varchar(10), kzbz varchar(10), zxksrq varchar(10), zxkssj varchar(8),
   zxjsrq varchar(10), zxjssj varchar(8), zyksrq varchar(10), zykssj varchar(8), zyjsrq varchar(10), zyjssj varchar(8),
   PRIMARY KEY (cid, zmlm));
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS hzpl varchar(40);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS djhz varchar(20);
-ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pzds varchar(10);
-CREATE SEQUENCE IF NOT EXISTS tjhqj_seq;
--- The arrival time DFRQ of a confirmed train report (HD_Cc_Zqj).
-ALTER TABLE cch_ysdbml ADD COLUMN IF NOT EXISTS dfrq timestamp;
-ALTER TABLE cch_ysdbzw ADD COLUMN IF NOT EXISTS shr varchar(100);
+-- Train reports (确报 cch_ysdbml, 到报 cch_lsdbml) for the station fbzmlm, and their cars by
+-- position swh; dfrq the arrival time of a confirmed report (HD_Cc_Zqj).
+CREATE TABLE cch_ysdbml (
+  qbid varchar(40) PRIMARY KEY, fbzmlm varchar(10), zmlm varchar(10), cc varchar(20), dfbrq timestamp,
+  dfrq timestamp, clzs integer, blzd1 varchar(20));
+CREATE TABLE cch_lsdbml (LIKE cch_ysdbml INCLUDING ALL);
+CREATE TABLE cch_ysdbzw (
+  qbid varchar(40), swh integer, ch varchar(10), cz varchar(10), czjm varchar(4), czlb varchar(10),
+  dzh varchar(10), dzm varchar(20), pm varchar(40), fzm varchar(20), shr varchar(100),
+  zaiz numeric(8,1), ziz numeric(8,1), hc numeric(8,1), jsl varchar(100), fxh varchar(10),
+  fybz varchar(2), kzbz varchar(2), fyym varchar(4), PRIMARY KEY (qbid, swh));
+CREATE TABLE cch_lsdbzw (LIKE cch_ysdbzw INCLUDING ALL);
+
+-- ---------------------------------------------------------------------------------------------
+-- Tickets, waybills and car requests
+-- ---------------------------------------------------------------------------------------------
+-- 货票: ticket number hph of car ch, arrival/departure dfb, stations, goods, pieces, weight,
+-- shipper and consignee, sheets sfpbs and seals sfpb1..sfpb4.
+CREATE TABLE hy_hp (
+  hpid varchar(30) PRIMARY KEY, hph varchar(20), ch varchar(10), dfb varchar(1), fzh varchar(10), dzh varchar(10),
+  pmdm varchar(10), pm varchar(40), hjjs varchar(10), hjzl varchar(10), srhz varchar(100), frhz varchar(100),
+  sfpbs varchar(4), sfpb1 varchar(20), sfpb2 varchar(20), sfpb3 varchar(20), sfpb4 varchar(20));
+-- 运单: a station's waybills of a date; GKZH "1" once a request is made from it; PZ Z or J.
+CREATE TABLE hy_zypk (
+  hpid varchar(20) PRIMARY KEY, zmlm varchar(10), rq varchar(8), jhyh varchar(20), gkzm varchar(4),
+  pm varchar(40), pmdm varchar(10), frhz varchar(100), srhz varchar(100), fzh varchar(10),
+  fzm varchar(40), dzh varchar(10), dzm varchar(40), pz varchar(1), hjzl integer, gkzh varchar(1));
+-- 运货五: the car requests (QQ*, kind qqlx) of a loading date ZCRQ of station lwdw and their
+-- approvals (PZ*, plan number pzycfh); SBBZ "1" once reported.
+CREATE TABLE hy_yh5 (
+  pk varchar(60) PRIMARY KEY, lwdw varchar(10), zcrq varchar(8), seqnum integer, sbxh integer, sbbz varchar(1),
+  qqlx varchar(1), qqcz varchar(4), qqcs integer, qqds integer, pzycfh varchar(20), pzcz varchar(10),
+  pzcs integer, pzds integer, fz varchar(10), fzhzzm varchar(40), dz varchar(10), dzhzzm varchar(40),
+  dj varchar(20), djhz varchar(20), fhdwmc varchar(100), shdwmc varchar(100), pm varchar(10), hzpm varchar(40),
+  hzpl varchar(40));
+-- The numbers of the requests (SEQNUM).
+CREATE SEQUENCE yh5_seqnum;
+-- 月计划: a station's plan numbers (NYSLH).
+CREATE TABLE hy_yjh (nyslh varchar(20) PRIMARY KEY, zmlm varchar(10));
+-- The month's plans of a station lwdw and what is done of them.
+CREATE TABLE hy_ht1 (lwdw varchar(10), pzycfh varchar(20), qsrq varchar(8), zzrq varchar(8), ljwccs integer,
+  ljwcds numeric(10,1), PRIMARY KEY (lwdw, pzycfh));
+
+-- ---------------------------------------------------------------------------------------------
+-- The loading/unloading ledger 装卸七甲
+-- ---------------------------------------------------------------------------------------------
+-- hy_zxqj: the plan rows, loading (zxbz Z) and unloading (X), of a station by date qjrq; tjrq is
+-- set when the day is posted, tjbz holds its statistics code (10..55). Work start/end zykssj,
+-- zyjssj are timestamps (HD_RXC adds days to them); the other times are text.
+CREATE TABLE hy_zxqj (
+  pk varchar(40) PRIMARY KEY, zmlm varchar(10), zxbz varchar(1), qjrq varchar(8), tjrq varchar(8), tjbz varchar(4),
+  state varchar(10), jhh varchar(20), jhid varchar(40), zxdm varchar(2), zxzl varchar(40),
+  cid varchar(30), ch varchar(10), cz varchar(10), czjm varchar(10), yz varchar(10),
+  gddm varchar(20), hcdm varchar(20), hqdm varchar(20), hwdm varchar(20),
+  fzh varchar(10), fzm varchar(40), fjm varchar(10), fj varchar(20), ffjm varchar(10),
+  dzh varchar(10), dzm varchar(40), djm varchar(10), dj varchar(20), dfjm varchar(10), dfj varchar(10),
+  pm varchar(40), pmdm varchar(40), pldm varchar(10), pl varchar(40), fhr varchar(100), shr varchar(100),
+  zaz varchar(10), zjs varchar(10), pbs varchar(4), sfpbs varchar(4), sfpbh varchar(100), hph varchar(20), hpid varchar(30),
+  gwm varchar(40), bc varchar(10), zbr varchar(20), zyhyr varchar(20), bz varchar(200), zzfah varchar(40), zzfzh varchar(10),
+  xjhbz varchar(1), gxcbz varchar(1), zyzxbz varchar(20), zyzxbz2 varchar(1), zcbz varchar(10), xcbz varchar(10),
+  zcbz2zrr varchar(20), ddcc varchar(20), ddsj varchar(30), drsj varchar(30), zcsj varchar(20), zwsj varchar(20),
+  kxsj varchar(20), xwsj varchar(20), dcsj varchar(30), zykssj timestamp, zyjssj timestamp, zypbsj timestamp,
+  xdsj timestamp, bdsj timestamp, bzsj timestamp, drsj2 varchar(30), dcsj2 varchar(30), kssj2 varchar(30),
+  jssj2 varchar(30), zcsj2 varchar(30), zwsj2 varchar(30));
+-- 作业大表 (HY_RKB): the posted rows of the day's loading and unloading, TJRQ = the statistics
+-- day; the same columns as the plan rows.
+CREATE TABLE hy_rkb (LIKE hy_zxqj INCLUDING ALL);
+-- The key sequence of ledger rows.
+CREATE SEQUENCE tjhqj_seq;
 -- 七甲月统计: cars a day (rq, yyyyMMdd) on each track, by month mm, as 打印 hands them in (HD_GB).
-CREATE TABLE IF NOT EXISTS qj_tj_1 (
+CREATE TABLE qj_tj_1 (
   zmlm varchar(10), mm varchar(2), zxbz varchar(1), gddm varchar(20), rq varchar(8), cs integer,
   PRIMARY KEY (zmlm, rq, zxbz, gddm));
--- Bureaus: code (a car's DJ) and name.
-CREATE TABLE IF NOT EXISTS b_jm (key varchar(20) PRIMARY KEY, name varchar(40));
--- Alarm rules of the car dashboard (JSLMgr).
-CREATE TABLE IF NOT EXISTS b_jsl (zmlm varchar(10), cxlevel varchar(2), cxtype varchar(20), cxvalue varchar(40),
-  cxsymbol varchar(2), cxshow varchar(100), PRIMARY KEY (zmlm, cxtype, cxvalue));
+-- The log of roll-overs (HY_TjAndGb).
+CREATE TABLE log_redo (pk varchar(40) PRIMARY KEY, zmlm varchar(10), username varchar(20), opr_time timestamp,
+  opr_type varchar(10), gdm varchar(100), qbid_cid varchar(200), opr_description text, cid_prevvalue varchar(100),
+  redouser varchar(20));
+-- Daily unloading summaries (HD_RXC): waiting cars by period (X_DXC) and unloaded cars by car type (X_XCRBJH).
+CREATE TABLE x_dxc (
+  pk varchar(60) PRIMARY KEY, dxrq varchar(8), lbbs varchar(4), jdbs integer, czdm varchar(10), cz varchar(10),
+  czhz varchar(40), shdwmc varchar(100), pmhz varchar(100), dxcs integer, dxds numeric(10,1), dxyyhz varchar(100));
+CREATE TABLE x_xcrbjh (
+  pk varchar(60) PRIMARY KEY, xcrq varchar(8), xczdm varchar(10), xccz varchar(10), xczhz varchar(40),
+  xcrjh integer, dybxcjh integer, xccs0 integer, dxccs0 integer, yjxccs0 integer, xccs6 integer, dxccs6 integer,
+  yjxccs6 integer, tzxccs6 integer, xcjh12 integer, xccs12 integer, dxccs12 integer, yjxccs12 integer, xccs18 integer,
+  dxccs18 integer, yjxccs18 integer, yjcrxccs integer, yjxc16 integer, yjdxc16 integer, sbbz varchar(2), th varchar(20),
+  rksj timestamp);
 
--- <issue 11>: 货运施封管理 (HY_SFGL, HYSfhMgr)
+-- ---------------------------------------------------------------------------------------------
+-- 货运施封管理 (HY_SFGL, HYSfhMgr)
+-- ---------------------------------------------------------------------------------------------
 -- 施封号: one row a seal number; FHLX 出发/到达, ZT 正常/损坏/使用, JCDID the in/out list (hy_sfjcd.pk).
-CREATE TABLE IF NOT EXISTS hy_sfgl (
+CREATE TABLE hy_sfgl (
   pk varchar(60) PRIMARY KEY, zmlm varchar(10), fh varchar(40), fhlx varchar(10), zt varchar(10),
   rkgw varchar(40), rkrq timestamp(0), ckgw varchar(40), ckrq timestamp(0), qlr varchar(40),
   syrq timestamp(0), syr varchar(40), ch varchar(20), jcdid varchar(60));
 -- 施封号进出单: the in/out lists; JCBZ 进/出/到达, QSHM-ZZHM the range, SL the count, SYSL the count issued.
-CREATE TABLE IF NOT EXISTS hy_sfjcd (
+CREATE TABLE hy_sfjcd (
   pk varchar(60) PRIMARY KEY, zmlm varchar(10), jcbz varchar(10), qshm varchar(40), zzhm varchar(40),
   sl integer, sysl integer, blr varchar(40), blgw varchar(40), jcrq timestamp(0));
--- <issue 3>: freight reports (FreightStatistics, FreightSQua, FreightSum).
--- 报表目录: a station's reports (SBBZ 'H' = freight), code TCODE, short name BBJC, title TITLE.
-CREATE TABLE IF NOT EXISTS tj_bbwhml (zmlm varchar(10), sbbz varchar(2), tcode varchar(20), bbjc varchar(40), title varchar(100), PRIMARY KEY (zmlm, sbbz, tcode));
-ALTER TABLE tj_bbwhml ADD COLUMN IF NOT EXISTS bbbm varchar(20);
+
+-- ---------------------------------------------------------------------------------------------
+-- Freight reports and statistics (FreightStatistics, FreightSQua, FreightSum, HY_TjAndGb, HD_TJ)
+-- ---------------------------------------------------------------------------------------------
+-- 报表目录: a station's reports (SBBZ 'H' = freight), code TCODE, short name BBJC, title TITLE,
+-- form BBBM.
+CREATE TABLE tj_bbwhml (zmlm varchar(10), sbbz varchar(2), tcode varchar(20), bbjc varchar(40), title varchar(100),
+  bbbm varchar(20), PRIMARY KEY (zmlm, sbbz, tcode));
 -- 报表栏目: the entries of each report, XH = 1, 2, ... (entry XH is column ENTRYnnn of DATA_DATE).
-CREATE TABLE IF NOT EXISTS tj_bbwhzw (tcode varchar(20), xh integer, prompt varchar(100), PRIMARY KEY (tcode, xh));
+CREATE TABLE tj_bbwhzw (tcode varchar(20), xh integer, prompt varchar(100), PRIMARY KEY (tcode, xh));
 -- 报表表头: the header cells of a report's grid: text BT on header row HH over the columns LH
 -- (comma-separated, 1 = the first entry), in the order XH (FGridMgr.FGetTitle).
-CREATE TABLE IF NOT EXISTS tj_bbwhbt (tcode varchar(20), xh integer, hh integer, lh varchar(400), bt varchar(100), PRIMARY KEY (tcode, xh));
--- 十八点统计数据: one row a report and statistics day (D18_DATE = 18:00 that ends the day), station UNIT,
--- entries ENTRY001..ENTRY120 in this order.
-CREATE TABLE IF NOT EXISTS data_date (d18_date timestamp, report_name varchar(20), unit varchar(10),
-  PRIMARY KEY (d18_date, report_name, unit));
-DO $$ BEGIN
-  FOR i IN 1..120 LOOP
-    EXECUTE format('ALTER TABLE data_date ADD COLUMN IF NOT EXISTS entry%s numeric', lpad(i::text, 3, '0'));
-  END LOOP;
-END $$;
--- What HY_TjAndGb (opened from the work sheet) reads: the posted ledger rows hy_rkb (the columns of
--- hy_zxqj), the log of roll-overs log_redo, and the month's plans hy_ht1 of a station lwdw.
-ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS tjbz varchar(2);
-CREATE TABLE IF NOT EXISTS hy_rkb (LIKE hy_zxqj INCLUDING ALL);
-CREATE TABLE IF NOT EXISTS log_redo (pk varchar(40) PRIMARY KEY, zmlm varchar(10), username varchar(20), opr_time timestamp,
-  opr_type varchar(10), gdm varchar(100), qbid_cid varchar(200), opr_description text, cid_prevvalue varchar(100), redouser varchar(20));
-CREATE TABLE IF NOT EXISTS hy_ht1 (lwdw varchar(10), pzycfh varchar(20), qsrq varchar(8), zzrq varchar(8), ljwccs integer, ljwcds numeric(10,1),
-  PRIMARY KEY (lwdw, pzycfh));
-
--- <issue 9>: freight statistics and day close (HY_TjAndGb, HY_GbMgr, HD_TJ).
--- 作业计划 (the plan rows hy_zxqj): the columns the day close copies; TJBZ holds the codes 10..55.
-DO $$ DECLARE c text; BEGIN
-  FOREACH c IN ARRAY ARRAY['zmlm','zxbz','zxdm','zxzl','ch','cid','cz','czjm','qjrq','hcdm','gddm','hqdm','hwdm','drsj','zykssj',
-    'zyjssj','dcsj','fzh','fzm','fhr','dzh','dzm','dj','shr','pm','pmdm','pldm','zjs','zaz','ddcc','ddsj','hpid','hph','sfpbs','sfpbh',
-    'jhh','jhid','zypbsj','zyzxbz','drsj2','dcsj2','kssj2','jssj2','zcsj2','zwsj2','yz','bz','bc','zbr','zyhyr','zyzxbz2','zcbz2zrr',
-    'state','gxcbz','xjhbz','tjbz','tjrq'] LOOP
-    EXECUTE format('ALTER TABLE hy_zxqj ADD COLUMN IF NOT EXISTS %I varchar(200)', c);
-  END LOOP;
-END $$;
-ALTER TABLE hy_zxqj ALTER COLUMN tjbz TYPE varchar(4);
--- 作业大表 (HY_RKB): the rows of the day's loading (ZXBZ Z) and unloading (X), TJRQ = the
--- statistics day, TJBZ the statistics code; the same columns as the plan rows.
-CREATE TABLE IF NOT EXISTS hy_rkb (pk varchar(40) PRIMARY KEY);
-DO $$ DECLARE c text; BEGIN
-  FOR c IN SELECT column_name FROM information_schema.columns WHERE table_name = 'hy_zxqj' AND table_schema = current_schema() LOOP
-    EXECUTE format('ALTER TABLE hy_rkb ADD COLUMN IF NOT EXISTS %I varchar(200)', c);
-  END LOOP;
-END $$;
-ALTER TABLE hy_rkb ALTER COLUMN tjbz TYPE varchar(4);
+CREATE TABLE tj_bbwhbt (tcode varchar(20), xh integer, hh integer, lh varchar(400), bt varchar(100), PRIMARY KEY (tcode, xh));
 -- The rules of a report (XH order): RELATION over its entries Fn and entries R(TCODE.Fn) of other
 -- reports, DISTEXT the text of a broken rule; the findings of the checks of a day (RQ).
-CREATE TABLE IF NOT EXISTS tj_bbwhbn (tcode varchar(20), xh integer, relation varchar(400), distext varchar(200), PRIMARY KEY (tcode, xh));
-CREATE TABLE IF NOT EXISTS tj_lgerror (zmlm varchar(10), rq varchar(8), errtype varchar(20), error varchar(200), gzdm varchar(20));
--- 七甲月统计: cars a day (rq, yyyyMMdd) on each track, by month mm, as 打印 hands them in (HD_GB).
-CREATE TABLE IF NOT EXISTS qj_tj_1 (
-  zmlm varchar(10), mm varchar(2), zxbz varchar(1), gddm varchar(20), rq varchar(8), cs integer,
-  PRIMARY KEY (zmlm, rq, zxbz, gddm));
+CREATE TABLE tj_bbwhbn (tcode varchar(20), xh integer, relation varchar(400), distext varchar(200), PRIMARY KEY (tcode, xh));
+CREATE TABLE tj_lgerror (zmlm varchar(10), rq varchar(8), errtype varchar(20), error varchar(200), gzdm varchar(20));
+-- 十八点统计数据: one row a report and statistics day (D18_DATE = 18:00 that ends the day), station UNIT,
+-- entries ENTRY001..ENTRY120 in this order.
+DO $$ BEGIN
+  EXECUTE 'CREATE TABLE data_date (d18_date timestamp, report_name varchar(20), unit varchar(10), '
+    || (SELECT string_agg(format('entry%s numeric', lpad(i::text, 3, '0')), ', ' ORDER BY i) FROM generate_series(1, 120) i)
+    || ', PRIMARY KEY (d18_date, report_name, unit))';
+END $$;
