@@ -186,7 +186,7 @@ namespace Ixvonix.Client.CalraLio
             Result rs = Srv.bcf.Save("GJHLockMgr", zm, "CH", Srv.OnlineUser.SessionID, Srv.OnlineUser.Gwmc, ch, "CH");
             if (!rs.Status)
             {
-                MessageBox.Show(ch + " 已被加锁.");
+                MessageBox.Show(rs.Text.Contains("不存在") ? rs.Text : ch + " 已被加锁.");
                 return false;
             }
             try
@@ -232,7 +232,7 @@ namespace Ixvonix.Client.CalraLio
             }
             finally
             {
-                Srv.bcf.Remove("GJHLockMgr", zm, "CH", Srv.OnlineUser.SessionID, ch, "CH");
+                Srv.bcf.Remove("GJHLockMgr", zm, "CH", Srv.OnlineUser.SessionID, rs.Text, "CH");
             }
             row["JHID"] = "1";
             row["XWSJ"] = xwsj.ToString("yyyy-MM-dd HH:mm");

@@ -13,6 +13,8 @@ namespace Ixvonix.Client.CalraLio
             {
                 components.Dispose();
             }
+            // A closed screen leaves the message bus, so messages no longer reach it.
+            if (disposing && mc != null) mc.Close();
             base.Dispose(disposing);
         }
 
@@ -82,6 +84,8 @@ namespace Ixvonix.Client.CalraLio
             this.dataGridView1.Name = "dataGridView1";
             this.dataGridView1.RowHeadersWidth = 61;
             this.dataGridView1.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
+            // Rows take the grid's font, which Mono does not hand to a row's own style.
+            this.dataGridView1.RowTemplate.DefaultCellStyle = dataGridViewCellStyle1;
             this.dataGridView1.RowTemplate.Height = 23;
             this.dataGridView1.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dataGridView1.Size = new System.Drawing.Size(1028, 655);

@@ -8,12 +8,10 @@ namespace Ixvonix.Client.CalraLio
     using System.Drawing.Printing;
     using System.Windows.Forms;
     using Ixvonix.Client;
-    using AppControls;
     using Ixvonix.Client.Controls;
     using Ixvonix.Client.PresentationService;
     using Ixvonix.Common;
     using Ixvonix.MessageService;
-    using Ixvonix.IxvonixCore;
     using System.Configuration;
 
     public partial class HD_Default : Form
@@ -228,7 +226,9 @@ namespace Ixvonix.Client.CalraLio
             dataGridView1.Columns["DDCC"].Width = 80;
 
             // The status column is unbound and is inserted at index 0 after binding. Its text is
-            // lost on each rebind and is refilled by the loop below.
+            // lost on each rebind and is refilled by the loop below. The one of the last load
+            // stays through a rebind, so it is taken out first.
+            if (dataGridView1.Columns.Contains("_JHID")) dataGridView1.Columns.Remove("_JHID");
             DataGridViewTextBoxColumn _colJHID = new DataGridViewTextBoxColumn();
             _colJHID.Name = "_JHID";
             _colJHID.HeaderText = "状态";
@@ -366,14 +366,14 @@ namespace Ixvonix.Client.CalraLio
 
         private void toolStripButton8_Click(object sender, EventArgs e)
         {
-            // Column index 3 counts the inserted status column at position 0. Changing the column
-            // layout shifts which cell receives focus.
-            if (dataGridView1.RowCount > 0) dataGridView1.CurrentCell = dataGridView1[3, 0];
+            // The car number column (display position 3): a cell by index would be one of the
+            // hidden columns, which cannot take focus.
+            if (dataGridView1.RowCount > 0) dataGridView1.CurrentCell = dataGridView1["CH", 0];
         }
 
         private void toolStripButton9_Click(object sender, EventArgs e)
         {
-            if (dataGridView1.RowCount > 0) dataGridView1.CurrentCell = dataGridView1[3, dataGridView1.Rows.Count - 1];
+            if (dataGridView1.RowCount > 0) dataGridView1.CurrentCell = dataGridView1["CH", dataGridView1.Rows.Count - 1];
         }
 
         private void toolStripButton11_Click(object sender, EventArgs e)
@@ -386,7 +386,7 @@ namespace Ixvonix.Client.CalraLio
                 if (i > 0)
                 {
                     i--;
-                    dataGridView1.CurrentCell = dataGridView1[3, i];
+                    dataGridView1.CurrentCell = dataGridView1["CH", i];
                 }
             }
         }
@@ -399,7 +399,7 @@ namespace Ixvonix.Client.CalraLio
                 if (i < dataGridView1.Rows.Count - 1)
                 {
                     i++;
-                    dataGridView1.CurrentCell = dataGridView1[3, i];
+                    dataGridView1.CurrentCell = dataGridView1["CH", i];
                 }
             }
 
@@ -835,7 +835,7 @@ namespace Ixvonix.Client.CalraLio
             {
                 // The local JHID and finish time are cleared only when the rollback call returns
                 // true. Otherwise the row is left untouched.
-                res = HD_Common.xcRollback(row0.Cells["ch"].Value.ToString(), row0,"1");
+                res = HD_Common.xcRollback(row0.Cells["CH"].Value.ToString(), row0,"1");
 
                 if (res)
                 {

@@ -24,6 +24,7 @@ namespace Ixvonix.Client.CalraLio
             Screen(nameof(HD_Qbcsfx), "确报车数分析", () => new HD_Qbcsfx()),
             Screen(nameof(HD_Dbcsfx), "到报车数分析", () => new HD_Dbcsfx()),
             Screen(nameof(HD_RXC), "每日卸车信息", () => new HD_RXC()),
+            Screen(nameof(HD_Default), "七甲卸车", () => new HD_Default()),
         };
 
         static Tuple<string, string, Func<Control>> Screen(string name, string text, Func<Control> make)

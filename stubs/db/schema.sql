@@ -309,3 +309,17 @@ ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS hzpl varchar(40);
 ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS djhz varchar(20);
 ALTER TABLE hy_yh5 ADD COLUMN IF NOT EXISTS pzds varchar(10);
 CREATE SEQUENCE IF NOT EXISTS tjhqj_seq;
+-- <issue 6>: the unloading ledger 七甲卸车 (HD_Default): the car-record columns that the car-plan
+-- check of 回退 (HD_Common.carCheck) writes, and the car-kind columns it reads.
+CREATE TABLE IF NOT EXISTS b_clk (cid varchar(30) PRIMARY KEY);
+ALTER TABLE b_clk ADD COLUMN IF NOT EXISTS czdm varchar(10), ADD COLUMN IF NOT EXISTS czlb varchar(4),
+  ADD COLUMN IF NOT EXISTS ziz varchar(10), ADD COLUMN IF NOT EXISTS sysx varchar(1), ADD COLUMN IF NOT EXISTS zubz varchar(1),
+  ADD COLUMN IF NOT EXISTS jybz varchar(1);
+CREATE TABLE IF NOT EXISTS pg_cz (dm varchar(10) PRIMARY KEY);
+ALTER TABLE pg_cz ADD COLUMN IF NOT EXISTS khbz varchar(4), ADD COLUMN IF NOT EXISTS zz varchar(10),
+  ADD COLUMN IF NOT EXISTS sz varchar(1);
+-- The arrival time of a confirmed report and the consignee of its cars, that 车次录入 reads.
+CREATE TABLE IF NOT EXISTS cch_ysdbml (qbid varchar(40) PRIMARY KEY);
+ALTER TABLE cch_ysdbml ADD COLUMN IF NOT EXISTS dfrq timestamp;
+CREATE TABLE IF NOT EXISTS cch_ysdbzw (qbid varchar(40), swh integer, PRIMARY KEY (qbid, swh));
+ALTER TABLE cch_ysdbzw ADD COLUMN IF NOT EXISTS shr varchar(100);
