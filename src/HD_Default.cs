@@ -335,7 +335,7 @@ namespace Ixvonix.Client.CalraLio
                     }
                     else
                     {
-                        dataGridView1.Rows.Remove(row);
+                        ((DataRowView)row.DataBoundItem).Delete();
                     }
                 }
 
@@ -782,7 +782,7 @@ namespace Ixvonix.Client.CalraLio
                     }
                     else
                     {
-                        dataGridView1.Rows.Remove(row);
+                        ((DataRowView)row.DataBoundItem).Delete();
                     }
 
                 }

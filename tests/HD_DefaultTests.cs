@@ -66,6 +66,16 @@ namespace CalraLio.Tests
             row.Selected = true;
         }
 
+        /// <summary>Types the text into the first row's cell of the column and moves on to the next row, as a user does.</summary>
+        static void Edit(HD_Default f, string column, string text)
+        {
+            Grid(f).CurrentCell = Grid(f).Rows[0].Cells[column];
+            Grid(f).BeginEdit(true);
+            Grid(f).EditingControl.Text = text;
+            Grid(f).EndEdit();
+            Grid(f).CurrentCell = Grid(f).Rows[1].Cells[column];
+        }
+
         static string Field(string ch, string column)
         {
             return Ui.Query("SELECT " + column + " FROM hy_zxqj WHERE zxbz = 'X' AND ch = @p0", ch).Rows[0][0].ToString();
@@ -289,7 +299,7 @@ namespace CalraLio.Tests
         public void Save_stores_an_edited_cell_and_fills_the_defaults()
         {
             HD_Default f = Open();
-            Grid(f).Rows[0].Cells["YZ"].Value = "A";
+            Edit(f, "YZ", "A");
             Assert.Equal(new[] { "存盘成功!" }, Answer(() => Ui.Click(f, "toolStripButton14")));
             Assert.Equal("A", Field("1400001", "yz"));
             Assert.Equal("11", Field("1400001", "bc"));
@@ -376,7 +386,7 @@ namespace CalraLio.Tests
         public void Closing_asks_and_saves_on_yes()
         {
             HD_Default f = Open();
-            Grid(f).Rows[0].Cells["YZ"].Value = "B";
+            Edit(f, "YZ", "B");
             string[] texts = Answer(() => f.Close(), DialogResult.Yes);
             Assert.Equal("存盘退出", texts[0]);
             Assert.Equal("B", Field("1400001", "yz"));
