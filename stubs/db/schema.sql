@@ -323,3 +323,7 @@ CREATE TABLE IF NOT EXISTS cch_ysdbml (qbid varchar(40) PRIMARY KEY);
 ALTER TABLE cch_ysdbml ADD COLUMN IF NOT EXISTS dfrq timestamp;
 CREATE TABLE IF NOT EXISTS cch_ysdbzw (qbid varchar(40), swh integer, PRIMARY KEY (qbid, swh));
 ALTER TABLE cch_ysdbzw ADD COLUMN IF NOT EXISTS shr varchar(100);
+-- 七甲月统计: cars a day (rq, yyyyMMdd) on each track, by month mm, as 打印 hands them in (HD_GB).
+CREATE TABLE IF NOT EXISTS qj_tj_1 (
+  zmlm varchar(10), mm varchar(2), zxbz varchar(1), gddm varchar(20), rq varchar(8), cs integer,
+  PRIMARY KEY (zmlm, rq, zxbz, gddm));
