@@ -17,13 +17,16 @@ namespace Ixvonix.Client.CalraLio
         {
             Screen(nameof(HD_Jdjhcx), "阶段计划查询", () => new HD_Jdjhcx()),
             Screen(nameof(HY_SFGL), "货运施封管理", () => new HY_SFGL()),
+            Screen(nameof(FreightDyInfo), "车辆动态分布", () => new FreightDyInfo()),
+            Screen(nameof(FreightDyInfoVer2), "车辆动态分布(图表)", () => new FreightDyInfoVer2()),
             Screen(nameof(JH_YH5), "运货五请求车", () => new JH_YH5()),
-            Screen(nameof(FreightStatistics), "货运十八点统计(日报)", () => new FreightStatistics()),
-            Screen(nameof(FreightSQua), "货运十八点统计(季报)", () => new FreightSQua()),
-            Screen(nameof(FreightSum), "货运汇总", () => new FreightSum()),
             Screen(nameof(HD_Qbcsfx), "确报车数分析", () => new HD_Qbcsfx()),
             Screen(nameof(HD_Dbcsfx), "到报车数分析", () => new HD_Dbcsfx()),
             Screen(nameof(HD_RXC), "每日卸车信息", () => new HD_RXC()),
+            Screen(nameof(FreightStatistics), "货运十八点统计(日报)", () => new FreightStatistics()),
+            Screen(nameof(FreightSQua), "货运十八点统计(季报)", () => new FreightSQua()),
+            Screen(nameof(FreightSum), "货运汇总", () => new FreightSum()),
+            Screen(nameof(HD_zqj), "七甲装车", () => new HD_zqj()),
             Screen(nameof(HD_Default), "七甲卸车", () => new HD_Default()),
         };
 
