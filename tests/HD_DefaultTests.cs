@@ -14,7 +14,7 @@ namespace CalraLio.Tests
 
         /// <summary>
         /// Today's unloading ledger of GDW: X1 (C64 1400001, arrived by 41001), X2 (P64 3000002,
-        /// reported), X3 (C64 1400003, unloading started); a loading row Z1; the cars, GNW's track 货1道
+        /// reported), X3 (C64 1400003, unloading started); a loading row Z1; the cars, GNW's track 货2道
         /// with 1400005 and a confirmed report of train 41009 with 1400006.
         /// </summary>
         static void Data()
@@ -37,7 +37,7 @@ namespace CalraLio.Tests
                    "('T63','GDW','1400003','C64','C','原煤','GZQ','GDW','60','广州煤炭公司','','41002','1','',''), " +
                    "('T65','GNW','1400005','C64','C','小麦','SHH','GDW','58','广州粮食公司','','','1','41005','2020-01-01 06:00'), " +
                    "('T66','GDW','1400006','C70','C','原煤','GXQ','GDW','61','广州煤炭公司','','','1','','')");
-            Ui.Sql("INSERT INTO b_gdsy (cid, zmlm, gdm, gdmc, swh) VALUES ('T65','GNW','01','货1道',1)");
+            Ui.Sql("INSERT INTO b_gdsy (cid, zmlm, gdm, gdmc, swh) VALUES ('T65','GNW','02','货2道',1)");
             Ui.Sql("INSERT INTO cch_ysdbml (qbid, fbzmlm, cc, dfbrq, dfrq, clzs) VALUES ('T6Q','GNW','41009','2020-01-02 07:00','2020-01-02 07:30',1)");
             Ui.Sql("INSERT INTO cch_ysdbzw (qbid, swh, ch, cz, pm, zaiz, shr, dzm) VALUES ('T6Q',1,'1400006','C70','原煤','61','广州煤炭公司','示例站')");
         }
@@ -78,7 +78,7 @@ namespace CalraLio.Tests
 
         static string Field(string ch, string column)
         {
-            return Ui.Query("SELECT " + column + " FROM hy_zxqj WHERE zxbz = 'X' AND ch = @p0", ch).Rows[0][0].ToString();
+            return Ui.Query("SELECT " + column + " FROM hy_zxqj WHERE zmlm = 'GDW' AND zxbz = 'X' AND ch = @p0", ch).Rows[0][0].ToString();
         }
 
         static string Car(string ch, string column)
@@ -186,14 +186,14 @@ namespace CalraLio.Tests
             Drive<HD_Gd_Xqj>(() => Ui.Click(f, "toolStripButton18"), d =>
             {
                 ComboBox gd = Ui.Get<ComboBox>(d, "co_GD");
-                gd.SelectedItem = "货1道";
+                gd.SelectedItem = "货2道";
                 ListView cars = Ui.Get<ListView>(d, "li_GDCL");
                 Assert.Equal("1", cars.Items[0].Text);
                 cars.Items[0].Checked = true;
                 Ui.Click(d, "b_SAVE");
             });
             Assert.Contains("1400005", Cars(f));
-            Assert.Equal("货1道", Field("1400005", "gddm"));
+            Assert.Equal("货2道", Field("1400005", "gddm"));
             Assert.Equal("41005", Field("1400005", "ddcc"));
             Assert.Equal("小麦", Field("1400005", "pm"));
             Close(f);
@@ -280,7 +280,7 @@ namespace CalraLio.Tests
             Grid(f).SelectAll();
             Ui.Click(f, "toolStripButton7");
             Assert.Equal(new[] { "3000002" }, Cars(f));
-            Assert.Single(Ui.Query("SELECT * FROM hy_zxqj WHERE zxbz = 'X'").Rows.Cast<System.Data.DataRow>());
+            Assert.Single(Ui.Query("SELECT * FROM hy_zxqj WHERE zmlm = 'GDW' AND zxbz = 'X'").Rows.Cast<System.Data.DataRow>());
             Close(f);
         }
 
