@@ -84,9 +84,8 @@ namespace Ixvonix.Client.CalraLio
             this.dataGridView1.Name = "dataGridView1";
             this.dataGridView1.RowHeadersWidth = 61;
             this.dataGridView1.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
-            // Rows take the grid's font, which Mono does not hand to a row's own style.
-            this.dataGridView1.RowTemplate.DefaultCellStyle = dataGridViewCellStyle1;
-            this.dataGridView1.RowTemplate.Height = 23;
+            // The height a line of the grid's font needs on Mono, which draws no text that does not fit.
+            this.dataGridView1.RowTemplate.Height = 30;
             this.dataGridView1.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dataGridView1.Size = new System.Drawing.Size(1028, 655);
             this.dataGridView1.TabIndex = 0;

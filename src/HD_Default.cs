@@ -554,8 +554,9 @@ namespace Ixvonix.Client.CalraLio
 
             using (SolidBrush brush = new SolidBrush(_color))
             {
+                // Mono hands the row's own style, with no font until the row is coloured.
                 e.Graphics.DrawString((e.RowIndex + 1).ToString(),
-                     e.InheritedRowStyle.Font, brush, e.RowBounds.Location.X + 20,
+                     e.InheritedRowStyle.Font ?? dataGridView1.DefaultCellStyle.Font, brush, e.RowBounds.Location.X + 20,
                      e.RowBounds.Location.Y + 6);
             }
             #region 数据行变颜色 deepred;darkblue;
@@ -564,20 +565,32 @@ namespace Ixvonix.Client.CalraLio
             // its earlier style.
             if (dataGridView1.Rows[e.RowIndex].Cells["JHID"].Value.ToString() == "1")
             {
-                dataGridView1.Rows[e.RowIndex].DefaultCellStyle.ForeColor = Color.FromArgb(215, 0, 64);
-                dataGridView1.Rows[e.RowIndex].DefaultCellStyle.Font = new Font("雅黑", 11, FontStyle.Bold);
+                // Set once: a style set again on each paint repaints the row without end on Mono.
+                if (dataGridView1.Rows[e.RowIndex].DefaultCellStyle.ForeColor != Color.FromArgb(215, 0, 64))
+                {
+                    dataGridView1.Rows[e.RowIndex].DefaultCellStyle.ForeColor = Color.FromArgb(215, 0, 64);
+                    dataGridView1.Rows[e.RowIndex].DefaultCellStyle.Font = new Font("雅黑", 11, FontStyle.Bold);
+                }
 
             }
             else if (dataGridView1.Rows[e.RowIndex].Cells["KXSJ"].Value != System.DBNull.Value && dataGridView1.Rows[e.RowIndex].Cells["XWSJ"].Value == System.DBNull.Value)
             {
-                dataGridView1.Rows[e.RowIndex].DefaultCellStyle.ForeColor = Color.FromArgb(27, 28, 129);
-                dataGridView1.Rows[e.RowIndex].DefaultCellStyle.Font = new Font("雅黑", 11, FontStyle.Bold);
+                // Set once: a style set again on each paint repaints the row without end on Mono.
+                if (dataGridView1.Rows[e.RowIndex].DefaultCellStyle.ForeColor != Color.FromArgb(27, 28, 129))
+                {
+                    dataGridView1.Rows[e.RowIndex].DefaultCellStyle.ForeColor = Color.FromArgb(27, 28, 129);
+                    dataGridView1.Rows[e.RowIndex].DefaultCellStyle.Font = new Font("雅黑", 11, FontStyle.Bold);
+                }
 
             }
             else if (dataGridView1.Rows[e.RowIndex].Cells["XWSJ"].Value != System.DBNull.Value)
             {
-                dataGridView1.Rows[e.RowIndex].DefaultCellStyle.ForeColor = Color.FromArgb(0, 145, 64);
-                dataGridView1.Rows[e.RowIndex].DefaultCellStyle.Font = new Font("雅黑", 11, FontStyle.Bold);
+                // Set once: a style set again on each paint repaints the row without end on Mono.
+                if (dataGridView1.Rows[e.RowIndex].DefaultCellStyle.ForeColor != Color.FromArgb(0, 145, 64))
+                {
+                    dataGridView1.Rows[e.RowIndex].DefaultCellStyle.ForeColor = Color.FromArgb(0, 145, 64);
+                    dataGridView1.Rows[e.RowIndex].DefaultCellStyle.Font = new Font("雅黑", 11, FontStyle.Bold);
+                }
             }
             #endregion
         }
