@@ -565,32 +565,20 @@ namespace Ixvonix.Client.CalraLio
             // its earlier style.
             if (dataGridView1.Rows[e.RowIndex].Cells["JHID"].Value.ToString() == "1")
             {
-                // Set once: a style set again on each paint repaints the row without end on Mono.
-                if (dataGridView1.Rows[e.RowIndex].DefaultCellStyle.ForeColor != Color.FromArgb(215, 0, 64))
-                {
-                    dataGridView1.Rows[e.RowIndex].DefaultCellStyle.ForeColor = Color.FromArgb(215, 0, 64);
-                    dataGridView1.Rows[e.RowIndex].DefaultCellStyle.Font = new Font("雅黑", 11, FontStyle.Bold);
-                }
+                dataGridView1.Rows[e.RowIndex].DefaultCellStyle.ForeColor = Color.FromArgb(215, 0, 64);
+                dataGridView1.Rows[e.RowIndex].DefaultCellStyle.Font = new Font("雅黑", 11, FontStyle.Bold);
 
             }
             else if (dataGridView1.Rows[e.RowIndex].Cells["KXSJ"].Value != System.DBNull.Value && dataGridView1.Rows[e.RowIndex].Cells["XWSJ"].Value == System.DBNull.Value)
             {
-                // Set once: a style set again on each paint repaints the row without end on Mono.
-                if (dataGridView1.Rows[e.RowIndex].DefaultCellStyle.ForeColor != Color.FromArgb(27, 28, 129))
-                {
-                    dataGridView1.Rows[e.RowIndex].DefaultCellStyle.ForeColor = Color.FromArgb(27, 28, 129);
-                    dataGridView1.Rows[e.RowIndex].DefaultCellStyle.Font = new Font("雅黑", 11, FontStyle.Bold);
-                }
+                dataGridView1.Rows[e.RowIndex].DefaultCellStyle.ForeColor = Color.FromArgb(27, 28, 129);
+                dataGridView1.Rows[e.RowIndex].DefaultCellStyle.Font = new Font("雅黑", 11, FontStyle.Bold);
 
             }
             else if (dataGridView1.Rows[e.RowIndex].Cells["XWSJ"].Value != System.DBNull.Value)
             {
-                // Set once: a style set again on each paint repaints the row without end on Mono.
-                if (dataGridView1.Rows[e.RowIndex].DefaultCellStyle.ForeColor != Color.FromArgb(0, 145, 64))
-                {
-                    dataGridView1.Rows[e.RowIndex].DefaultCellStyle.ForeColor = Color.FromArgb(0, 145, 64);
-                    dataGridView1.Rows[e.RowIndex].DefaultCellStyle.Font = new Font("雅黑", 11, FontStyle.Bold);
-                }
+                dataGridView1.Rows[e.RowIndex].DefaultCellStyle.ForeColor = Color.FromArgb(0, 145, 64);
+                dataGridView1.Rows[e.RowIndex].DefaultCellStyle.Font = new Font("雅黑", 11, FontStyle.Bold);
             }
             #endregion
         }

@@ -367,8 +367,10 @@ namespace CalraLio.Tests
         public void Print_opens_the_unloading_print()
         {
             HD_Default f = Open();
+            HD_Zxqj_print[] before = Application.OpenForms.OfType<HD_Zxqj_print>().ToArray();
             Ui.Click(f, "toolStripButton13");
-            HD_Zxqj_print p = Application.OpenForms.OfType<HD_Zxqj_print>().Single();
+            HD_Zxqj_print p = Application.OpenForms.OfType<HD_Zxqj_print>().Except(before).Single();
+            Assert.Equal("X", Ui.Get<string>(p, "zxbz"));
             p.Close();
             Close(f);
         }
