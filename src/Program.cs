@@ -20,6 +20,7 @@ namespace Ixvonix.Client.CalraLio
             Screen(nameof(FreightSQua), "货运十八点统计(季报)", () => new FreightSQua()),
             Screen(nameof(FreightSum), "货运汇总", () => new FreightSum()),
             Screen(nameof(HD_zqj), "七甲装车", () => new HD_zqj()),
+            Screen(nameof(HD_Default), "七甲卸车", () => new HD_Default()),
             Screen(nameof(HD_Zxjh), "装卸七甲", () => new HD_Zxjh()),
             Screen(nameof(HD_Zxzy), "装卸作业大表", () => new HD_Zxzy()),
             Screen(nameof(HY_TjAndGb), "货运统计|货运过表", () => new HY_TjAndGb()),

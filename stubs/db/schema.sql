@@ -90,7 +90,9 @@ CREATE TABLE b_clk (
   zdzh varchar(10), zdzm varchar(10), fxh varchar(10), fxh2 varchar(10), xgd varchar(10),
   fhr varchar(100), fhrjc varchar(40), shr varchar(100), shrjc varchar(40), jsl varchar(200),
   pb varchar(10), sfh varchar(10), pbh1 varchar(10), pbh2 varchar(10), pbh3 varchar(10), pbh4 varchar(10),
-  sfpbh varchar(100), sfpbs varchar(4), hph varchar(20), hpid varchar(30), blzd1 varchar(10));
+  sfpbh varchar(100), sfpbs varchar(4), hph varchar(20), hpid varchar(30), blzd1 varchar(10),
+  -- what the car-plan check of 回退 (HD_Common.carCheck) writes
+  czdm varchar(10), czlb varchar(4), ziz varchar(10), sysx varchar(1), zubz varchar(1));
 -- The cars' places (swh) on the station's tracks.
 CREATE TABLE b_gdsy (cid varchar(30) PRIMARY KEY, zmlm varchar(10), gdm varchar(10), gdmc varchar(20), swh integer);
 -- Car snapshots at work end (HD_Zxjh).
