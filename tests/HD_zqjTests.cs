@@ -154,6 +154,9 @@ namespace CalraLio.Tests
             HD_zqj f = Open();
             Assert.Equal(new[] { "1500001", "1500002", "1500003" }, Column(f, "CH"));
             Assert.Equal(new[] { "已报点", "已下达", "" }, Column(f, "_JHID"));
+            // Each row its own colour by its state (a style all rows share would give them one).
+            Assert.Equal(new[] { System.Drawing.Color.FromArgb(215, 0, 64), System.Drawing.Color.FromArgb(27, 28, 129), System.Drawing.Color.FromArgb(27, 28, 129) },
+                         f.dataGridView1.Rows.Cast<DataGridViewRow>().Select(r => r.DefaultCellStyle.ForeColor));
             Assert.Single(f.dataGridView1.Columns.Cast<DataGridViewColumn>(), c => c.Name == "_JHID");
             Assert.Contains("七甲日期：" + Date, Ui.Get<ToolStripLabel>(f, "t_login1").Text);
         }
