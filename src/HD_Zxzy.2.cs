@@ -66,11 +66,11 @@ namespace Ixvonix.Client.CalraLio
                 {
                     if (dataGridView1.Rows[e.RowIndex].Cells["GXCBZ"].Value.ToString() == "1")//高洗车
                     {
-                        e.Graphics.DrawString((e.RowIndex + 1).ToString() + "*#", e.InheritedRowStyle.Font, dsolid,
+                        e.Graphics.DrawString((e.RowIndex + 1).ToString() + "*#", e.InheritedRowStyle.Font ?? dataGridView1.DefaultCellStyle.Font, dsolid,
                            e.RowBounds.Location.X + 20, e.RowBounds.Location.Y + 6);
                     }else
                     {
-                        e.Graphics.DrawString((e.RowIndex + 1).ToString() + "*", e.InheritedRowStyle.Font, b,
+                        e.Graphics.DrawString((e.RowIndex + 1).ToString() + "*", e.InheritedRowStyle.Font ?? dataGridView1.DefaultCellStyle.Font, b,
                            e.RowBounds.Location.X + 20, e.RowBounds.Location.Y + 6);
                     }
 
@@ -78,23 +78,23 @@ namespace Ixvonix.Client.CalraLio
                 {
                     if (dataGridView1.Rows[e.RowIndex].Cells["GXCBZ"].Value.ToString() == "1")//高洗车
                     {
-                        e.Graphics.DrawString((e.RowIndex + 1).ToString()+"*!#", e.InheritedRowStyle.Font, dsolid,
+                        e.Graphics.DrawString((e.RowIndex + 1).ToString()+"*!#", e.InheritedRowStyle.Font ?? dataGridView1.DefaultCellStyle.Font, dsolid,
                             e.RowBounds.Location.X + 20, e.RowBounds.Location.Y + 6);
                     }
                     else
                     {
-                        e.Graphics.DrawString((e.RowIndex + 1).ToString()+"*!", e.InheritedRowStyle.Font, b,
+                        e.Graphics.DrawString((e.RowIndex + 1).ToString()+"*!", e.InheritedRowStyle.Font ?? dataGridView1.DefaultCellStyle.Font, b,
                             e.RowBounds.Location.X + 20, e.RowBounds.Location.Y + 6);
                     }
                 }else//非调查
                 {
                     if (dataGridView1.Rows[e.RowIndex].Cells["GXCBZ"].Value.ToString() == "1")//高洗车
                     {
-                        e.Graphics.DrawString((e.RowIndex + 1).ToString() + "#", e.InheritedRowStyle.Font, dsolid,
+                        e.Graphics.DrawString((e.RowIndex + 1).ToString() + "#", e.InheritedRowStyle.Font ?? dataGridView1.DefaultCellStyle.Font, dsolid,
                             e.RowBounds.Location.X + 20, e.RowBounds.Location.Y + 6);
                     }else
                     {
-                        e.Graphics.DrawString((e.RowIndex + 1).ToString(), e.InheritedRowStyle.Font, b,
+                        e.Graphics.DrawString((e.RowIndex + 1).ToString(), e.InheritedRowStyle.Font ?? dataGridView1.DefaultCellStyle.Font, b,
                             e.RowBounds.Location.X + 20, e.RowBounds.Location.Y + 6);
                     }
                 }

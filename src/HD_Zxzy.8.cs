@@ -112,7 +112,7 @@ namespace Ixvonix.Client.CalraLio
         private void t_dgxc_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
             // Draws the 1-based row number in the row header area.
-            e.Graphics.DrawString((e.RowIndex + 1).ToString(), e.InheritedRowStyle.Font, Brushes.Black, e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 6); 
+            e.Graphics.DrawString((e.RowIndex + 1).ToString(), e.InheritedRowStyle.Font ?? t_dgxc.DefaultCellStyle.Font, Brushes.Black, e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 6); 
         }
 
         private void tsmiPLGJHH_Click(object sender, EventArgs e)

@@ -737,7 +737,6 @@
             this.dataGridView1.Size = new System.Drawing.Size(1264, 634);
             this.dataGridView1.TabIndex = 2;
             this.dataGridView1.DefaultCellStyle = dataGridViewCellStyle1;
-            this.dataGridView1.RowTemplate.DefaultCellStyle = dataGridViewCellStyle1;
             this.dataGridView1.Name = "dataGridView1";
             this.dataGridView1.CellPainting += new System.Windows.Forms.DataGridViewCellPaintingEventHandler(this.dataGridView1_CellPainting);
             this.dataGridView1.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.dataGridView1_CellValidating);
@@ -993,7 +992,6 @@
             this.dataGridView4.Size = new System.Drawing.Size(850, 634);
             this.dataGridView4.TabIndex = 2;
             this.dataGridView4.DefaultCellStyle = dataGridViewCellStyle2;
-            this.dataGridView4.RowTemplate.DefaultCellStyle = dataGridViewCellStyle2;
             this.dataGridView4.Name = "dataGridView4";
             this.dataGridView4.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.dataGridView4_CellValidating);
             this.dataGridView4.CurrentCellChanged += new System.EventHandler(this.dataGridView4_CurrentCellChanged);
@@ -1139,7 +1137,6 @@
             this.dataGridView3.Size = new System.Drawing.Size(850, 484);
             this.dataGridView3.TabIndex = 1;
             this.dataGridView3.DefaultCellStyle = dataGridViewCellStyle3;
-            this.dataGridView3.RowTemplate.DefaultCellStyle = dataGridViewCellStyle3;
             this.dataGridView3.Name = "dataGridView3";
             this.dataGridView3.CellLeave += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView3_CellLeave);
             this.dataGridView3.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.dataGridView3_CellValidating);
@@ -1323,7 +1320,6 @@
             this.dataGridView2.Size = new System.Drawing.Size(850, 150);
             this.dataGridView2.TabIndex = 0;
             this.dataGridView2.DefaultCellStyle = dataGridViewCellStyle4;
-            this.dataGridView2.RowTemplate.DefaultCellStyle = dataGridViewCellStyle4;
             this.dataGridView2.Name = "dataGridView2";
             // 
             // QBID
@@ -1413,7 +1409,6 @@
             this.t_dgxc.Size = new System.Drawing.Size(1220, 634);
             this.t_dgxc.TabIndex = 0;
             this.t_dgxc.DefaultCellStyle = dataGridViewCellStyle5;
-            this.t_dgxc.RowTemplate.DefaultCellStyle = dataGridViewCellStyle5;
             this.t_dgxc.Name = "t_dgxc";
             this.t_dgxc.CellLeave += new System.Windows.Forms.DataGridViewCellEventHandler(this.t_dgxc_CellLeave);
             this.t_dgxc.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.t_dgxc_CellValidating);

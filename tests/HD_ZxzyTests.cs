@@ -343,11 +343,14 @@ namespace CalraLio.Tests
             Car("T8C1", "1500001", "0", "货1道");
             Car("T8C3", "1500003", "0", "货2道");
             Car("T8C2", "3000002", "1", "货2道", "T8");
+            Ui.Sql("UPDATE b_clk SET blzd1 = '1' WHERE cid = 'T8C1'");
             Open();
             Cars();
             DataGridView g = Grid("t_dgxc");
             Assert.True(Ui.Get<Panel>(f, "t_pan").Visible);
             Assert.Equal(new[] { "1500001", "1500003", "3000002" }, Column(g, "CH11"));
+            // Only the bad car's row red (a style all rows share would colour them all).
+            Assert.Equal(new[] { true, false, false }, g.Rows.Cast<DataGridViewRow>().Select(r => r.DefaultCellStyle.ForeColor == System.Drawing.Color.Red));
             ListView tracks = Ui.Get<ListView>(f, "t_lst");
             Assert.Contains(tracks.Items.Cast<ListViewItem>(), x => x.Text == "货2道" && x.SubItems[1].Text.EndsWith("/2"));
             tracks.Items.Cast<ListViewItem>().First(x => x.Text == "货2道").Selected = true;
