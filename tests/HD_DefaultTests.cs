@@ -83,7 +83,7 @@ namespace CalraLio.Tests
 
         static string Car(string ch, string column)
         {
-            return Ui.Query("SELECT " + column + " FROM b_clk WHERE ch = @p0", ch).Rows[0][0].ToString();
+            return Ui.Query("SELECT " + column + " FROM b_clk WHERE cid LIKE 'T6%' AND ch = @p0", ch).Rows[0][0].ToString();
         }
 
         /// <summary>
