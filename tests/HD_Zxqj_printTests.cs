@@ -16,7 +16,7 @@ namespace CalraLio.Tests
         static HD_Zxqj_print Open(string zxbz)
         {
             Ui.Sql("DELETE FROM hy_zxqj WHERE qjrq LIKE '202003%'");
-            Ui.Sql("DELETE FROM qj_tj_1 WHERE rq LIKE '202003%'");
+            Ui.Sql("DELETE FROM qj_tj_1 WHERE rq LIKE '202003%' OR rq LIKE '202004%'");
             Ui.Sql("INSERT INTO hy_zxqj (pk, zmlm, zxbz, qjrq, jhh, ch, cz, pm, dzm, fzm, zaz, gddm, zbr, ddcc) VALUES " +
                    "('TP1','GDW','Z','20200305','J01','4900011','C64','原煤','广州','示例站','60','3','李四','')," +
                    "('TP2','GDW','Z','20200305','J01','4900012','C64','原煤','广州','示例站','61','3','李四','')," +

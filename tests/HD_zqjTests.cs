@@ -415,8 +415,9 @@ namespace CalraLio.Tests
         public void Print_opens_the_loading_ledgers_print_window()
         {
             HD_zqj f = Open();
+            HD_Zxqj_print[] before = Application.OpenForms.OfType<HD_Zxqj_print>().ToArray();
             Ui.Click(f, "toolStripButton7");
-            HD_Zxqj_print p = Application.OpenForms.OfType<HD_Zxqj_print>().Single();
+            HD_Zxqj_print p = Application.OpenForms.OfType<HD_Zxqj_print>().Except(before).Single();
             Assert.Same(f, p.Owner);
             Assert.Equal("装七甲价表打印", p.Text);
         }
