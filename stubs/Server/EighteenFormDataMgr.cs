@@ -9,18 +9,10 @@ namespace Ixvonix.Server
 {
     public class EighteenFormDataMgr : Manager
     {
-        /// <summary>The select list in the order the screens read it: date, report, station, ENTRY001..ENTRY120.</summary>
-        static string Columns()
-        {
-            var s = new System.Text.StringBuilder("d18_date, report_name, unit");
-            for (int i = 1; i <= 120; i++) s.Append(", entry").Append(i.ToString("000"));
-            return s.ToString();
-        }
-
         /// <summary>The station's rows with from &lt; D18_DATE &lt;= to (both ends when month), of the reports named (all when null).</summary>
         static Result Rows(string station, List<string> reports, DateTime from, DateTime to, bool month)
         {
-            DataTable t = Db.Table("SELECT " + Columns() + " FROM data_date WHERE unit = @p0 AND d18_date " + (month ? ">=" : ">") +
+            DataTable t = Db.Table("SELECT " + EighteenTJViewMgr.DataDateColumns() + " FROM data_date WHERE unit = @p0 AND d18_date " + (month ? ">=" : ">") +
                 " @p1 AND d18_date <= @p2 AND (@p3::text[] IS NULL OR report_name = ANY(@p3::text[])) ORDER BY d18_date, report_name",
                 station, from, to, reports == null ? null : reports.ToArray());
             t.TableName = "DATA_DATE";

@@ -4,7 +4,7 @@ namespace Ixvonix.Server
 {
     public partial class EighteenTJViewMgr : Manager
     {
-        static string DataDateColumns()
+        internal static string DataDateColumns()
         {
             var s = new System.Text.StringBuilder("d18_date, report_name, unit");
             for (int i = 1; i <= 120; i++) s.Append(", entry").Append(i.ToString("000"));
