@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using Ixvonix.Client.CalraLio;
 using Xunit;
@@ -59,21 +58,11 @@ namespace CalraLio.Tests
         public void Print_yields_a_pdf_of_the_plan()
         {
             Plan();
-            string dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
-            Directory.CreateDirectory(dir);
             DateTime before = DateTime.Now.AddSeconds(-1);
             HD_Jdjhcx f = Query("20200102", "2");
             Ui.Click(f, "button4");
-            string pdf = null;
-            for (int i = 0; i < 60 && pdf == null; i++)
-            {
-                Thread.Sleep(500);
-                pdf = Directory.GetFiles(dir, "*.pdf").FirstOrDefault(p => File.GetLastWriteTime(p) >= before);
-            }
-            Assert.NotNull(pdf);
-            Thread.Sleep(500);
-            var text = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "\"" + pdf + "\" -")
-            { UseShellExecute = false, RedirectStandardOutput = true }).StandardOutput.ReadToEnd();
+            string text = Ui.PrintedText(before);
+            Assert.NotNull(text);
             Assert.Contains("41001", text);
             Assert.Contains("42001", text);
             f.Close();

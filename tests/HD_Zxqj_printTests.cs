@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using Ixvonix.Client.CalraLio;
 using Xunit;
@@ -70,22 +69,12 @@ namespace CalraLio.Tests
         [Fact]
         public void Print_prints_the_ledger_and_hands_it_in_to_the_monthly_statistics()
         {
-            string dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
-            Directory.CreateDirectory(dir);
             DateTime before = DateTime.Now.AddSeconds(-1);
             HD_Zxqj_print f = Open("Z");
             ClickAndCloseMessage(f, "print");
             Assert.True(f.IsDisposed);
-            string pdf = null;
-            for (int i = 0; i < 60 && pdf == null; i++)
-            {
-                Thread.Sleep(500);
-                pdf = Directory.GetFiles(dir, "*.pdf").FirstOrDefault(p => File.GetLastWriteTime(p) >= before);
-            }
-            Assert.NotNull(pdf);
-            Thread.Sleep(500);
-            var text = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "\"" + pdf + "\" -")
-            { UseShellExecute = false, RedirectStandardOutput = true }).StandardOutput.ReadToEnd();
+            string text = Ui.PrintedText(before);
+            Assert.NotNull(text);
             Assert.Contains("小麦", text);
             Assert.DoesNotContain("鲜鱼", text);
             DataTable tj = Ui.Query("SELECT gddm, cs FROM qj_tj_1 WHERE zmlm = 'GDW' AND rq = '20200305' AND zxbz = 'Z' ORDER BY gddm");

@@ -1,6 +1,10 @@
 using System;
 using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Ixvonix.Client.CalraLio;
 using Ixvonix.Server;
@@ -52,6 +56,23 @@ namespace CalraLio.Tests
         public static DataTable Query(string sql, params object[] values)
         {
             return Db.Table(sql, values);
+        }
+
+        /// <summary>The text (pdftotext) of the first PDF that the cups-pdf printer writes after "before"; null when none comes.</summary>
+        public static string PrintedText(DateTime before)
+        {
+            string dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+            Directory.CreateDirectory(dir);
+            string pdf = null;
+            for (int i = 0; i < 60 && pdf == null; i++)
+            {
+                Thread.Sleep(500);
+                pdf = Directory.GetFiles(dir, "*.pdf").FirstOrDefault(p => File.GetLastWriteTime(p) >= before);
+            }
+            if (pdf == null) return null;
+            Thread.Sleep(500);
+            return Process.Start(new ProcessStartInfo("pdftotext", "\"" + pdf + "\" -")
+            { UseShellExecute = false, RedirectStandardOutput = true }).StandardOutput.ReadToEnd();
         }
     }
 }
