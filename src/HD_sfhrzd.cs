@@ -139,9 +139,9 @@ namespace Ixvonix.Client.CalraLio
         {
             // The input is upper-cased and matched as a prefix of the code or the pinyin code, so
             // "gz" lists every shipper whose pinyin code starts with GZ.
-            String pd = this.cs_hz.Text.Trim().ToUpper().Replace("'", "''");
+            String pd = this.cs_hz.Text.Trim().ToUpper();
             Result rs = Srv.bcf.Get("HyzyMgr", Srv.OnlineUser.StationCode, "SQL",
-                "TEMP_SFHR", "select hzqc,dm,pym from pg_sfhr where dm like '" + pd + "%' or pym like '" + pd + "%' order by pym,dm");
+                "TEMP_SFHR", "select hzqc,dm,pym from pg_sfhr where dm like @p0 or pym like @p0 order by pym,dm", pd + "%");
             if (!rs.Status || ((DataTable)rs.Data).Rows.Count == 0)
             {
                 // With no match the form closes and the caller's text stays as typed.

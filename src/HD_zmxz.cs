@@ -140,9 +140,9 @@ namespace Ixvonix.Client.CalraLio
         {
             // The input is upper-cased and matched as a prefix of the pinyin code, so "gz" lists
             // 广州 and 广州西.
-            String pd = this.cs_zm.Text.Trim().ToUpper().Replace("'", "''");
+            String pd = this.cs_zm.Text.Trim().ToUpper();
             Result rs = Srv.bcf.Get("HyzyMgr", Srv.OnlineUser.StationCode, "SQL",
-                "TEMP_ZM", "select zm,dblm,pym from pg_zm where pym like '" + pd + "%' order by pym,dblm");
+                "TEMP_ZM", "select zm,dblm,pym from pg_zm where pym like @p0 order by pym,dblm", pd + "%");
             if (!rs.Status || ((DataTable)rs.Data).Rows.Count == 0)
             {
                 // With no match the form closes and the caller's text stays as typed.

@@ -54,11 +54,12 @@ namespace Ixvonix.Server
         /// <summary>
         /// Runs the client's Oracle SQL text on PostgreSQL. schema.sql gives what PostgreSQL lacks
         /// (dual, nvl, decode, to_char(n)); two forms are written anew here: outer joins
-        /// "a.x = b.y(+)" become LEFT JOINs, and quoted constants in GROUP BY become casts.
+        /// "a.x = b.y(+)" become LEFT JOINs, and quoted constants in GROUP BY become casts. Values
+        /// go as parameters @p0, @p1, ...
         /// </summary>
-        public static DataTable Oracle(string sql)
+        public static DataTable Oracle(string sql, params object[] values)
         {
-            return Table(OracleToPostgres(sql));
+            return Table(OracleToPostgres(sql), values);
         }
 
         public static string OracleToPostgres(string sql)
