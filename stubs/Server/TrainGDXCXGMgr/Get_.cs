@@ -13,14 +13,15 @@ namespace Ixvonix.Server
         /// </summary>
         public Result Get_(string station, object[] args)
         {
+            // [1] to [4] are TrainXCXGMgr's yard: its [1], [2], [3], then its [0].
+            DataTable[] yard = (DataTable[])new TrainXCXGMgr().Get_(station, args).Data;
             return Ok(new DataTable[]
             {
                 Db.Table("SELECT * FROM pg_cz ORDER BY dm"),
-                Db.Table("SELECT c.cid, c.ch, c.cz, c.pm, g.gdm, g.gdmc AS gdjm, g.swh FROM b_clk c JOIN b_gdsy g ON g.cid = c.cid " +
-                         "WHERE c.zmlm = @p0 ORDER BY g.gdm, g.swh", station),
-                Db.Table("SELECT * FROM pg_fyym ORDER BY dm"),
-                Db.Table("SELECT gdm, gdmc AS gdjm FROM b_gdml WHERE zmlm = @p0 ORDER BY gdm", station),
-                Db.Table("SELECT * FROM pg_czzd ORDER BY qsch"),
+                yard[1],
+                yard[2],
+                yard[3],
+                yard[0],
                 Db.Table("SELECT * FROM b_fx WHERE zmlm = @p0 ORDER BY fxh", station),
             });
         }
