@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Threading;
 using System.Windows.Forms;
 using Ixvonix.Client.PresentationService;
 
@@ -45,6 +46,12 @@ namespace Ixvonix.Client.CalraLio
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             SignIn();
+            // An exception that reaches the message loop is shown in the error dialog and the program goes
+            // on, as on .NET (Mono ends the program where no handler takes it); the dialog's Abort ends it.
+            Application.ThreadException += delegate (object sender, ThreadExceptionEventArgs e)
+            {
+                if (new ThreadExceptionDialog(e.Exception).ShowDialog() == DialogResult.Abort) Application.Exit();
+            };
             Form main = MainWindow();
             if (args.Length > 0)
             {
@@ -86,28 +93,47 @@ namespace Ixvonix.Client.CalraLio
 
         /// <summary>
         /// Hosts a screen in a window of its own, so that the screen's ParentForm is that window;
-        /// the window closes with the screen.
+        /// the window closes with the screen. It opens maximized, as the shell gave each screen its work
+        /// area (where no window manager maximizes it, as under Xvfb, its bounds are the work area).
         /// </summary>
         public static Form Open(Control screen, string text)
         {
-            Form host = new Form { Text = text };
+            Form host = new Host { Text = text, StartPosition = FormStartPosition.Manual, Bounds = System.Windows.Forms.Screen.PrimaryScreen.WorkingArea, WindowState = FormWindowState.Maximized };
             Form form = screen as Form;
             if (form != null)
             {
-                host.ClientSize = form.ClientSize;
                 form.TopLevel = false;
                 form.FormBorderStyle = FormBorderStyle.None;
                 form.FormClosed += delegate { host.Close(); };
-            }
-            else
-            {
-                host.ClientSize = screen.Size;
             }
             screen.Dock = DockStyle.Fill;
             host.Controls.Add(screen);
             host.Show();
             screen.Show();
             return host;
+        }
+    
+        /// <summary>
+        /// A screen's window. Mono ignores the Close of a disabled window, and a modal dialog closes the
+        /// window of the screen that opened it while that window is still disabled (装卸作业大表's
+        /// 统计/过表 answered Yes): the window closes when the dialog's end enables it again.
+        /// </summary>
+        class Host : Form
+        {
+            bool closeWhenEnabled;
+
+            protected override void WndProc(ref Message m)
+            {
+                const int WM_CLOSE = 0x0010;
+                closeWhenEnabled |= m.Msg == WM_CLOSE && !Enabled;
+                base.WndProc(ref m);
+            }
+
+            protected override void OnEnabledChanged(EventArgs e)
+            {
+                base.OnEnabledChanged(e);
+                if (Enabled && closeWhenEnabled) BeginInvoke(new MethodInvoker(Close));
+            }
         }
     }
 }
