@@ -177,6 +177,10 @@ namespace Ixvonix.Client.CalraLio
             dataGridView2.Columns["CLLY"].DisplayIndex = 6;
             dataGridView2.Columns["BZNR"].DisplayIndex = 7;
             dataGridView2.Columns["ZDSY"].DisplayIndex = 8;
+
+            // Mono leaves the AllCells columns narrower than their values: sized to them here.
+            dataGridView1.AutoResizeColumns();
+            dataGridView2.AutoResizeColumns();
         }
 
         private void button4_Click(object sender, EventArgs e)
@@ -209,6 +213,10 @@ namespace Ixvonix.Client.CalraLio
 
         private void printDocument_PrintPage(object sender, PrintPageEventArgs e)
         {
+            // Mono places text in points but lines in the page unit (1/100 inch): both in points,
+            // scaled to 1/100 inch (set, not multiplied, as the pages share one Graphics).
+            e.Graphics.PageUnit = GraphicsUnit.Point;
+            e.Graphics.Transform = new System.Drawing.Drawing2D.Matrix(0.72f, 0, 0, 0.72f, 0, 0);
             // Any text other than "大" chooses the compact layout, including text typed into the
             // combo box.
             if (comboBox2.Text == "小")

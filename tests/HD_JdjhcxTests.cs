@@ -45,6 +45,18 @@ namespace CalraLio.Tests
         }
 
         [Fact]
+        public void Query_draws_the_values_in_the_cells()
+        {
+            Plan();
+            HD_Jdjhcx f = Query("20200102", "2");
+            DataGridView arrivals = Ui.Get<DataGridView>(f, "dataGridView1");
+            int[] ink = Ui.Drawn(arrivals, arrivals.GetCellDisplayRectangle(arrivals.Columns["CC"].Index, 0, false), c => c.GetBrightness() < 0.4);
+            // The text's ink spans about the width of "41001", not of a cut "4…".
+            Assert.True(ink.Length > 0 && ink.Max() - ink.Min() > 0.8 * TextRenderer.MeasureText("41001", arrivals.Font).Width, string.Join(",", ink));
+            f.Close();
+        }
+
+        [Fact]
         public void Query_of_a_date_with_no_plan_shows_empty_grids()
         {
             Plan();
@@ -66,6 +78,23 @@ namespace CalraLio.Tests
             Assert.Contains("41001", text);
             Assert.Contains("42001", text);
             f.Close();
+        }
+
+        [Fact]
+        public void Print_puts_the_whole_plan_inside_its_lines_on_the_page()
+        {
+            Plan();
+            DateTime before = DateTime.Now.AddSeconds(-1);
+            HD_Jdjhcx f = Query("20200102", "2");
+            Ui.Click(f, "button4");
+            var words = Ui.PrintedWords(before);
+            f.Close();
+            // In points: the first column lies between the lines at 15 and 55 (1/100 inch), the
+            // departures' 注意事项 between 705 and 765; the A4 page is 595 wide.
+            double[] car = words.First(w => w.Item1 == "41001").Item2, note = words.Where(w => w.Item1 == "注意事项").OrderBy(w => w.Item2[0]).Last().Item2;
+            Assert.True(car[0] > 10.8 && car[2] < 39.6, string.Join(",", car));
+            Assert.True(note[0] > 507.6 && note[2] < 550.8, string.Join(",", note));
+            Assert.True(words.First(w => w.Item1 == "2020-01-02").Item2[2] < 595);
         }
 
         [Fact]

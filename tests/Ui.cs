@@ -1,9 +1,12 @@
 using System;
 using System.Data;
 using System.Diagnostics;
+using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using Ixvonix.Client.CalraLio;
@@ -58,8 +61,8 @@ namespace CalraLio.Tests
             return Db.Table(sql, values);
         }
 
-        /// <summary>The text (pdftotext) of the first PDF that the cups-pdf printer writes after "before"; null when none comes.</summary>
-        public static string PrintedText(DateTime before)
+        /// <summary>The text (pdftotext with these options) of the first PDF that the cups-pdf printer writes after "before"; null when none comes.</summary>
+        public static string PrintedText(DateTime before, string options = "")
         {
             string dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
             Directory.CreateDirectory(dir);
@@ -71,8 +74,23 @@ namespace CalraLio.Tests
             }
             if (pdf == null) return null;
             Thread.Sleep(500);
-            return Process.Start(new ProcessStartInfo("pdftotext", "\"" + pdf + "\" -")
+            return Process.Start(new ProcessStartInfo("pdftotext", options + " \"" + pdf + "\" -")
             { UseShellExecute = false, RedirectStandardOutput = true }).StandardOutput.ReadToEnd();
+        }
+
+        /// <summary>The words of the first PDF printed after "before", each with its box in points (xMin, yMin, xMax, yMax).</summary>
+        public static Tuple<string, double[]>[] PrintedWords(DateTime before)
+        {
+            return Regex.Matches(PrintedText(before, "-bbox") ?? "", "xMin=\"(.+?)\" yMin=\"(.+?)\" xMax=\"(.+?)\" yMax=\"(.+?)\">(.*?)</word>").Cast<Match>()
+                .Select(m => Tuple.Create(m.Groups[5].Value, Enumerable.Range(1, 4).Select(i => double.Parse(m.Groups[i].Value, CultureInfo.InvariantCulture)).ToArray())).ToArray();
+        }
+
+        /// <summary>The x of each pixel column of rectangle r, in the control as drawn, that holds a pixel of ink.</summary>
+        public static int[] Drawn(Control c, Rectangle r, Func<Color, bool> ink)
+        {
+            Bitmap b = new Bitmap(c.Width, c.Height);
+            c.DrawToBitmap(b, new Rectangle(Point.Empty, c.Size));
+            return Enumerable.Range(r.Left, r.Width).Where(x => Enumerable.Range(r.Top, r.Height).Any(y => ink(b.GetPixel(x, y)))).ToArray();
         }
     }
 }

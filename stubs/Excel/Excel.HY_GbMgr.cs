@@ -26,6 +26,10 @@ namespace Microsoft.Office.Interop.Excel
                 int next = 0;
                 doc.PrintPage += (s, e) =>
                 {
+                    // Mono places text in points but the page's bounds are in 1/100 inch: all in
+                    // points, scaled to 1/100 inch (set, not multiplied, as the pages share one Graphics).
+                    e.Graphics.PageUnit = GraphicsUnit.Point;
+                    e.Graphics.Transform = new System.Drawing.Drawing2D.Matrix(0.72f, 0, 0, 0.72f, 0, 0);
                     float y = e.MarginBounds.Top;
                     while (next < rows.Count && y + font.Height <= e.MarginBounds.Bottom)
                     {
