@@ -785,7 +785,6 @@ namespace Ixvonix.Client.CalraLio
             this.dgvZXQJ.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvZXQJ.Size = new System.Drawing.Size(600, 528);
             this.dgvZXQJ.TabIndex = 0;
-            this.dgvZXQJ.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dgvZXQJ_DataBindingComplete);
             this.dgvZXQJ.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(this.dgvZXQJ_RowPostPaint);
             this.dgvZXQJ.RowPrePaint += new System.Windows.Forms.DataGridViewRowPrePaintEventHandler(this.dgvZXQJ_RowPrePaint);
             this.dgvZXQJ.SelectionChanged += new System.EventHandler(this.dgvZXQJ_SelectionChanged);

@@ -285,8 +285,9 @@ namespace Ixvonix.Client.CalraLio
                          (e.RowIndex + 1).ToString().PadLeft(3, ' ')
                        + (dgvZXQJ.Rows[e.RowIndex].Cells["cXDSJ"].Value.ToString().Length > 0 ? "*" : " ")
                        + (dgvZXQJ.Rows[e.RowIndex].Cells["cBDSJ"].Value.ToString().Length > 0 ? "#" : " ");
+                    // Mono's inherited row style has no font until the row's own style is given one.
                     e.Graphics.DrawString(sd,
-                        e.InheritedRowStyle.Font, b, e.RowBounds.Location.X + 12, e.RowBounds.Location.Y + 6);
+                        e.InheritedRowStyle.Font ?? dgvZXQJ.Font, b, e.RowBounds.Location.X + 12, e.RowBounds.Location.Y + 6);
                   }
 
                 // The on-site track column is filled only for rows with a car id. An id not in

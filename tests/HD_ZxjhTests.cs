@@ -128,6 +128,21 @@ namespace CalraLio.Tests
         }
 
         [Fact]
+        public void Rows_show_their_marks_and_the_cars_track_also_after_a_refresh()
+        {
+            HD_Zxjh f = Open();
+            Ui.Sql("UPDATE hy_zxqj SET xdsj = '2020-01-02 07:30:00' WHERE pk = 'A1'");
+            Ui.Click(f, "toolStripButtonRefresh");
+            DataGridView g = Grid(f);
+            g.ClearSelection();
+            g.Refresh();
+            // An issued row's mark (" 1*") is green; the track 货1道 is drawn in its cell.
+            Assert.NotEmpty(Ui.Drawn(g, g.GetCellDisplayRectangle(-1, 0, false), c => c.G > c.R + 60 && c.G > c.B + 60));
+            Assert.NotEmpty(Ui.Drawn(g, g.GetCellDisplayRectangle(g.Columns["cXCGD"].Index, 0, false), c => c.GetBrightness() < 0.4));
+            f.Close();
+        }
+
+        [Fact]
         public void Filter_combo_keeps_matching_rows_and_clear_empties_it()
         {
             HD_Zxjh f = Open();
