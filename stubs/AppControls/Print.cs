@@ -4,7 +4,9 @@
 using System;
 using System.Data;
 using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
+using System.Linq;
 using Ixvonix.Client.PresentationService;
 using Ixvonix.Common;
 
@@ -12,6 +14,9 @@ namespace Ixvonix.Client.AppControls
 {
     public static class Print
     {
+        /// <summary>The space between two columns, in 1/100 inch.</summary>
+        const float Gap = 10;
+
         /// <summary>The columns of each template: field and caption.</summary>
         static readonly string[][] Z =
         {
@@ -44,30 +49,38 @@ namespace Ixvonix.Client.AppControls
             PrintDocument doc = new PrintDocument();
             doc.DocumentName = title;
             doc.DefaultPageSettings.Landscape = true;
+            doc.DefaultPageSettings.Margins = new Margins(40, 40, 40, 40);
             doc.PrintPage += (s, e) =>
             {
+                // Mono places text in points but lines in the page unit (1/100 inch): both in points,
+                // scaled to 1/100 inch (set, not multiplied, as the pages share one Graphics).
+                e.Graphics.PageUnit = GraphicsUnit.Point;
+                e.Graphics.Transform = new Matrix(0.72f, 0, 0, 0.72f, 0, 0);
+                // One size on the page: with a second size, the PDF (cups-pdf) holds some glyphs of
+                // the first row as bitmaps that its text lacks.
                 using (Font font = new Font("WenQuanYi Zen Hei", 8))
-                using (Font big = new Font("WenQuanYi Zen Hei", 12))
                 {
-                    // A page of 760 x 520 units from (40, 40) fits A4 and letter, landscape.
-                    float left = 40, w = 720f / cols.Length, h = font.GetHeight(e.Graphics) + 4, y = 40;
-                    e.Graphics.DrawString(title, big, Brushes.Black, left, y);
-                    y += big.GetHeight(e.Graphics) + 8;
-                    for (int i = 0; i < cols.Length; i++) e.Graphics.DrawString(cols[i][1], font, Brushes.Black, left + i * w, y);
-                    y += h;
+                    Graphics g = e.Graphics;
+                    Rectangle page = e.MarginBounds;
+                    // Each column is as wide as its caption or its widest value, and a gap. Where the
+                    // columns do not all fit, the widest ones share what the others leave (wrapping).
+                    float[] w = cols.Select(c => dt.Rows.Cast<DataRow>().Select(r => Text(r, c[0])).Concat(new[] { c[1] })
+                        .Max(v => g.MeasureString(v, font).Width) + Gap).ToArray();
+                    float[] sorted = w.OrderBy(x => x).ToArray();
+                    float cap = float.MaxValue, used = 0;
+                    for (int i = 0; i < sorted.Length; used += sorted[i++])
+                        if (sorted[i] * (sorted.Length - i) > page.Width - used) { cap = (page.Width - used) / (sorted.Length - i); break; }
+                    w = w.Select(x => Math.Min(x, cap)).ToArray();
+                    float y = page.Top;
+                    g.DrawString(title, font, Brushes.Black, page.Left, y);
+                    y += g.MeasureString(title, font).Height + 8;
+                    y = Line(g, font, cols.Select(c => c[1]).ToArray(), w, page.Left, y);
                     int first = row;
-                    for (; row < dt.Rows.Count && (y + h < 520 || row == first); row++, y += h)
+                    for (; row < dt.Rows.Count; row++)
                     {
-                        for (int i = 0; i < cols.Length; i++)
-                        {
-                            string v = dt.Columns.Contains(cols[i][0]) ? dt.Rows[row][cols[i][0]].ToString() : "";
-                            // At 8 points a Chinese character takes about 8 units, another about 5.
-                            float used = 0;
-                            int n = 0;
-                            while (n < v.Length && (used += v[n] > 0x2E80 ? 8 : 5) < w) n++;
-                            v = v.Substring(0, n);
-                            e.Graphics.DrawString(v, font, Brushes.Black, left + i * w, y);
-                        }
+                        string[] v = cols.Select(c => Text(dt.Rows[row], c[0])).ToArray();
+                        if (row > first && y + Height(g, font, v, w) > page.Bottom) break;
+                        y = Line(g, font, v, w, page.Left, y);
                     }
                     e.HasMorePages = row < dt.Rows.Count;
                 }
@@ -81,6 +94,26 @@ namespace Ixvonix.Client.AppControls
                 return new Result(false, "打印失败: " + ex.Message, null);
             }
             return new Result(true, "打印完成，共" + dt.Rows.Count + "辆。", null);
+        }
+
+        static string Text(DataRow r, string field)
+        {
+            return r.Table.Columns.Contains(field) ? r[field].ToString() : "";
+        }
+
+        /// <summary>The height of a line of texts in columns of widths w, each wrapped in its column.</summary>
+        static float Height(Graphics g, Font font, string[] v, float[] w)
+        {
+            return v.Select((t, i) => g.MeasureString(t, font, (int)(w[i] - Gap)).Height).Concat(new[] { font.GetHeight(g) + 4 }).Max();
+        }
+
+        /// <summary>Draws the texts in their columns from (left, y); gives the y of the next line.</summary>
+        static float Line(Graphics g, Font font, string[] v, float[] w, float left, float y)
+        {
+            float h = Height(g, font, v, w);
+            for (int i = 0; i < v.Length; left += w[i++])
+                g.DrawString(v[i], font, Brushes.Black, new RectangleF(left, y, w[i] - Gap, h));
+            return y + h;
         }
     }
 }
