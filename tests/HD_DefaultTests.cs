@@ -196,6 +196,7 @@ namespace CalraLio.Tests
             Assert.Equal("货2道", Field("1400005", "gddm"));
             Assert.Equal("41005", Field("1400005", "ddcc"));
             Assert.Equal("小麦", Field("1400005", "pm"));
+            Assert.Equal("T65|SHH", Field("1400005", "cid || '|' || fzh"));
             Close(f);
         }
 
