@@ -164,6 +164,7 @@ namespace Ixvonix.Client.CalraLio
                 return;
             }
             DataRow rw = NewRow(form, ch);
+            FillPL(rw);
             rw["GDDM"] = co_GDDM.Text;
             rw["XCBZ"] = co_XCLX.Text;
             li_CH.Items.Add(ch);
@@ -235,6 +236,20 @@ namespace Ixvonix.Client.CalraLio
                 form.dt.Rows.InsertAt(rw, form.dataGridView1.CurrentRow.Index);
             }
             return rw;
+        }
+
+        /// <summary>
+        /// 品类 of the row's goods (PM), looked up as HD_Common.GetPM reads it: the goods code's
+        /// first two characters and the category's name in pg_pmdl. Left empty for unknown goods.
+        /// </summary>
+        internal static void FillPL(DataRow rw)
+        {
+            DataRow pm = HD_Common.GetPM(rw["PM"].ToString());
+            if (pm != null)
+            {
+                rw["PLDM"] = pm["DM"].ToString().Substring(0, 2);
+                rw["PL"] = pm["HZDL"];
+            }
         }
 
         /// <summary>The unloading tracks (卸线): the short names of the owner's track directory.</summary>

@@ -110,6 +110,7 @@ namespace Ixvonix.Client.CalraLio
                 rw["DZH"] = te_DZH.Text;
                 rw["DZM"] = te_DZ.Text;
                 rw["PM"] = te_PM.Text;
+                HD_AppCh_Xqj.FillPL(rw);
                 rw["ZAZ"] = te_ZAIZ.Text;
                 rw["FHR"] = te_FHR.Text;
                 rw["SHR"] = te_SHR.Text;

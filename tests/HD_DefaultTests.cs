@@ -201,6 +201,41 @@ namespace CalraLio.Tests
         }
 
         [Fact]
+        public void Analysis_shows_the_goods_categories_of_added_train_and_track_cars()
+        {
+            HD_Default f = Open();
+            Drive<HD_AppCh_Xqj>(() => Ui.Click(f, "toolStripButton6"), d =>
+            {
+                Ui.Get<TextBox>(d, "te_CH").Text = "1400006";
+                Ui.Click(d, "b_ADD");
+                d.Close();
+            });
+            Drive<HD_Cc_Xqj>(() => Ui.Click(f, "toolStripButton17"), d =>
+            {
+                ListView trains = Ui.Get<ListView>(d, "lvDB");
+                trains.Items[0].Selected = true;
+                typeof(HD_Cc_Xqj).GetMethod("lvDB_DoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(d, new object[] { trains, EventArgs.Empty });
+                Ui.Get<ListView>(d, "lvDBZW").Items[0].Checked = true;
+                Ui.Click(d, "b_SAVE");
+            });
+            Drive<HD_Gd_Xqj>(() => Ui.Click(f, "toolStripButton18"), d =>
+            {
+                Ui.Get<ComboBox>(d, "co_GD").SelectedItem = "货2道";
+                Ui.Get<ListView>(d, "li_GDCL").Items[0].Checked = true;
+                Ui.Click(d, "b_SAVE");
+            });
+            string[] rows = null;
+            Drive<HD_ZXFX>(() => Ui.Click(f, "toolStripButton15"), d =>
+            {
+                rows = Ui.Get<DataGridView>(d, "dgvXC").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + "|" + r.Cells[4].Value).ToArray();
+                d.Close();
+            });
+            Assert.Contains("煤|2", rows);
+            Assert.Contains("粮食|1", rows);
+            Close(f);
+        }
+
+        [Fact]
         public void Report_by_car_number_marks_the_row_and_empties_the_car()
         {
             HD_Default f = Open();

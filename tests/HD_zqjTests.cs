@@ -178,8 +178,8 @@ namespace CalraLio.Tests
             });
             Ui.Click(f, "toolStripButton5");
             Assert.Equal(new[] { "1500011", "3000012" }, Column(f, "CH"));
-            DataTable t = Ui.Query("SELECT ch, cz, jhh, pm, dzh, dzm, zaz, shr, zxbz FROM hy_zxqj WHERE zmlm = 'GDW' AND qjrq = @p0 ORDER BY ch", Date);
-            Assert.Equal("1500011|C64|T5J1|原煤|SHH|上海|61|上海煤炭公司|Z", string.Join("|", t.Rows[0].ItemArray));
+            DataTable t = Ui.Query("SELECT ch, cz, jhh, pm, dzh, dzm, zaz, shr, zxbz, pldm, pl FROM hy_zxqj WHERE zmlm = 'GDW' AND qjrq = @p0 ORDER BY ch", Date);
+            Assert.Equal("1500011|C64|T5J1|原煤|SHH|上海|61|上海煤炭公司|Z|01|煤", string.Join("|", t.Rows[0].ItemArray));
             Assert.Equal("P64", t.Rows[1]["CZ"]);
             Assert.True(f.isOpen);
         }
