@@ -26,10 +26,12 @@ namespace Ixvonix.Client.CalraLio
             co_ZCLX.Text = "整车";
         }
 
-        /// <summary>车种 of a car number: the station's car record, else the kind of its number range.</summary>
+        /// <summary>车种 of a car number: the station's car on a track or its car record, else the kind of its number range.</summary>
         private string CarKind(string ch)
         {
             foreach (DataRow r in form.dtCLK.Select("CH='" + ch.Replace("'", "''") + "'")) return r["CZ"].ToString();
+            DataRow car = HD_Common.GetCar("CH", ch);
+            if (car != null) return car["CZ"].ToString();
             DataRow cz = HD_Common.GetCZZD(ch, form.dtCZZD);
             return cz != null ? cz["CZM"].ToString() : "";
         }

@@ -185,6 +185,21 @@ namespace CalraLio.Tests
         }
 
         [Fact]
+        public void Add_takes_the_kind_of_a_car_known_only_by_its_record()
+        {
+            Ui.Sql("INSERT INTO b_clk (cid, zmlm, ch, cz) VALUES ('T5C9', 'GDW', '4711001', 'C64')");
+            HD_zqj f = Open();
+            On<HD_AppCh_Zqj>(d =>
+            {
+                Ui.Get<TextBox>(d, "te_CH").Text = "4711001";
+                Enter(d, "te_CH");
+                Assert.Equal("C64", Ui.Get<ListView>(d, "li_CH").Items[0].SubItems[1].Text);
+            });
+            Ui.Click(f, "toolStripButton5");
+            Assert.Contains("HD_AppCh_Zqj", opened);
+        }
+
+        [Fact]
         public void Track_entry_adds_the_ticked_cars_of_a_track()
         {
             Car("T5C1", "1500011", 1);
