@@ -254,6 +254,8 @@ namespace Ixvonix.Client.CalraLio
                     dataGridView1.Rows[i].Cells["_JHID"].Value = "已报点";
                 }
             }
+            // The column was sized while empty; Mono does not size it again as its cells fill.
+            dataGridView1.AutoResizeColumn(0);
 
         }
 

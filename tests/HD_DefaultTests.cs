@@ -236,6 +236,15 @@ namespace CalraLio.Tests
         }
 
         [Fact]
+        public void The_state_column_stays_wide_enough_after_a_save()
+        {
+            HD_Default f = Open();
+            Answer(() => Ui.Click(f, "toolStripButton14"));
+            Assert.True(Grid(f).Columns["_JHID"].Width >= TextRenderer.MeasureText("已报点", Grid(f).DefaultCellStyle.Font).Width);
+            Close(f);
+        }
+
+        [Fact]
         public void Report_by_car_number_marks_the_row_and_empties_the_car()
         {
             HD_Default f = Open();

@@ -200,6 +200,15 @@ namespace CalraLio.Tests
         }
 
         [Fact]
+        public void The_state_column_stays_wide_enough_after_a_save()
+        {
+            Row("T5A", "1500011", "1");
+            HD_zqj f = Open();
+            Ui.Click(f, "toolStripButton13");
+            Assert.True(f.dataGridView1.Columns["_JHID"].Width >= TextRenderer.MeasureText("已报点", f.dataGridView1.DefaultCellStyle.Font).Width);
+        }
+
+        [Fact]
         public void Track_entry_adds_the_ticked_cars_of_a_track()
         {
             Car("T5C1", "1500011", 1);
