@@ -201,6 +201,22 @@ namespace CalraLio.Tests
         }
 
         [Fact]
+        public void Track_entry_lists_and_saves_the_sample_car_of_a_fresh_database()
+        {
+            HD_Default f = Open();
+            Drive<HD_Gd_Xqj>(() => Ui.Click(f, "toolStripButton18"), d =>
+            {
+                Ui.Get<ComboBox>(d, "co_GD").SelectedItem = "货4道";
+                ListView cars = Ui.Get<ListView>(d, "li_GDCL");
+                Assert.Equal("3000002", cars.Items[0].SubItems[1].Text);
+                cars.Items[0].Checked = true;
+                Ui.Click(d, "b_SAVE");
+            });
+            Assert.Equal("GZQ|广州|11|粮食", string.Join("|", Ui.Query("SELECT fzh, fzm, pldm, pl FROM hy_zxqj WHERE cid = '8CID0002'").Rows[0].ItemArray));
+            Close(f);
+        }
+
+        [Fact]
         public void Analysis_shows_the_goods_categories_of_added_train_and_track_cars()
         {
             HD_Default f = Open();

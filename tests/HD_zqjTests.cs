@@ -200,6 +200,21 @@ namespace CalraLio.Tests
         }
 
         [Fact]
+        public void Track_entry_lists_the_sample_car_of_a_fresh_database()
+        {
+            HD_zqj f = Open();
+            string[] cars = null;
+            On<HD_Gd_Zqj>(d =>
+            {
+                ComboBox gd = Ui.Get<ComboBox>(d, "co_GD");
+                gd.SelectedIndex = gd.Items.IndexOf("货3道");
+                cars = Ui.Get<ListView>(d, "li_GDCL").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray();
+            });
+            Ui.Click(f, "toolStripButton18");
+            Assert.Equal(new[] { "1500001" }, cars);
+        }
+
+        [Fact]
         public void The_state_column_stays_wide_enough_after_a_save()
         {
             Row("T5A", "1500011", "1");
