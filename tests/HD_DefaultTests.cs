@@ -196,6 +196,67 @@ namespace CalraLio.Tests
             Assert.Equal("货2道", Field("1400005", "gddm"));
             Assert.Equal("41005", Field("1400005", "ddcc"));
             Assert.Equal("小麦", Field("1400005", "pm"));
+            Assert.Equal("T65|SHH", Field("1400005", "cid || '|' || fzh"));
+            Close(f);
+        }
+
+        [Fact]
+        public void Track_entry_lists_and_saves_the_sample_car_of_a_fresh_database()
+        {
+            HD_Default f = Open();
+            Drive<HD_Gd_Xqj>(() => Ui.Click(f, "toolStripButton18"), d =>
+            {
+                Ui.Get<ComboBox>(d, "co_GD").SelectedItem = "货4道";
+                ListView cars = Ui.Get<ListView>(d, "li_GDCL");
+                Assert.Equal("3000002", cars.Items[0].SubItems[1].Text);
+                cars.Items[0].Checked = true;
+                Ui.Click(d, "b_SAVE");
+            });
+            Assert.Equal("GZQ|广州|11|粮食", string.Join("|", Ui.Query("SELECT fzh, fzm, pldm, pl FROM hy_zxqj WHERE cid = '8CID0002'").Rows[0].ItemArray));
+            Close(f);
+        }
+
+        [Fact]
+        public void Analysis_shows_the_goods_categories_of_added_train_and_track_cars()
+        {
+            HD_Default f = Open();
+            Drive<HD_AppCh_Xqj>(() => Ui.Click(f, "toolStripButton6"), d =>
+            {
+                Ui.Get<TextBox>(d, "te_CH").Text = "1400006";
+                Ui.Click(d, "b_ADD");
+                d.Close();
+            });
+            Drive<HD_Cc_Xqj>(() => Ui.Click(f, "toolStripButton17"), d =>
+            {
+                ListView trains = Ui.Get<ListView>(d, "lvDB");
+                trains.Items[0].Selected = true;
+                typeof(HD_Cc_Xqj).GetMethod("lvDB_DoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(d, new object[] { trains, EventArgs.Empty });
+                Ui.Get<ListView>(d, "lvDBZW").Items[0].Checked = true;
+                Ui.Click(d, "b_SAVE");
+            });
+            Drive<HD_Gd_Xqj>(() => Ui.Click(f, "toolStripButton18"), d =>
+            {
+                Ui.Get<ComboBox>(d, "co_GD").SelectedItem = "货2道";
+                Ui.Get<ListView>(d, "li_GDCL").Items[0].Checked = true;
+                Ui.Click(d, "b_SAVE");
+            });
+            string[] rows = null;
+            Drive<HD_ZXFX>(() => Ui.Click(f, "toolStripButton15"), d =>
+            {
+                rows = Ui.Get<DataGridView>(d, "dgvXC").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + "|" + r.Cells[4].Value).ToArray();
+                d.Close();
+            });
+            Assert.Contains("煤|2", rows);
+            Assert.Contains("粮食|1", rows);
+            Close(f);
+        }
+
+        [Fact]
+        public void The_state_column_stays_wide_enough_after_a_save()
+        {
+            HD_Default f = Open();
+            Answer(() => Ui.Click(f, "toolStripButton14"));
+            Assert.True(Grid(f).Columns["_JHID"].Width >= TextRenderer.MeasureText("已报点", Grid(f).DefaultCellStyle.Font).Width);
             Close(f);
         }
 

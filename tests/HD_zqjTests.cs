@@ -178,10 +178,49 @@ namespace CalraLio.Tests
             });
             Ui.Click(f, "toolStripButton5");
             Assert.Equal(new[] { "1500011", "3000012" }, Column(f, "CH"));
-            DataTable t = Ui.Query("SELECT ch, cz, jhh, pm, dzh, dzm, zaz, shr, zxbz FROM hy_zxqj WHERE zmlm = 'GDW' AND qjrq = @p0 ORDER BY ch", Date);
-            Assert.Equal("1500011|C64|T5J1|原煤|SHH|上海|61|上海煤炭公司|Z", string.Join("|", t.Rows[0].ItemArray));
+            DataTable t = Ui.Query("SELECT ch, cz, jhh, pm, dzh, dzm, zaz, shr, zxbz, pldm, pl FROM hy_zxqj WHERE zmlm = 'GDW' AND qjrq = @p0 ORDER BY ch", Date);
+            Assert.Equal("1500011|C64|T5J1|原煤|SHH|上海|61|上海煤炭公司|Z|01|煤", string.Join("|", t.Rows[0].ItemArray));
             Assert.Equal("P64", t.Rows[1]["CZ"]);
             Assert.True(f.isOpen);
+        }
+
+        [Fact]
+        public void Add_takes_the_kind_of_a_car_known_only_by_its_record()
+        {
+            Ui.Sql("INSERT INTO b_clk (cid, zmlm, ch, cz) VALUES ('T5C9', 'GDW', '4711001', 'C64')");
+            HD_zqj f = Open();
+            On<HD_AppCh_Zqj>(d =>
+            {
+                Ui.Get<TextBox>(d, "te_CH").Text = "4711001";
+                Enter(d, "te_CH");
+                Assert.Equal("C64", Ui.Get<ListView>(d, "li_CH").Items[0].SubItems[1].Text);
+            });
+            Ui.Click(f, "toolStripButton5");
+            Assert.Contains("HD_AppCh_Zqj", opened);
+        }
+
+        [Fact]
+        public void Track_entry_lists_the_sample_car_of_a_fresh_database()
+        {
+            HD_zqj f = Open();
+            string[] cars = null;
+            On<HD_Gd_Zqj>(d =>
+            {
+                ComboBox gd = Ui.Get<ComboBox>(d, "co_GD");
+                gd.SelectedIndex = gd.Items.IndexOf("货3道");
+                cars = Ui.Get<ListView>(d, "li_GDCL").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray();
+            });
+            Ui.Click(f, "toolStripButton18");
+            Assert.Equal(new[] { "1500001" }, cars);
+        }
+
+        [Fact]
+        public void The_state_column_stays_wide_enough_after_a_save()
+        {
+            Row("T5A", "1500011", "1");
+            HD_zqj f = Open();
+            Ui.Click(f, "toolStripButton13");
+            Assert.True(f.dataGridView1.Columns["_JHID"].Width >= TextRenderer.MeasureText("已报点", f.dataGridView1.DefaultCellStyle.Font).Width);
         }
 
         [Fact]
