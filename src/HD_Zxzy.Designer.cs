@@ -947,8 +947,8 @@
             // 
             // DQBpanel
             // 
-            this.DQBpanel.Controls.Add(this.dataGridView2);
             this.DQBpanel.Controls.Add(this.dataGridView3);
+            this.DQBpanel.Controls.Add(this.dataGridView2);
             this.DQBpanel.Controls.Add(this.dataGridView4);
             this.DQBpanel.Dock = System.Windows.Forms.DockStyle.Right;
             this.DQBpanel.Location = new System.Drawing.Point(414, 47);
@@ -988,7 +988,7 @@
             this.dataGridView4.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dataGridView4.Location = new System.Drawing.Point(0, 0);
             this.dataGridView4.RowTemplate.Height = 23;
-            this.dataGridView4.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dataGridView4.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.RowHeaderSelect;
             this.dataGridView4.Size = new System.Drawing.Size(850, 634);
             this.dataGridView4.TabIndex = 2;
             this.dataGridView4.DefaultCellStyle = dataGridViewCellStyle2;
@@ -1346,7 +1346,7 @@
             // 
             // CS
             // 
-            this.CS.DataPropertyName = "CS";
+            this.CS.DataPropertyName = "CLZS";
             this.CS.HeaderText = "车数";
             this.CS.Width = 60;
             this.CS.Name = "CS";

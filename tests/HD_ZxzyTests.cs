@@ -402,16 +402,41 @@ namespace CalraLio.Tests
             Assert.Equal("增卸空", Value("SELECT zxzl FROM hy_zxqj WHERE zmlm = 'T8' AND ch = '3000004'"));
         }
 
-        [Fact]
-        public void Pending_unload_lists_show_the_reports_and_their_cars()
+        static void Reports()
         {
             foreach (string t in new[] { "ls", "ys" })
             {
                 Ui.Sql("DELETE FROM cch_" + t + "dbzw WHERE qbid LIKE 'T8%'");
                 Ui.Sql("DELETE FROM cch_" + t + "dbml WHERE qbid LIKE 'T8%'");
-                Ui.Sql("INSERT INTO cch_" + t + "dbml (qbid, fbzmlm, cc, dfbrq) VALUES ('T8Q" + t + "', 'T8', '4100" + t + "', '2030-01-05 06:00')");
+                Ui.Sql("INSERT INTO cch_" + t + "dbml (qbid, fbzmlm, cc, dfbrq, clzs) VALUES ('T8Q" + t + "', 'T8', '4100" + t + "', '2030-01-05 06:00', 2)");
                 Ui.Sql("INSERT INTO cch_" + t + "dbzw (qbid, swh, ch, cz, pm) VALUES ('T8Q" + t + "', 2, '300000" + t + "', 'P64', '小麦'), ('T8Q" + t + "', 1, '150000" + t + "', 'C64', '原煤')");
             }
+        }
+
+        [Fact]
+        public void Pending_list_shows_the_cars_of_the_chosen_report_under_it()
+        {
+            Reports();
+            Open();
+            Ui.Click(f, "FLtoolStripButtonXC");
+            Ui.Click(f, "toolStripButtonDQB");
+            Assert.Equal(Grid("dataGridView2").Bottom, Grid("dataGridView3").Top);
+        }
+
+        [Fact]
+        public void Pending_list_shows_the_car_count_of_each_report()
+        {
+            Reports();
+            Open();
+            Ui.Click(f, "FLtoolStripButtonXC");
+            Ui.Click(f, "toolStripButtonDQB");
+            Assert.Equal(new[] { "2" }, Column(Grid("dataGridView2"), "CS"));
+        }
+
+        [Fact]
+        public void Pending_unload_lists_show_the_reports_and_their_cars()
+        {
+            Reports();
             Car("T8C2", "3000002", "1", "货2道", "T8");
             Open();
             Ui.Click(f, "FLtoolStripButtonXC");
@@ -445,6 +470,20 @@ namespace CalraLio.Tests
             Assert.Equal("装七甲添加成功！", boxes.Last());
             Assert.Equal("2", Value("SELECT count(*) FROM hy_zxqj WHERE zmlm = 'T8' AND jhid = 'T8P1' AND gddm = '货1道' AND dzm = '上海' AND zxzl = '装车'"));
             Assert.Equal(3, Grid("dataGridView1").Rows.Count);
+        }
+
+        [Fact]
+        public void Cars_to_enter_above_the_approved_count_are_refused()
+        {
+            Plan("T8P1", "20300105001", 3);
+            Open();
+            Ui.Click(f, "toolStripButtonYH5");
+            DataGridView g = Grid("dataGridView4");
+            g.CurrentCell = g.Rows[0].Cells["LRCS"];
+            g.BeginEdit(true);
+            g.EditingControl.Text = "5";
+            Assert.False(g.EndEdit());
+            Assert.Equal("录入车数不能大于批准车数", g.Rows[0].ErrorText);
         }
 
         [Fact]
