@@ -622,7 +622,6 @@ namespace Ixvonix.Client.CalraLio
                 finally
                 {
                     unLock();
-                    xzqj = false;
                 }
             }
             else
@@ -630,6 +629,7 @@ namespace Ixvonix.Client.CalraLio
                 MessageBox.Show("有人正在操作七甲数据,请稍后!");
                 toolStripButton9_Click(sender, e);
             }
+            xzqj = false;
             btnTC_Click(sender, e);
         }
 

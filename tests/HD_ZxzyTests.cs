@@ -559,6 +559,23 @@ namespace CalraLio.Tests
         }
 
         [Fact]
+        public void New_record_refused_for_its_time_is_saved_once_corrected()
+        {
+            Open();
+            Ui.Click(f, "FLtoolStripButtonXC");
+            Ui.Click(f, "toolStripButton5");
+            Ui.Get<TextBox>(f, "tbCH1").Text = "3000009";
+            MaskedTextBox time = Ui.Get<MaskedTextBox>(f, "mtbDRSJ1");
+            time.Text = "2599";
+            Ui.Click(f, "btnTJ");
+            Assert.Equal("请正确填入时间", boxes.Last());
+            time.Text = "0915";
+            Ui.Click(f, "btnTJ");
+            Assert.Equal("X七甲添加成功！", boxes.Last());
+            Assert.Equal("3000009", Value("SELECT ch FROM hy_zxqj WHERE zmlm = 'T8'"));
+        }
+
+        [Fact]
         public void New_unloading_record_takes_the_station_picked_by_pinyin()
         {
             Open();
