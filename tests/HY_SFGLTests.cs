@@ -117,6 +117,26 @@ namespace CalraLio.Tests
         }
 
         [Fact]
+        public void Check_in_save_then_issue_save_in_one_sitting_saves_both()
+        {
+            HY_SFGL f = Open();
+            TextBox from = Ui.Get<TextBox>(f, "_Ctrl_tBQshm"), to = Ui.Get<TextBox>(f, "_Ctrl_tBZzhm");
+            from.Text = "B3001";
+            Raise(from, "OnLeave", EventArgs.Empty);
+            to.Text = "B3002";
+            Raise(to, "OnLeave", EventArgs.Empty);
+            Ui.Click(f, "_Ctrl_btnAdd");
+            Assert.Equal("保存成功!", Save(f));
+            Ui.Get<RadioButton>(f, "_Ctrl_rBtn0ut").PerformClick();
+            ClickCell(Seals(f), 5, 0);
+            Ui.Click(f, "_Ctrl_btnAdd");
+            Assert.Equal("保存成功!", Save(f));
+            Assert.Equal(new object[] { "出", 1 }, Ui.Query("SELECT jcbz, sysl FROM hy_sfjcd WHERE qshm = 'B3001'").Rows[0].ItemArray);
+            Assert.Equal(new[] { "B3001" }, Ui.Query("SELECT fh FROM hy_sfgl WHERE qlr = '张三' AND fh LIKE 'B%'").Rows.Cast<DataRow>().Select(r => r[0]));
+            f.Close();
+        }
+
+        [Fact]
         public void Save_of_a_seal_already_in_stock_fails_with_the_database_message()
         {
             HY_SFGL f = Open();

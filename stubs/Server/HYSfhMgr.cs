@@ -26,7 +26,7 @@ namespace Ixvonix.Server
             return Ok(new List<DataTable> { seals, lists });
         }
 
-        /// <summary>args: the seal table and the list table, with their added, changed and deleted rows.</summary>
+        /// <summary>args: the seal table and the list table, with their added, changed and deleted rows; once written, marked saved.</summary>
         public Result Save_(string station, object[] args)
         {
             DataTable seals = (DataTable)args[0];
@@ -34,6 +34,8 @@ namespace Ixvonix.Server
             seals.TableName = "hy_sfgl";
             lists.TableName = "hy_sfjcd";
             Db.Save(lists, seals);
+            lists.AcceptChanges();
+            seals.AcceptChanges();
             return new Result(true, "保存成功!", null);
         }
     }
