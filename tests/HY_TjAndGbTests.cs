@@ -118,6 +118,18 @@ namespace CalraLio.Tests
         }
 
         [Fact]
+        public void Statistics_alone_then_confirm_edit_saves_the_figure()
+        {
+            HY_TjAndGb f = Open();
+            Click(f, "_Ctrl_btnTj");
+            Box(f, "BX1_ENTRY059").ColumnResult = "7";
+            Button save = (Button)Ui.Get<TabControl>(f, "_Ctrl_tbC").TabPages[0].Controls[0].Controls["btnBX1_Save"];
+            Assert.Equal("保存成功!", HD_TJTests.Answer(() => save.PerformClick(), "Yes").Last());
+            Assert.Equal(7m, Ui.Query("SELECT entry059 FROM data_date WHERE report_name = 'BX1' AND d18_date = @p0", Day).Rows[0][0]);
+            Close(f);
+        }
+
+        [Fact]
         public void Check_lists_the_broken_rules_of_the_day()
         {
             HY_TjAndGb f = Open();
