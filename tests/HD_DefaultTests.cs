@@ -208,11 +208,11 @@ namespace CalraLio.Tests
             {
                 Ui.Get<ComboBox>(d, "co_GD").SelectedItem = "货4道";
                 ListView cars = Ui.Get<ListView>(d, "li_GDCL");
-                Assert.Equal("3000002", cars.Items[0].SubItems[1].Text);
+                Assert.Equal("3000004", cars.Items[0].SubItems[1].Text);
                 cars.Items[0].Checked = true;
                 Ui.Click(d, "b_SAVE");
             });
-            Assert.Equal("GZQ|广州|11|粮食", string.Join("|", Ui.Query("SELECT fzh, fzm, pldm, pl FROM hy_zxqj WHERE cid = '8CID0002'").Rows[0].ItemArray));
+            Assert.Equal("GZQ|广州|11|粮食", string.Join("|", Ui.Query("SELECT fzh, fzm, pldm, pl FROM hy_zxqj WHERE cid = '8CID0004'").Rows[0].ItemArray));
             Close(f);
         }
 

@@ -57,6 +57,8 @@ namespace CalraLio.Tests
         [MethodImpl(MethodImplOptions.NoInlining)]
         HD_Zxzy Open()
         {
+            // The screen keeps the station of its first use (a static field): another test's may be there.
+            HD_Zxzy.hd_zmlm = "T8";
             f = Ui.Open(new HD_Zxzy());
             return f;
         }

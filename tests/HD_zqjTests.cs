@@ -211,7 +211,7 @@ namespace CalraLio.Tests
                 cars = Ui.Get<ListView>(d, "li_GDCL").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray();
             });
             Ui.Click(f, "toolStripButton18");
-            Assert.Equal(new[] { "1500001" }, cars);
+            Assert.Equal(new[] { "1500002" }, cars);
         }
 
         [Fact]

@@ -47,6 +47,7 @@ namespace CalraLio.Tests
         [Fact]
         public void The_work_sheet_window_closes_when_its_statistics_window_is_closed_with_Yes()
         {
+            HD_Zxzy.hd_zmlm = Ixvonix.Client.PresentationService.Srv.OnlineUser.StationCode;
             HD_Zxzy f = Ui.Open(new HD_Zxzy());
             Form host = f.ParentForm;
             // 统计/过表 opens 货运统计|货运过表 as a modal window; closing it asks whether to go on: Yes.

@@ -39,13 +39,17 @@ INSERT INTO b_fx (zmlm, fxh, fxmc) VALUES ('GDW','1','成都'), ('GDW','2','重�
 INSERT INTO dp_hdzxzl (zxdm, zxzl) VALUES
   ('10', '装车'), ('11', '计划装车'), ('12', '自装'), ('13', '增使用'), ('21', '卸车'), ('22', '货票卸车'), ('23', '增卸空');
 
--- Two cars on site on GNW's tracks 货3道 and 货4道, where GDW's 股道录入 reads them: one empty for GDW
--- to load (a car of GDW, as 七甲装车 lists them), one loaded for GDW to unload (a car of GNW, as
--- 七甲卸车 lists them); a ticket of the loaded car, a plan of the ledger date.
+-- Two cars on site on GDW's tracks (one empty to load, one loaded for this station to unload), and
+-- two on GNW's tracks 货3道 and 货4道, where GDW's 股道录入 reads them: one empty for GDW to load (a
+-- car of GDW, as 七甲装车 lists them), one loaded for GDW to unload (a car of GNW, as 七甲卸车 lists
+-- them); a ticket of the loaded car, a plan of the ledger date.
 INSERT INTO b_clk (cid, zmlm, ch, cz, czjm, xzc, kzbz, fzh, fzm, dzh, dzm, pm, pmdm, pldm, zaiz, xgd, blzd1) VALUES
   ('8CID0001', 'GDW', '1500001', 'C64', 'C', '1', '0', '', '', '', '', '空', '', '', '0', '', ''),
-  ('8CID0002', 'GNW', '3000002', 'P64', 'P', '1', '1', 'GZQ', '广州', 'GDW', '示例站', '小麦', '1110001', '11', '60', '', '');
-INSERT INTO b_gdsy (cid, zmlm, gdm, gdmc, swh) VALUES ('8CID0001', 'GNW', '03', '货3道', 1), ('8CID0002', 'GNW', '04', '货4道', 1);
+  ('8CID0002', 'GDW', '3000002', 'P64', 'P', '1', '1', 'GZQ', '广州', 'GDW', '示例站', '小麦', '1110001', '11', '60', '', ''),
+  ('8CID0003', 'GDW', '1500002', 'C64', 'C', '1', '0', '', '', '', '', '空', '', '', '0', '', ''),
+  ('8CID0004', 'GNW', '3000004', 'P64', 'P', '1', '1', 'GZQ', '广州', 'GDW', '示例站', '小麦', '1110001', '11', '60', '', '');
+INSERT INTO b_gdsy (cid, zmlm, gdm, gdmc, swh) VALUES ('8CID0001', 'GDW', '01', '货1道', 1), ('8CID0002', 'GDW', '02', '货2道', 1),
+  ('8CID0003', 'GNW', '03', '货3道', 1), ('8CID0004', 'GNW', '04', '货4道', 1);
 INSERT INTO hy_hp (hpid, hph, ch, fzh, dzh, pmdm, pm, hjjs, hjzl, srhz, sfpbs, sfpb1) VALUES
   ('8HP0001', 'A000101', '3000002', 'GZQ', 'GDW', '1110001', '小麦', '1200', '60', '广州粮食公司', '1', 'F0001');
 INSERT INTO hy_yh5 (pk, zcrq, pzycfh, qqlx, fz, fzhzzm, dz, dzhzzm, djhz, fhdwmc, shdwmc, pm, hzpm, pzcs) VALUES
