@@ -67,20 +67,6 @@ namespace CalraLio.Tests
         }
 
         [Fact]
-        public void Print_yields_a_pdf_of_the_plan()
-        {
-            Plan();
-            DateTime before = DateTime.Now.AddSeconds(-1);
-            HD_Jdjhcx f = Query("20200102", "2");
-            Ui.Click(f, "button4");
-            string text = Ui.PrintedText(before);
-            Assert.NotNull(text);
-            Assert.Contains("41001", text);
-            Assert.Contains("42001", text);
-            f.Close();
-        }
-
-        [Fact]
         public void Print_puts_the_whole_plan_inside_its_lines_on_the_page()
         {
             Plan();
@@ -95,6 +81,7 @@ namespace CalraLio.Tests
             Assert.True(car[0] > 10.8 && car[2] < 39.6, string.Join(",", car));
             Assert.True(note[0] > 507.6 && note[2] < 550.8, string.Join(",", note));
             Assert.True(words.First(w => w.Item1 == "2020-01-02").Item2[2] < 595);
+            Assert.Contains(words, w => w.Item1 == "42001");
         }
 
         [Fact]

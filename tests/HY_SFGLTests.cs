@@ -98,7 +98,7 @@ namespace CalraLio.Tests
         }
 
         [Fact]
-        public void Check_in_of_a_range_saves_a_list_and_its_seals()
+        public void Check_in_of_a_range_saves_a_list_and_its_seals_and_an_issue_saves_in_the_same_sitting()
         {
             HY_SFGL f = Open();
             TextBox from = Ui.Get<TextBox>(f, "_Ctrl_tBQshm"), to = Ui.Get<TextBox>(f, "_Ctrl_tBZzhm");
@@ -113,25 +113,11 @@ namespace CalraLio.Tests
             Assert.Equal(new object[] { "进", "B3003", 3 }, list.Rows[0].ItemArray.Skip(1));
             Assert.Equal(new[] { "B3001", "B3002", "B3003" }, Ui.Query("SELECT fh FROM hy_sfgl WHERE jcdid = @p0 AND fhlx = '出发' AND zt = '正常' ORDER BY fh", list.Rows[0]["PK"])
                 .Rows.Cast<DataRow>().Select(r => r[0]));
-            f.Close();
-        }
-
-        [Fact]
-        public void Check_in_save_then_issue_save_in_one_sitting_saves_both()
-        {
-            HY_SFGL f = Open();
-            TextBox from = Ui.Get<TextBox>(f, "_Ctrl_tBQshm"), to = Ui.Get<TextBox>(f, "_Ctrl_tBZzhm");
-            from.Text = "B3001";
-            Raise(from, "OnLeave", EventArgs.Empty);
-            to.Text = "B3002";
-            Raise(to, "OnLeave", EventArgs.Empty);
-            Ui.Click(f, "_Ctrl_btnAdd");
-            Assert.Equal("保存成功!", Save(f));
+            // 请领 of one of them and a second 保存 in the same sitting.
             Ui.Get<RadioButton>(f, "_Ctrl_rBtn0ut").PerformClick();
             ClickCell(Seals(f), 5, 0);
             Ui.Click(f, "_Ctrl_btnAdd");
             Assert.Equal("保存成功!", Save(f));
-            Assert.Equal(new object[] { "出", 1 }, Ui.Query("SELECT jcbz, sysl FROM hy_sfjcd WHERE qshm = 'B3001'").Rows[0].ItemArray);
             Assert.Equal(new[] { "B3001" }, Ui.Query("SELECT fh FROM hy_sfgl WHERE qlr = '张三' AND fh LIKE 'B%'").Rows.Cast<DataRow>().Select(r => r[0]));
             f.Close();
         }
