@@ -46,12 +46,7 @@ namespace Ixvonix.Client.CalraLio
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             SignIn();
-            // An exception that reaches the message loop is shown in the error dialog and the program goes
-            // on, as on .NET (Mono ends the program where no handler takes it); the dialog's Abort ends it.
-            Application.ThreadException += delegate (object sender, ThreadExceptionEventArgs e)
-            {
-                if (new ThreadExceptionDialog(e.Exception).ShowDialog() == DialogResult.Abort) Application.Exit();
-            };
+            Application.ThreadException += ShowError;
             Form main = MainWindow();
             if (args.Length > 0)
             {
@@ -64,6 +59,15 @@ namespace Ixvonix.Client.CalraLio
                 main.Shown += delegate { Open(s.Item3(), s.Item2); };
             }
             Application.Run(main);
+        }
+
+        /// <summary>
+        /// An exception that reaches the message loop is shown in the error dialog and the program goes
+        /// on, as on .NET (Mono ends the program where no handler takes it); the dialog's Abort ends it.
+        /// </summary>
+        static void ShowError(object sender, ThreadExceptionEventArgs e)
+        {
+            if (new ThreadExceptionDialog(e.Exception).ShowDialog() == DialogResult.Abort) Application.Exit();
         }
 
         public static void SignIn()

@@ -40,6 +40,9 @@ namespace CalraLio.Tests
             };
             t.Start();
             Program.Main(new[] { nameof(HY_SFGL) });
+            // The start's handler leaves with the program, so that an error in another test fails it.
+            Application.ThreadException -= (ThreadExceptionEventHandler)Delegate.CreateDelegate(typeof(ThreadExceptionEventHandler),
+                typeof(Program).GetMethod("ShowError", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic));
             Assert.IsType<ThreadExceptionDialog>(dialogs.Single());
             Assert.True(open);
         }
