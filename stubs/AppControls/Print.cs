@@ -74,13 +74,15 @@ namespace Ixvonix.Client.AppControls
                     float y = page.Top;
                     g.DrawString(title, font, Brushes.Black, page.Left, y);
                     y += g.MeasureString(title, font).Height + 8;
-                    y = Line(g, font, cols.Select(c => c[1]).ToArray(), w, page.Left, y);
+                    string[] captions = cols.Select(c => c[1]).ToArray();
+                    y = Line(g, font, captions, w, page.Left, y, Height(g, font, captions, w));
                     int first = row;
                     for (; row < dt.Rows.Count; row++)
                     {
                         string[] v = cols.Select(c => Text(dt.Rows[row], c[0])).ToArray();
-                        if (row > first && y + Height(g, font, v, w) > page.Bottom) break;
-                        y = Line(g, font, v, w, page.Left, y);
+                        float h = Height(g, font, v, w);
+                        if (row > first && y + h > page.Bottom) break;
+                        y = Line(g, font, v, w, page.Left, y, h);
                     }
                     e.HasMorePages = row < dt.Rows.Count;
                 }
@@ -107,10 +109,9 @@ namespace Ixvonix.Client.AppControls
             return v.Select((t, i) => g.MeasureString(t, font, (int)(w[i] - Gap)).Height).Concat(new[] { font.GetHeight(g) + 4 }).Max();
         }
 
-        /// <summary>Draws the texts in their columns from (left, y); gives the y of the next line.</summary>
-        static float Line(Graphics g, Font font, string[] v, float[] w, float left, float y)
+        /// <summary>Draws the texts in their columns from (left, y), a line of height h; gives the y of the next line.</summary>
+        static float Line(Graphics g, Font font, string[] v, float[] w, float left, float y, float h)
         {
-            float h = Height(g, font, v, w);
             for (int i = 0; i < v.Length; left += w[i++])
                 g.DrawString(v[i], font, Brushes.Black, new RectangleF(left, y, w[i] - Gap, h));
             return y + h;
