@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Ixvonix.Client.CalraLio;
 using Ixvonix.Client.PresentationService;
@@ -53,8 +52,6 @@ namespace CalraLio.Tests
             Srv.OnlineUser.StationCode = station;
         }
 
-        /// <summary>Made in a method of its own, after the station is set (HD_Zxzy reads it once, statically).</summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         HD_Zxzy Open()
         {
             // The screen keeps the station of its first use (a static field): another test's may be there.
