@@ -1,7 +1,9 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Ixvonix.Client.CalraLio;
 using Xunit;
@@ -85,20 +87,26 @@ namespace CalraLio.Tests
         public void Print_shows_each_time_in_full_and_each_column_apart()
         {
             HD_Zxqj_print f = Open("Z");
-            Ui.Sql("INSERT INTO hy_zxqj (pk, zmlm, zxbz, qjrq, ch) SELECT 'TP' || n, 'GDW', 'Z', '20200305', '490002' || n FROM generate_series(6, 8) n");
-            Ui.Sql("UPDATE hy_zxqj SET jhh = 'J202003050' || substr(pk, 3), fhr = '广州煤炭进出口公司', drsj = '03/05/2020 08:00:00', " +
-                   "zcsj = '2020-03-05 08:10', zwsj = '2020-03-05 09:10', dcsj = '03/05/2020 10:00:00' WHERE qjrq = '20200305' AND zxbz = 'Z'");
+            // 76 cars: two pages.
+            Ui.Sql("INSERT INTO hy_zxqj (pk, zmlm, zxbz, qjrq, ch) SELECT 'TP' || n, 'GDW', 'Z', '20200305', '49000' || n FROM generate_series(26, 98) n");
+            Ui.Sql("UPDATE hy_zxqj SET jhh = 'J20200305' || lpad(substr(pk, 3), 2, '0'), fhr = '广州煤炭进出口公司', drsj = '03/05/2020 08:00:00', " +
+                   "zcsj = '2020-03-05 08:10', zwsj = '2020-03-05 09:10', dcsj = '03/05/2020 10:00:00', bz = '备' WHERE qjrq = '20200305' AND zxbz = 'Z'");
             DateTime before = DateTime.Now;
             ClickAndCloseMessage(f, "print");
             string[] words = Ui.PrintedWords(before).Select(w => w.Item1).ToArray();
-            Assert.Equal(12, words.Count(w => w == "03/05/2020"));
-            Assert.Equal(12, words.Count(w => w == "2020-03-05"));
-            Assert.Equal(24, words.Count(w => w.Length >= 5 && w[2] == ':'));
-            // Plan number, car number, shipper and 调入 each a word of their own.
-            Assert.Equal(6, words.Count(w => w.StartsWith("J20200305") && w.Length == 11));
-            Assert.Equal(6, words.Count(w => w.StartsWith("49000") && w.Length == 7));
-            Assert.Equal(6, words.Count(w => w == "广州煤炭进出口公司"));
-            Assert.Contains("调入", words);
+            Assert.Equal(152, words.Count(w => w == "03/05/2020"));
+            Assert.Equal(152, words.Count(w => w == "2020-03-05"));
+            Assert.Equal(304, words.Count(w => w.Length >= 5 && w[2] == ':'));
+            // Plan number, car number, shipper and 调入 each a word of their own, 备注 the last.
+            Assert.Equal(76, words.Count(w => w.StartsWith("J20200305") && w.Length == 11));
+            Assert.Equal(76, words.Count(w => w.StartsWith("49000") && w.Length == 7));
+            Assert.Equal(76, words.Count(w => w == "广州煤炭进出口公司"));
+            Assert.Equal(76, words.Count(w => w == "备"));
+            // Each page landscape, with the captions.
+            string[] pages = Regex.Matches(Ui.PrintedText(before, "-bbox"), "<page width=\"(.+?)\" height=\"(.+?)\"").Cast<Match>()
+                .Select(m => double.Parse(m.Groups[1].Value, CultureInfo.InvariantCulture) > double.Parse(m.Groups[2].Value, CultureInfo.InvariantCulture) ? "横" : "竖").ToArray();
+            Assert.Equal(new[] { "横", "横" }, pages);
+            Assert.Equal(2, words.Count(w => w == "调入"));
         }
 
         [Fact]

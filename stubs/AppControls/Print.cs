@@ -48,7 +48,9 @@ namespace Ixvonix.Client.AppControls
             int row = 0;
             PrintDocument doc = new PrintDocument();
             doc.DocumentName = title;
-            doc.DefaultPageSettings.Landscape = true;
+            // Landscape A4, given as the paper's size: with Landscape set, Mono hands CUPS its landscape
+            // option, and CUPS turns every page after the first.
+            doc.DefaultPageSettings.PaperSize = new PaperSize("A4", 1169, 827);
             doc.DefaultPageSettings.Margins = new Margins(40, 40, 40, 40);
             doc.PrintPage += (s, e) =>
             {
