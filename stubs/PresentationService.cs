@@ -49,9 +49,20 @@ namespace Ixvonix.Client.PresentationService
             Application.DoEvents();
         }
 
+        /// <summary>
+        /// Shows the text in the progress window. A window that this call opens (none was open)
+        /// closes when the work is done: once the program waits for input again.
+        /// </summary>
         public static void UpdateProcess(string text)
         {
+            if (process == null) Application.Idle += CloseWhenIdle;
             UpdateProcessI(text);
+        }
+
+        static void CloseWhenIdle(object sender, EventArgs e)
+        {
+            Application.Idle -= CloseWhenIdle;
+            CloseProcessI();
         }
 
         public static void CloseProcessI()
