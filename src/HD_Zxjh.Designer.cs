@@ -532,6 +532,7 @@ namespace Ixvonix.Client.CalraLio
             this.toolStripComboBoxZXZL.Size = new System.Drawing.Size(80, 25);
             this.toolStripComboBoxZXZL.SelectedIndexChanged += new System.EventHandler(this.toolStripComboBoxGLQ_SelectedIndexChanged);
             this.toolStripComboBoxZXZL.Click += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
+            this.toolStripComboBoxZXZL.DropDown += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
             // 
             // toolStripLabel2
             // 
@@ -545,6 +546,7 @@ namespace Ixvonix.Client.CalraLio
             this.toolStripComboBoxGD.Size = new System.Drawing.Size(80, 25);
             this.toolStripComboBoxGD.SelectedIndexChanged += new System.EventHandler(this.toolStripComboBoxGLQ_SelectedIndexChanged);
             this.toolStripComboBoxGD.Click += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
+            this.toolStripComboBoxGD.DropDown += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
             // 
             // toolStripLabel3
             // 
@@ -571,6 +573,7 @@ namespace Ixvonix.Client.CalraLio
             this.toolStripComboBoxDZ.Size = new System.Drawing.Size(80, 25);
             this.toolStripComboBoxDZ.SelectedIndexChanged += new System.EventHandler(this.toolStripComboBoxGLQ_SelectedIndexChanged);
             this.toolStripComboBoxDZ.Click += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
+            this.toolStripComboBoxDZ.DropDown += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
             // 
             // toolStripLabel5
             // 
@@ -584,6 +587,7 @@ namespace Ixvonix.Client.CalraLio
             this.toolStripComboBoxDJ.Size = new System.Drawing.Size(80, 25);
             this.toolStripComboBoxDJ.SelectedIndexChanged += new System.EventHandler(this.toolStripComboBoxGLQ_SelectedIndexChanged);
             this.toolStripComboBoxDJ.Click += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
+            this.toolStripComboBoxDJ.DropDown += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
             // 
             // toolStripLabel6
             // 
@@ -597,6 +601,7 @@ namespace Ixvonix.Client.CalraLio
             this.toolStripComboBoxFZ.Size = new System.Drawing.Size(80, 25);
             this.toolStripComboBoxFZ.SelectedIndexChanged += new System.EventHandler(this.toolStripComboBoxGLQ_SelectedIndexChanged);
             this.toolStripComboBoxFZ.Click += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
+            this.toolStripComboBoxFZ.DropDown += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
             // 
             // toolStripLabel7
             // 
@@ -610,6 +615,7 @@ namespace Ixvonix.Client.CalraLio
             this.toolStripComboBoxPM.Size = new System.Drawing.Size(80, 25);
             this.toolStripComboBoxPM.SelectedIndexChanged += new System.EventHandler(this.toolStripComboBoxGLQ_SelectedIndexChanged);
             this.toolStripComboBoxPM.Click += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
+            this.toolStripComboBoxPM.DropDown += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
             // 
             // toolStripLabel8
             // 
@@ -623,6 +629,7 @@ namespace Ixvonix.Client.CalraLio
             this.toolStripComboBoxPL.Size = new System.Drawing.Size(80, 25);
             this.toolStripComboBoxPL.SelectedIndexChanged += new System.EventHandler(this.toolStripComboBoxGLQ_SelectedIndexChanged);
             this.toolStripComboBoxPL.Click += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
+            this.toolStripComboBoxPL.DropDown += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
             // 
             // toolStripLabel9
             // 
@@ -636,6 +643,7 @@ namespace Ixvonix.Client.CalraLio
             this.toolStripComboBoxCZJM.Size = new System.Drawing.Size(80, 25);
             this.toolStripComboBoxCZJM.SelectedIndexChanged += new System.EventHandler(this.toolStripComboBoxGLQ_SelectedIndexChanged);
             this.toolStripComboBoxCZJM.Click += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
+            this.toolStripComboBoxCZJM.DropDown += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
             // 
             // toolStripLabel10
             // 
@@ -649,6 +657,7 @@ namespace Ixvonix.Client.CalraLio
             this.toolStripComboBoxYZ.Size = new System.Drawing.Size(80, 25);
             this.toolStripComboBoxYZ.SelectedIndexChanged += new System.EventHandler(this.toolStripComboBoxGLQ_SelectedIndexChanged);
             this.toolStripComboBoxYZ.Click += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
+            this.toolStripComboBoxYZ.DropDown += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
             // 
             // toolStripLabel11
             // 
@@ -662,6 +671,7 @@ namespace Ixvonix.Client.CalraLio
             this.toolStripComboBoxFHR.Size = new System.Drawing.Size(80, 25);
             this.toolStripComboBoxFHR.SelectedIndexChanged += new System.EventHandler(this.toolStripComboBoxGLQ_SelectedIndexChanged);
             this.toolStripComboBoxFHR.Click += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
+            this.toolStripComboBoxFHR.DropDown += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
             // 
             // toolStripLabel12
             // 
@@ -675,6 +685,7 @@ namespace Ixvonix.Client.CalraLio
             this.toolStripComboBoxSHR.Size = new System.Drawing.Size(80, 25);
             this.toolStripComboBoxSHR.SelectedIndexChanged += new System.EventHandler(this.toolStripComboBoxGLQ_SelectedIndexChanged);
             this.toolStripComboBoxSHR.Click += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
+            this.toolStripComboBoxSHR.DropDown += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
             // 
             // toolStripButtonCLear
             // 

@@ -149,7 +149,9 @@ namespace CalraLio.Tests
             Ui.Sql("INSERT INTO hy_zxqj (pk, zmlm, qjrq, zxbz, zxdm, zxzl, ch, dzm, state) VALUES ('A3','GDW',@p0,'Z','12','自装','1570009','上海','00')", Today);
             Ui.Click(f, "toolStripButtonRefresh");
             ToolStripComboBox dz = Ui.Get<ToolStripComboBox>(f, "toolStripComboBoxDZ");
-            Ui.Click(f, "toolStripComboBoxDZ");
+            // Opening the list (Mono raises DropDown, not Click) fills it from the loaded rows.
+            dz.DroppedDown = true;
+            Assert.Equal(new object[] { "", "广州", "示例站", "上海" }, dz.Items.Cast<object>());
             dz.SelectedItem = "上海";
             Assert.Equal(new[] { "1570009" }, Cars(f));
             Ui.Click(f, "toolStripButtonCLear");
