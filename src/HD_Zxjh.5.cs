@@ -311,8 +311,9 @@ namespace Ixvonix.Client.CalraLio
 		}
 
 		/// <summary>
-		/// The lists are rebuilt on each click or opening of the list (Mono raises DropDown, not
-		/// Click), so they reflect the rows that are loaded at that moment.
+		/// The lists are rebuilt on each click, so they reflect the rows that are loaded at that
+		/// moment. Mono raises no Click: there they are rebuilt as the box takes the focus (Mono
+		/// opens no list that is empty) and as its list opens.
 		/// </summary>
 		private void toolStripComboBoxGLQ_Click(object sender, System.EventArgs e)
 		{

@@ -533,6 +533,7 @@ namespace Ixvonix.Client.CalraLio
             this.toolStripComboBoxZXZL.SelectedIndexChanged += new System.EventHandler(this.toolStripComboBoxGLQ_SelectedIndexChanged);
             this.toolStripComboBoxZXZL.Click += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
             this.toolStripComboBoxZXZL.DropDown += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
+            this.toolStripComboBoxZXZL.Enter += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
             // 
             // toolStripLabel2
             // 
@@ -547,6 +548,7 @@ namespace Ixvonix.Client.CalraLio
             this.toolStripComboBoxGD.SelectedIndexChanged += new System.EventHandler(this.toolStripComboBoxGLQ_SelectedIndexChanged);
             this.toolStripComboBoxGD.Click += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
             this.toolStripComboBoxGD.DropDown += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
+            this.toolStripComboBoxGD.Enter += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
             // 
             // toolStripLabel3
             // 
@@ -574,6 +576,7 @@ namespace Ixvonix.Client.CalraLio
             this.toolStripComboBoxDZ.SelectedIndexChanged += new System.EventHandler(this.toolStripComboBoxGLQ_SelectedIndexChanged);
             this.toolStripComboBoxDZ.Click += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
             this.toolStripComboBoxDZ.DropDown += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
+            this.toolStripComboBoxDZ.Enter += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
             // 
             // toolStripLabel5
             // 
@@ -588,6 +591,7 @@ namespace Ixvonix.Client.CalraLio
             this.toolStripComboBoxDJ.SelectedIndexChanged += new System.EventHandler(this.toolStripComboBoxGLQ_SelectedIndexChanged);
             this.toolStripComboBoxDJ.Click += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
             this.toolStripComboBoxDJ.DropDown += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
+            this.toolStripComboBoxDJ.Enter += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
             // 
             // toolStripLabel6
             // 
@@ -602,6 +606,7 @@ namespace Ixvonix.Client.CalraLio
             this.toolStripComboBoxFZ.SelectedIndexChanged += new System.EventHandler(this.toolStripComboBoxGLQ_SelectedIndexChanged);
             this.toolStripComboBoxFZ.Click += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
             this.toolStripComboBoxFZ.DropDown += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
+            this.toolStripComboBoxFZ.Enter += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
             // 
             // toolStripLabel7
             // 
@@ -616,6 +621,7 @@ namespace Ixvonix.Client.CalraLio
             this.toolStripComboBoxPM.SelectedIndexChanged += new System.EventHandler(this.toolStripComboBoxGLQ_SelectedIndexChanged);
             this.toolStripComboBoxPM.Click += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
             this.toolStripComboBoxPM.DropDown += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
+            this.toolStripComboBoxPM.Enter += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
             // 
             // toolStripLabel8
             // 
@@ -630,6 +636,7 @@ namespace Ixvonix.Client.CalraLio
             this.toolStripComboBoxPL.SelectedIndexChanged += new System.EventHandler(this.toolStripComboBoxGLQ_SelectedIndexChanged);
             this.toolStripComboBoxPL.Click += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
             this.toolStripComboBoxPL.DropDown += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
+            this.toolStripComboBoxPL.Enter += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
             // 
             // toolStripLabel9
             // 
@@ -644,6 +651,7 @@ namespace Ixvonix.Client.CalraLio
             this.toolStripComboBoxCZJM.SelectedIndexChanged += new System.EventHandler(this.toolStripComboBoxGLQ_SelectedIndexChanged);
             this.toolStripComboBoxCZJM.Click += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
             this.toolStripComboBoxCZJM.DropDown += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
+            this.toolStripComboBoxCZJM.Enter += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
             // 
             // toolStripLabel10
             // 
@@ -658,6 +666,7 @@ namespace Ixvonix.Client.CalraLio
             this.toolStripComboBoxYZ.SelectedIndexChanged += new System.EventHandler(this.toolStripComboBoxGLQ_SelectedIndexChanged);
             this.toolStripComboBoxYZ.Click += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
             this.toolStripComboBoxYZ.DropDown += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
+            this.toolStripComboBoxYZ.Enter += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
             // 
             // toolStripLabel11
             // 
@@ -672,6 +681,7 @@ namespace Ixvonix.Client.CalraLio
             this.toolStripComboBoxFHR.SelectedIndexChanged += new System.EventHandler(this.toolStripComboBoxGLQ_SelectedIndexChanged);
             this.toolStripComboBoxFHR.Click += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
             this.toolStripComboBoxFHR.DropDown += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
+            this.toolStripComboBoxFHR.Enter += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
             // 
             // toolStripLabel12
             // 
@@ -686,6 +696,7 @@ namespace Ixvonix.Client.CalraLio
             this.toolStripComboBoxSHR.SelectedIndexChanged += new System.EventHandler(this.toolStripComboBoxGLQ_SelectedIndexChanged);
             this.toolStripComboBoxSHR.Click += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
             this.toolStripComboBoxSHR.DropDown += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
+            this.toolStripComboBoxSHR.Enter += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
             // 
             // toolStripButtonCLear
             // 

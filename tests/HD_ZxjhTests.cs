@@ -146,10 +146,13 @@ namespace CalraLio.Tests
         public void Filter_combo_keeps_matching_rows_and_clear_empties_it()
         {
             HD_Zxjh f = Open();
+            ToolStripComboBox dz = Ui.Get<ToolStripComboBox>(f, "toolStripComboBoxDZ");
+            // A click (Mono raises none) gives the box the focus, then opens its list: each fills
+            // it from the loaded rows.
+            dz.Focus();
+            Assert.Equal(new object[] { "", "广州", "示例站" }, dz.Items.Cast<object>());
             Ui.Sql("INSERT INTO hy_zxqj (pk, zmlm, qjrq, zxbz, zxdm, zxzl, ch, dzm, state) VALUES ('A3','GDW',@p0,'Z','12','自装','1570009','上海','00')", Today);
             Ui.Click(f, "toolStripButtonRefresh");
-            ToolStripComboBox dz = Ui.Get<ToolStripComboBox>(f, "toolStripComboBoxDZ");
-            // Opening the list (Mono raises DropDown, not Click) fills it from the loaded rows.
             dz.DroppedDown = true;
             Assert.Equal(new object[] { "", "广州", "示例站", "上海" }, dz.Items.Cast<object>());
             dz.SelectedItem = "上海";
