@@ -291,6 +291,10 @@ namespace Ixvonix.Client.CalraLio
         }
         private void dataGridView4_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
+            // Mono clears the selection when a refused entry stops Enter's move to the next row;
+            // the cell being validated is selected again, so that a second entry is checked too.
+            if (dataGridView4.SelectedCells.Count == 0)
+                dataGridView4.CurrentCell.Selected = true;
             if (dataGridView4.SelectedCells.Count == 1)
             {
                 if (dataGridView4.SelectedCells[0].OwningColumn.HeaderText == "录入车数")

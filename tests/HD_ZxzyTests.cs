@@ -475,14 +475,21 @@ namespace CalraLio.Tests
         public void Cars_to_enter_above_the_approved_count_are_refused()
         {
             Plan("T8P1", "20300105001", 3);
+            // A plan below, so that Enter moves down: Mono leaves no cell selected when the check stops the move.
+            Plan("T8P2", "20300105002", 3);
             Open();
             Ui.Click(f, "toolStripButtonYH5");
             DataGridView g = Grid("dataGridView4");
             g.CurrentCell = g.Rows[0].Cells["LRCS"];
             g.BeginEdit(true);
             g.EditingControl.Text = "5";
-            Assert.False(g.EndEdit());
+            typeof(DataGridView).GetMethod("ProcessDialogKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(g, new object[] { Keys.Enter });
+            Assert.Equal(0, g.CurrentCell.RowIndex);
             Assert.Equal("录入车数不能大于批准车数", g.Rows[0].ErrorText);
+            // The same entry again, ended as 装车 ends it, is refused too.
+            g.BeginEdit(true);
+            g.EditingControl.Text = "5";
+            Assert.False(g.EndEdit());
         }
 
         [Fact]
