@@ -606,6 +606,7 @@ namespace Ixvonix.Client.CalraLio
                     dataGridView2.DataSource = null;
                     dataGridView2.Visible = false;
                     dataGridView4.Visible = false;
+                    t_dgxc.DataSource = null;
                     b_xzc.DataSource = ds;
                     b_xzc.DataMember = "B_CLK";
                     t_dgxc.DataSource = b_xzc;
@@ -681,6 +682,7 @@ namespace Ixvonix.Client.CalraLio
                     dataGridView2.DataSource = null;
                     dataGridView2.Visible = false;
                     dataGridView4.Visible = false;
+                    t_dgxc.DataSource = null;
                     b_xzc.DataSource = ds;
                     b_xzc.DataMember = "B_CLK";
                     t_dgxc.DataSource = b_xzc;

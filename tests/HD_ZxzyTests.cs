@@ -350,6 +350,14 @@ namespace CalraLio.Tests
             Assert.Equal(new[] { "1500001", "1500003", "3000002" }, Column(g, "CH11"));
             // Only the bad car's row red (a style all rows share would colour them all).
             Assert.Equal(new[] { true, false, false }, g.Rows.Cast<DataGridViewRow>().Select(r => r.DefaultCellStyle.ForeColor == System.Drawing.Color.Red));
+            // The unloading list (one car) while row 3 of the loading list is current, and back.
+            g.CurrentCell = g.Rows[2].Cells["CH11"];
+            Ui.Click(f, "FLtoolStripButtonXC");
+            Cars();
+            Assert.Equal(new[] { "3000002" }, Column(g, "CH11"));
+            Ui.Click(f, "FLtoolStripButtonZC");
+            Cars();
+            Assert.Equal(new[] { "1500001", "1500003", "3000002" }, Column(g, "CH11"));
             ListView tracks = Ui.Get<ListView>(f, "t_lst");
             Assert.Contains(tracks.Items.Cast<ListViewItem>(), x => x.Text == "货2道" && x.SubItems[1].Text.EndsWith("/2"));
             tracks.Items.Cast<ListViewItem>().First(x => x.Text == "货2道").Selected = true;
