@@ -532,6 +532,8 @@ namespace Ixvonix.Client.CalraLio
             this.toolStripComboBoxZXZL.Size = new System.Drawing.Size(80, 25);
             this.toolStripComboBoxZXZL.SelectedIndexChanged += new System.EventHandler(this.toolStripComboBoxGLQ_SelectedIndexChanged);
             this.toolStripComboBoxZXZL.Click += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
+            this.toolStripComboBoxZXZL.DropDown += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
+            this.toolStripComboBoxZXZL.Enter += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
             // 
             // toolStripLabel2
             // 
@@ -545,6 +547,8 @@ namespace Ixvonix.Client.CalraLio
             this.toolStripComboBoxGD.Size = new System.Drawing.Size(80, 25);
             this.toolStripComboBoxGD.SelectedIndexChanged += new System.EventHandler(this.toolStripComboBoxGLQ_SelectedIndexChanged);
             this.toolStripComboBoxGD.Click += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
+            this.toolStripComboBoxGD.DropDown += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
+            this.toolStripComboBoxGD.Enter += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
             // 
             // toolStripLabel3
             // 
@@ -571,6 +575,8 @@ namespace Ixvonix.Client.CalraLio
             this.toolStripComboBoxDZ.Size = new System.Drawing.Size(80, 25);
             this.toolStripComboBoxDZ.SelectedIndexChanged += new System.EventHandler(this.toolStripComboBoxGLQ_SelectedIndexChanged);
             this.toolStripComboBoxDZ.Click += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
+            this.toolStripComboBoxDZ.DropDown += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
+            this.toolStripComboBoxDZ.Enter += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
             // 
             // toolStripLabel5
             // 
@@ -584,6 +590,8 @@ namespace Ixvonix.Client.CalraLio
             this.toolStripComboBoxDJ.Size = new System.Drawing.Size(80, 25);
             this.toolStripComboBoxDJ.SelectedIndexChanged += new System.EventHandler(this.toolStripComboBoxGLQ_SelectedIndexChanged);
             this.toolStripComboBoxDJ.Click += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
+            this.toolStripComboBoxDJ.DropDown += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
+            this.toolStripComboBoxDJ.Enter += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
             // 
             // toolStripLabel6
             // 
@@ -597,6 +605,8 @@ namespace Ixvonix.Client.CalraLio
             this.toolStripComboBoxFZ.Size = new System.Drawing.Size(80, 25);
             this.toolStripComboBoxFZ.SelectedIndexChanged += new System.EventHandler(this.toolStripComboBoxGLQ_SelectedIndexChanged);
             this.toolStripComboBoxFZ.Click += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
+            this.toolStripComboBoxFZ.DropDown += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
+            this.toolStripComboBoxFZ.Enter += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
             // 
             // toolStripLabel7
             // 
@@ -610,6 +620,8 @@ namespace Ixvonix.Client.CalraLio
             this.toolStripComboBoxPM.Size = new System.Drawing.Size(80, 25);
             this.toolStripComboBoxPM.SelectedIndexChanged += new System.EventHandler(this.toolStripComboBoxGLQ_SelectedIndexChanged);
             this.toolStripComboBoxPM.Click += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
+            this.toolStripComboBoxPM.DropDown += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
+            this.toolStripComboBoxPM.Enter += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
             // 
             // toolStripLabel8
             // 
@@ -623,6 +635,8 @@ namespace Ixvonix.Client.CalraLio
             this.toolStripComboBoxPL.Size = new System.Drawing.Size(80, 25);
             this.toolStripComboBoxPL.SelectedIndexChanged += new System.EventHandler(this.toolStripComboBoxGLQ_SelectedIndexChanged);
             this.toolStripComboBoxPL.Click += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
+            this.toolStripComboBoxPL.DropDown += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
+            this.toolStripComboBoxPL.Enter += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
             // 
             // toolStripLabel9
             // 
@@ -636,6 +650,8 @@ namespace Ixvonix.Client.CalraLio
             this.toolStripComboBoxCZJM.Size = new System.Drawing.Size(80, 25);
             this.toolStripComboBoxCZJM.SelectedIndexChanged += new System.EventHandler(this.toolStripComboBoxGLQ_SelectedIndexChanged);
             this.toolStripComboBoxCZJM.Click += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
+            this.toolStripComboBoxCZJM.DropDown += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
+            this.toolStripComboBoxCZJM.Enter += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
             // 
             // toolStripLabel10
             // 
@@ -649,6 +665,8 @@ namespace Ixvonix.Client.CalraLio
             this.toolStripComboBoxYZ.Size = new System.Drawing.Size(80, 25);
             this.toolStripComboBoxYZ.SelectedIndexChanged += new System.EventHandler(this.toolStripComboBoxGLQ_SelectedIndexChanged);
             this.toolStripComboBoxYZ.Click += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
+            this.toolStripComboBoxYZ.DropDown += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
+            this.toolStripComboBoxYZ.Enter += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
             // 
             // toolStripLabel11
             // 
@@ -662,6 +680,8 @@ namespace Ixvonix.Client.CalraLio
             this.toolStripComboBoxFHR.Size = new System.Drawing.Size(80, 25);
             this.toolStripComboBoxFHR.SelectedIndexChanged += new System.EventHandler(this.toolStripComboBoxGLQ_SelectedIndexChanged);
             this.toolStripComboBoxFHR.Click += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
+            this.toolStripComboBoxFHR.DropDown += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
+            this.toolStripComboBoxFHR.Enter += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
             // 
             // toolStripLabel12
             // 
@@ -675,6 +695,8 @@ namespace Ixvonix.Client.CalraLio
             this.toolStripComboBoxSHR.Size = new System.Drawing.Size(80, 25);
             this.toolStripComboBoxSHR.SelectedIndexChanged += new System.EventHandler(this.toolStripComboBoxGLQ_SelectedIndexChanged);
             this.toolStripComboBoxSHR.Click += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
+            this.toolStripComboBoxSHR.DropDown += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
+            this.toolStripComboBoxSHR.Enter += new System.EventHandler(this.toolStripComboBoxGLQ_Click);
             // 
             // toolStripButtonCLear
             // 

@@ -350,6 +350,14 @@ namespace CalraLio.Tests
             Assert.Equal(new[] { "1500001", "1500003", "3000002" }, Column(g, "CH11"));
             // Only the bad car's row red (a style all rows share would colour them all).
             Assert.Equal(new[] { true, false, false }, g.Rows.Cast<DataGridViewRow>().Select(r => r.DefaultCellStyle.ForeColor == System.Drawing.Color.Red));
+            // The unloading list (one car) while row 3 of the loading list is current, and back.
+            g.CurrentCell = g.Rows[2].Cells["CH11"];
+            Ui.Click(f, "FLtoolStripButtonXC");
+            Cars();
+            Assert.Equal(new[] { "3000002" }, Column(g, "CH11"));
+            Ui.Click(f, "FLtoolStripButtonZC");
+            Cars();
+            Assert.Equal(new[] { "1500001", "1500003", "3000002" }, Column(g, "CH11"));
             ListView tracks = Ui.Get<ListView>(f, "t_lst");
             Assert.Contains(tracks.Items.Cast<ListViewItem>(), x => x.Text == "货2道" && x.SubItems[1].Text.EndsWith("/2"));
             tracks.Items.Cast<ListViewItem>().First(x => x.Text == "货2道").Selected = true;
@@ -475,14 +483,21 @@ namespace CalraLio.Tests
         public void Cars_to_enter_above_the_approved_count_are_refused()
         {
             Plan("T8P1", "20300105001", 3);
+            // A plan below, so that Enter moves down: Mono leaves no cell selected when the check stops the move.
+            Plan("T8P2", "20300105002", 3);
             Open();
             Ui.Click(f, "toolStripButtonYH5");
             DataGridView g = Grid("dataGridView4");
             g.CurrentCell = g.Rows[0].Cells["LRCS"];
             g.BeginEdit(true);
             g.EditingControl.Text = "5";
-            Assert.False(g.EndEdit());
+            typeof(DataGridView).GetMethod("ProcessDialogKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(g, new object[] { Keys.Enter });
+            Assert.Equal(0, g.CurrentCell.RowIndex);
             Assert.Equal("录入车数不能大于批准车数", g.Rows[0].ErrorText);
+            // The same entry again, ended as 装车 ends it, is refused too.
+            g.BeginEdit(true);
+            g.EditingControl.Text = "5";
+            Assert.False(g.EndEdit());
         }
 
         [Fact]
