@@ -454,7 +454,7 @@ namespace Ixvonix.Client.CalraLio
                     {
                         System.Data.DataRow dRow = c;
                         // Convert.ToDateTime throws on DBNull or on a string that cannot be
-                        // parsed. That throw is swallowed by the outer catch, so every counter
+                        // parsed. That throw is reported by the outer catch, and every counter
                         // stops at whatever it had reached by then.
                         System.DateTime dtime = Convert.ToDateTime(dRow["DDRQ"]);
                         TimeSpan span = dtimenow - dtime;
@@ -474,7 +474,7 @@ namespace Ixvonix.Client.CalraLio
                             {
                                 string dValue = "";
                                 // dRow[ss] throws if the row has no column named by CXTYPE. That
-                                // exception escapes to the outer catch, which silently abandons
+                                // exception escapes to the outer catch, which reports it and abandons
                                 // the rest of the statistics for every remaining car.
                                 dValue = dRow[ss] == null ? "" : dRow[ss].ToString();
                                 if (dicAlermT[ss].Count > 0)
@@ -768,9 +768,9 @@ namespace Ixvonix.Client.CalraLio
                 }
 
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
         }
     }
