@@ -525,6 +525,11 @@ namespace Ixvonix.Client.CalraLio
                 nX = 0;
                 nY = 0;
 
+                if (dt.Rows.Count == 0)
+                {
+                    MessageBox.Show("车辆库中无车号:[" + p + "]对应数据.");
+                    return false;
+                }
                 str3 = dt.Rows[nX]["CID"].ToString();
                 Result rs1 = Srv.bcf.Save("GJHLockMgr", str2, "CH", Srv.OnlineUser.SessionID
                     , Srv.OnlineUser.Gwmc, dr.Cells["CH"].Value.ToString(), "CH");
@@ -588,6 +593,11 @@ namespace Ixvonix.Client.CalraLio
                         rs = Srv.bcf.Save("Tjhqj", Srv.OnlineUser.StationCode, "", dtdt);
 
                         Srv.bcf.Remove("GJHLockMgr", str2, "CH", Srv.OnlineUser.SessionID, str3, "CH");
+                        if (!rs.Status)
+                        {
+                            MessageBox.Show(rs.Text);
+                            return false;
+                        }
                     }
                     catch
                     {
@@ -700,7 +710,11 @@ namespace Ixvonix.Client.CalraLio
                 nX = 0;
                 nY = 0;
 
-
+                if (dt.Rows.Count == 0)
+                {
+                    MessageBox.Show("车辆库中无车号:[" + p + "]对应数据.");
+                    return false;
+                }
                 str3 = dt.Rows[nX]["CID"].ToString();
                 Result rs1 = Srv.bcf.Save("GJHLockMgr", str2, "CH", Srv.OnlineUser.SessionID
                     , Srv.OnlineUser.Gwmc, dr.Cells["CH"].Value.ToString(), "CH");
@@ -742,6 +756,11 @@ namespace Ixvonix.Client.CalraLio
                         rs = Srv.bcf.Save("Tjhqj", Srv.OnlineUser.StationCode, "", dtdt);
 
                         Srv.bcf.Remove("GJHLockMgr", str2, "CH", Srv.OnlineUser.SessionID, str3, "CH");
+                        if (!rs.Status)
+                        {
+                            MessageBox.Show(rs.Text);
+                            return false;
+                        }
                     }
                     catch
                     {
