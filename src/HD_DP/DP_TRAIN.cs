@@ -139,7 +139,8 @@ namespace Ixvonix.Client.CalraLio.HD_DP
                 }
                 // The car image sits below the two text rows, which start at y offsets 0 and 13.
                 // It fills y 22 to 72, the bottom of the red cell.
-                g.DrawImage(img, new Rectangle(p + new Size(0, 22), new Size(80, 50)));
+                if (img != null)
+                    g.DrawImage(img, new Rectangle(p + new Size(0, 22), new Size(80, 50)));
 
                 //作业种别
                 switch (this.zx)
@@ -170,7 +171,8 @@ namespace Ixvonix.Client.CalraLio.HD_DP
 
                 // The 30 by 30 icon is centred across the car width, since 25 + 30 + 25 = 80. It
                 // is drawn after the car image so it lands on top.
-                g.DrawImage(img, new Rectangle(p + new Size(25, 32), new Size(30, 30)));
+                if (img != null)
+                    g.DrawImage(img, new Rectangle(p + new Size(25, 32), new Size(30, 30)));
             }
             else
             {
@@ -210,7 +212,8 @@ namespace Ixvonix.Client.CalraLio.HD_DP
                         img = null;
                         break;
                 }
-                g.DrawImage(img, new Rectangle(p + new Size(0, 22), new Size(80, 50)));
+                if (img != null)
+                    g.DrawImage(img, new Rectangle(p + new Size(0, 22), new Size(80, 50)));
 
                 //作业种别
                 switch (this.zx)
@@ -239,7 +242,8 @@ namespace Ixvonix.Client.CalraLio.HD_DP
                         break;
                 }
 
-                g.DrawImage(img, new Rectangle(p + new Size(25, 32), new Size(30, 30)));
+                if (img != null)
+                    g.DrawImage(img, new Rectangle(p + new Size(25, 32), new Size(30, 30)));
             }
             //更新节点位置
             this.location = p;
