@@ -526,7 +526,8 @@ namespace Ixvonix.Client.CalraLio
                 // Out-of-service rows carry the FYYM code in level1text.
                 if (dr["level0Text"].ToString() == "1")
                 {
-                    dr1 = "fybz = '1' and fyym='" + dr["level1text"].ToString() + "'";
+                    if (dr["level1"].ToString() == "备") dr1 = "fybz = '1' and fyym in ('1','2','3','4','5','6','7')";
+                    else dr1 = "fybz = '1' and fyym='" + dr["level1text"].ToString() + "'";
                     dr2 = "FYYM";
                 }
                 if (dr["level1"].ToString().Contains("计"))
@@ -936,7 +937,8 @@ namespace Ixvonix.Client.CalraLio
                     {
                         // FYYM values 1 to 7 share one label and so fall into one row. That row's
                         // level1text keeps the FYYM of the first wagon counted, and
-                        // lvTJ_ItemActivate filters on it. An unlisted FYYM gets an empty label.
+                        // lvTJ_ItemActivate filters on it, except for the 备 row, which it filters
+                        // on codes 1 to 7. An unlisted FYYM gets an empty label.
                         string str = "";
                         if (dr["FYYM"].ToString() == "1")
                         {

@@ -584,7 +584,8 @@ namespace Ixvonix.Client.CalraLio
             }
             if (dr["level0Text"].ToString() == "1")
             {
-                filter = "fybz = '1' and fyym='" + dr["level1text"].ToString() + "'";
+                if (dr["level1"].ToString() == "备") filter = "fybz = '1' and fyym in ('1','2','3','4','5','6','7')";
+                else filter = "fybz = '1' and fyym='" + dr["level1text"].ToString() + "'";
                 sort = "FYYM";
             }
             if (dr["level1"].ToString().Contains("计"))
@@ -1042,7 +1043,7 @@ namespace Ixvonix.Client.CalraLio
                     tmpdr8["level0text"] = "1";
                     tmpdr8["level1"] = fybz;
                     // level1text keeps the raw FYYM code so lvTJ_ItemActivate can filter these
-                    // cars by fyym.
+                    // cars by fyym (the 备 row by codes 1 to 7).
                     tmpdr8["level1text"] = n2["FYYM"].ToString();
                     tmpdr8["count"] = 1;
                     dtXZCTJ.Rows.Add(tmpdr8);

@@ -151,5 +151,18 @@ namespace CalraLio.Tests
             Assert.Equal(new[] { "3000002" }, HD_QbcsfxTests.Activate(f, "空车计"));
             f.Close();
         }
+
+        [Fact]
+        public void Activating_the_备_row_lists_its_wagons_of_each_code()
+        {
+            HD_QbcsfxTests.Reports();
+            Ui.Sql("INSERT INTO cch_lsdbzw (qbid, swh, ch, cz, czjm, czlb, dzh, dzm, pm, fzm, zaiz, ziz, hc, jsl, fxh, fybz, kzbz, fyym) VALUES " +
+                   "('T13L',3,'3000003','G70','G','罐车','','','','丙站',0,25.0,1.2,'','','1','0','1')," +
+                   "('T13L',4,'3000004','G70','G','罐车','','','','丙站',0,25.0,1.2,'','','1','0','5')");
+            HD_Dbcsfx f = Ui.Open(new HD_Dbcsfx());
+            HD_QbcsfxTests.Tally(f, "70007");
+            Assert.Equal(new[] { "3000003", "3000004" }, HD_QbcsfxTests.Activate(f, "备"));
+            f.Close();
+        }
     }
 }
