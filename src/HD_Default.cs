@@ -858,8 +858,8 @@ namespace Ixvonix.Client.CalraLio
                 MessageBox.Show("该车没报点，不用回推！");
         }
         /// <summary>
-        /// Save-and-reload with no message box, used after each locked dialog. It is also wired to
-        /// the hidden toolbar button.
+        /// Save-and-reload, used after each locked dialog; a message box only when the save fails,
+        /// and then no reload. It is also wired to the hidden toolbar button.
         /// </summary>
         private void toolStripButton1_Click_1(object sender, EventArgs e)
         {
@@ -868,6 +868,7 @@ namespace Ixvonix.Client.CalraLio
             dataGridView1.Update();
             Result rs;
             rs = Srv.bcf.Save("Tjhqj", Ixvonix.Client.PresentationService.Srv.OnlineUser.StationCode, "1111", dt);
+            if (!rs.Status) { MessageBox.Show(rs.Text); return; }
             //重新检索界面
             initXQJ();
         }
@@ -1026,8 +1027,9 @@ namespace Ixvonix.Client.CalraLio
                 initXQJ();
                 MessageBox.Show("计划下达已完成.");
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -1040,7 +1042,7 @@ namespace Ixvonix.Client.CalraLio
 
         /// <summary>
         /// Mirrors plan issue, but writes "10", which initXQJ shows as a blank status. Reported
-        /// wagons are refused in the same way, and errors are shown instead of swallowed.
+        /// wagons are refused, and errors shown, in the same way.
         /// </summary>
         private void 取消计划ToolStripMenuItem_Click(object sender, EventArgs e)
         {
