@@ -103,14 +103,16 @@ namespace Ixvonix.Client.CalraLio
         }
 
         /// <summary>
-        /// This fires when a track is picked from the list. gdm takes the shown short name as it
-        /// is.
+        /// This fires when a track is picked from the list. gdm takes the code of the shown short
+        /// name, as co_GD_KeyUp finds it.
         /// </summary>
         private void co_GD_SelectedIndexChanged(object sender, EventArgs e)
         {
             li_GDCL.BeginUpdate();
             li_GDCL.Items.Clear();
-            gdm = co_GD.SelectedItem.ToString();
+            string gdjm = co_GD.SelectedItem.ToString();
+            DataRow[] gdRows = dtGDML.Select("GDJM ='" + gdjm.Replace("'", "''") + "'", "");
+            gdm = gdRows.Length > 0 ? gdRows[0]["gdm"].ToString() : gdjm;
 
             // The station code "GDW" is sent as "GNW" for this lookup. All other stations send
             // their own code.
@@ -142,7 +144,7 @@ namespace Ixvonix.Client.CalraLio
                 }
             }
             li_GDCL.EndUpdate();
-            co_ZCGD.Text = gdm;
+            co_ZCGD.Text = gdjm;
         }
 
         private void b_QUIT_Click(object sender, EventArgs e)
@@ -234,7 +236,8 @@ namespace Ixvonix.Client.CalraLio
                     {
                         rw["ZAZ"] = "0";
                     }
-                    rw["BZ"] = dr["JSL"];
+                    if (te_BZ.Text == "")
+                        rw["BZ"] = dr["JSL"];
                     rw["CID"] = qjrq + X_qjrq + hdh;
                     rw["ZMLM"] = hd_zmlm;
                     rw["ZBR"] = co_HYY.Text;

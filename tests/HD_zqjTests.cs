@@ -238,12 +238,13 @@ namespace CalraLio.Tests
                 cars.Items[1].Checked = true;
                 Ui.Get<ComboBox>(d, "co_JHH").Text = "T5J1";
                 Call(d, "co_JHH_Leave", d, EventArgs.Empty);
+                Ui.Get<TextBox>(d, "te_BZ").Text = "待洗";
                 Ui.Click(d, "b_SAVE");
                 Ui.Click(d, "b_QUIT");
             });
             Ui.Click(f, "toolStripButton18");
             Assert.Contains("数据已保存！", boxes);
-            Assert.Equal("1500012|货1道|上海|61|41009", string.Join("|", Ui.Query("SELECT ch, gddm, dzm, zaz, ddcc FROM hy_zxqj WHERE zmlm = 'GDW' AND qjrq = @p0", Date).Rows[0].ItemArray));
+            Assert.Equal("1500012|货1道|上海|61|41009|待洗", string.Join("|", Ui.Query("SELECT ch, gddm, dzm, zaz, ddcc, bz FROM hy_zxqj WHERE zmlm = 'GDW' AND qjrq = @p0", Date).Rows[0].ItemArray));
         }
 
         [Fact]
