@@ -89,10 +89,14 @@ namespace Ixvonix.Client.CalraLio
 
             dataGridView2.DataSource = dfrt;
 
-            // If there is no Z row, the text box keeps whatever was there before.
+            // If there is no Z row, the text box is cleared.
             if (dzdt.Rows.Count > 0)
             {
                 textBox1.Text = dzdt.Rows[0]["zdsy"].ToString();
+            }
+            else
+            {
+                textBox1.Text = "";
             }
 
             //隐藏多余列
@@ -478,6 +482,8 @@ namespace Ixvonix.Client.CalraLio
                 {
                     e.HasMorePages = true;
                     morePages = 1;
+                    dpages = 1;
+                    fpages = 1;
                 }
             }
             else

@@ -60,9 +60,13 @@ namespace CalraLio.Tests
         public void Query_of_a_date_with_no_plan_shows_empty_grids()
         {
             Plan();
-            HD_Jdjhcx f = Query("20200103", "2");
+            HD_Jdjhcx f = Query("20200102", "2");
+            Ui.Get<DateTimePicker>(f, "dateTimePicker2").Value = new DateTime(2020, 1, 3);
+            Ui.Click(f, "button1");
             Assert.Empty(Ui.Get<DataGridView>(f, "dataGridView1").Rows.Cast<DataGridViewRow>());
             Assert.Empty(Ui.Get<DataGridView>(f, "dataGridView2").Rows.Cast<DataGridViewRow>());
+            // The key note of the last query's plan is gone too.
+            Assert.Equal("", Ui.Get<TextBox>(f, "textBox1").Text);
             f.Close();
         }
 
@@ -82,6 +86,34 @@ namespace CalraLio.Tests
             Assert.True(note[0] > 507.6 && note[2] < 550.8, string.Join(",", note));
             Assert.True(words.First(w => w.Item1 == "2020-01-02").Item2[2] < 595);
             Assert.Contains(words, w => w.Item1 == "42001");
+        }
+
+        /// <summary>Prints the compact plan of the date, stage 2: "count" rows of kind "many" (D or F) and one of the other kind; gives the printed words.</summary>
+        static string[] PrintLong(string date, string many, int count)
+        {
+            Ui.Sql("DELETE FROM hd_jdjh WHERE rq = @p0", date);
+            Ui.Sql("INSERT INTO hd_jdjh (zmlm, rq, jdsj, dfb, swh, cc) SELECT 'GDW', @p0, '2', @p1, n, (50000 + n)::text FROM generate_series(1, @p2) n", date, many, count);
+            Ui.Sql("INSERT INTO hd_jdjh (zmlm, rq, jdsj, dfb, swh, cc) VALUES ('GDW', @p0, '2', @p1, 1, '49999')", date, many == "D" ? "F" : "D");
+            DateTime before = DateTime.Now.AddSeconds(-1);
+            HD_Jdjhcx f = Query(date, "2");
+            Ui.Click(f, "button4");
+            string[] words = Ui.PrintedWords(before).Select(w => w.Item1).ToArray();
+            f.Close();
+            Ui.Sql("DELETE FROM hd_jdjh WHERE rq = @p0", date);
+            return words;
+        }
+
+        [Fact]
+        public void Compact_print_of_a_long_list_prints_the_rows_of_the_other_list_once()
+        {
+            // Departures, then arrivals, run onto a second page; the one row of the other list
+            // is printed on the first page only.
+            string[] words = PrintLong("20200104", "F", 35);
+            Assert.Single(words, w => w == "49999");
+            Assert.Single(words, w => w == "50035");
+            words = PrintLong("20200105", "D", 35);
+            Assert.Single(words, w => w == "49999");
+            Assert.Single(words, w => w == "50035");
         }
 
         [Fact]
