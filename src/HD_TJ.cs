@@ -383,6 +383,13 @@ namespace Ixvonix.Client.CalraLio
                 order++;
                 dataRow.EndEdit();
             }
+            DataTable sortedTbl = tbl.DefaultView.ToTable();
+            tbl.DefaultView.Sort = string.Empty;
+            tbl.Rows.Clear();
+            foreach (DataRow sortedRow in sortedTbl.Rows)
+            {
+                tbl.ImportRow(sortedRow);
+            }
             dgv.Refresh();
             dgv.RefreshEdit();
             //加入总和行
@@ -402,9 +409,9 @@ namespace Ixvonix.Client.CalraLio
         {
             DataGridView dgv = (DataGridView)sender;
             if (dgv == null) return;
-            // Looks for the "[合计]" marker in column 1 of the last row. It assumes the grid has
-            // rows and that this cell is not null.
-            if (dgv.Rows[dgv.Rows.Count - 1].Cells[1].Value.ToString() == "[合计]")
+            // Looks for the "[合计]" marker in column 1 of the last row when the grid has rows. It
+            // assumes that this cell is not null.
+            if (dgv.Rows.Count > 0 && dgv.Rows[dgv.Rows.Count - 1].Cells[1].Value.ToString() == "[合计]")
             {
                 dgv.Rows.RemoveAt(dgv.Rows.Count - 1);
                 //重新计算总和
@@ -453,8 +460,9 @@ namespace Ixvonix.Client.CalraLio
                     if (dr.Index == dgv.Rows.Count - 1)
                         continue;
                     String s2 = dr.Cells[e.ColumnIndex].Value.ToString();
-                    if (s2 != string.Empty)
-                        sum += decimal.Parse(s2);
+                    decimal v2;
+                    if (s2 != string.Empty && decimal.TryParse(s2, out v2))
+                        sum += v2;
                 }
                 // Matches SumDataGridView: a zero total shows as blank.
                 if (sum == 0)
@@ -475,7 +483,7 @@ namespace Ixvonix.Client.CalraLio
             // Single mode fills the text boxes built by the item-check handler. Column i+3 of the
             // first row goes into box i, because columns 0 to 2 are the date, report name and
             // station.
-            if (flag_MutiSelect == "SingleSelect")
+            if (flag_MutiSelect == "SingleSelect" && col_tb != null)
             {
                 int intra1 = 0;
                 char[] delimiterChars = { ' ', '-' };
@@ -673,6 +681,8 @@ namespace Ixvonix.Client.CalraLio
 
                     // Box i is written to column ENTRY plus (i+1), padded to three digits. For
                     // example, i=0 goes to ENTRY001, i=41 to ENTRY042, and i=119 to ENTRY120.
+                    try
+                    {
                     for (int i = 0; i < col_tb.Length; i++)
                     {//写入数据库
                         string entry = "";
@@ -701,8 +711,6 @@ namespace Ixvonix.Client.CalraLio
                         }
 
                     }
-                    try
-                    {
                         Result save = Srv.bcf.Save("EighteenFormDataMgr", Ixvonix.Client.PresentationService.Srv.OnlineUser.StationCode, "", dt_UpdateData);
                         MessageBox.Show(save.Text);
                     }

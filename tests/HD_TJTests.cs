@@ -141,6 +141,30 @@ namespace CalraLio.Tests
             Ui.Click(f, "btn_search");
             Assert.Equal(new object[] { "BX1", "BX1", "[合计]" }, g.Rows.Cast<DataGridViewRow>().Select(x => x.Cells["REPORT_NAME"].Value));
             Assert.Equal(5m, g.Rows[2].Cells["ENTRY001"].Value);
+
+            // A click on a column header sorts the days (first descending); the totals row stays last.
+            typeof(DataGridView).GetMethod("OnColumnHeaderMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(g, new object[] { new DataGridViewCellMouseEventArgs(g.Columns["ENTRY001"].Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)) });
+            Assert.Equal(new object[] { 3m, 2m, 5m }, g.Rows.Cast<DataGridViewRow>().Select(x => x.Cells["ENTRY001"].Value));
+            Assert.Equal("[合计]", g.Rows[2].Cells["REPORT_NAME"].Value);
+            // Editing a day's date leaves the totals as they are.
+            g.Rows[1].Cells["D18_DATE"].Value = Day.AddDays(-3);
+            Assert.Equal(5m, g.Rows[2].Cells["ENTRY001"].Value);
+            f.Close();
+        }
+
+        [Fact]
+        public void A_report_checked_in_month_mode_shows_an_empty_month_and_is_tallied()
+        {
+            Rows();
+            HD_TJ f = Open();
+            Ui.Get<RadioButton>(f, "rb_month").Checked = true;
+            Check(f, "BX1");
+            DataGridView g = Ui.Get<DataGridView>(f, "Grid_ViewResult");
+            Assert.Empty(Answer(() => Ui.Click(f, "btn_search")));
+            Assert.Equal(0, g.Rows.Count);
+            Assert.Equal("统计日期", g.Columns["D18_DATE"].HeaderText);
+            Assert.Contains("统计完成", Answer(() => Ui.Click(f, "btn_StartTJ")).Single());
             f.Close();
         }
 
