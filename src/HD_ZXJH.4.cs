@@ -309,9 +309,9 @@ namespace Ixvonix.Client.CalraLio {
                     tbSHR.Text = dr["shdwmc"].ToString();
                     tbPMDM.Text = dr["pm"].ToString();
                     tbPM.Text = dr["hzpm"].ToString();
-                    // Substring(0, 2) throws if the plan's goods code is shorter than two
-                    // characters; the outer handler does not catch it here.
-                    string sPLDM = tbPMDM.Text.Substring(0, 2);
+                    // A plan goods code shorter than two characters has no category, so the
+                    // category field is cleared.
+                    string sPLDM = tbPMDM.Text.Length >= 2 ? tbPMDM.Text.Substring(0, 2) : "";
                     if (hzpl.ContainsKey(sPLDM)) tbHZPL.Text = hzpl[sPLDM];
                     else tbHZPL.Text = "";
                     // Focus jumps to the piece count because the plan has already filled the

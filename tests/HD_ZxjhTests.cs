@@ -196,6 +196,21 @@ namespace CalraLio.Tests
         }
 
         [Fact]
+        public void Append_with_a_plan_of_no_goods_code_fills_the_plan_and_clears_the_category()
+        {
+            HD_Zxjh f = Open();
+            Ui.Sql("INSERT INTO hy_yh5 (pk, zcrq, pzycfh, fz, fzhzzm, dz, dzhzzm, fhdwmc, shdwmc, pm, hzpm, pzcs, qqlx) VALUES " +
+                   "('Y1',@p0,'JH001','GDW','示例站','SHH','上海','广州粮食公司','上海粮库','','',3,'0')", Today);
+            Ui.Click(f, "toolStripButtonAppend");
+            Ui.Get<TextBox>(f, "tbHZPL").Text = "煤";
+            Entry(f, "tbJHH", "JH001");
+            Assert.Equal("Y1", Ui.Get<TextBox>(f, "tbJHID").Text);
+            Assert.Equal("上海", Ui.Get<TextBox>(f, "tbDZM").Text);
+            Assert.Equal("", Ui.Get<TextBox>(f, "tbHZPL").Text);
+            f.Close();
+        }
+
+        [Fact]
         public void Update_writes_the_changed_field_of_the_selected_row()
         {
             HD_Zxjh f = Open();
