@@ -159,8 +159,8 @@ namespace Ixvonix.Client.CalraLio
                 DataRow[] r = dtZXQJ.Select("pk='" + dr.Cells["cPK"].Value.ToString() + "'");
                 if (r.Length != 1) continue;
                 strError = "";
-                // Work start accepts only rows whose STATE is exactly "00".
-                if (r[0]["STATE"].ToString() != "00") strError = "已报过点!";
+                // Work start accepts only rows whose STATE is exactly "00" or "01".
+                if (r[0]["STATE"].ToString() != "00" && r[0]["STATE"].ToString() != "01") strError = "已报过点!";
                 else if (r[0]["CID"].ToString().Trim().Length < 1) strError = "无车辆CID!";
                 else if (r[0]["DRSJ"].ToString().Length<1 || r[0]["ZYKSSJ"].ToString().Length < 1)
                     strError = "调入、开始时间不全";

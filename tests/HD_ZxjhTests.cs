@@ -277,6 +277,19 @@ namespace CalraLio.Tests
             f.Close();
         }
 
+        [Fact]
+        public void Work_start_of_an_issued_row_sets_car_and_plan_state()
+        {
+            HD_Zxjh f = Open();
+            Select(f, "1570001");
+            Answer(DialogResult.Yes, () => Ui.Click(f, "toolStripButtonJHXD"));
+            Select(f, "1570001");
+            Menu(f, "ZYKStoolStripMenuItem");
+            Assert.Equal("02", Field("A1", "state"));
+            Assert.Equal("50", Car("C1", "ct"));
+            f.Close();
+        }
+
         static void Menu(HD_Zxjh f, string item)
         {
             Answer(DialogResult.Yes, () => Ui.Get<ToolStripMenuItem>(f, item).PerformClick());
