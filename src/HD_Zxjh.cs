@@ -194,7 +194,8 @@ namespace Ixvonix.Client.CalraLio
             finally
             {
                 string err = ReadZXQJ();
-                ZXQJ_Show();
+                if (err.Length > 0) MessageBox.Show(err, "错误信息", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                if (dvQJ != null) ZXQJ_Show();
                 // If the remembered PK is no longer in the filtered view, the current row is left
                 // wherever the rebind put it.
                 if (pk != null) SetZxqjCurrentRow(pk);
@@ -669,7 +670,12 @@ namespace Ixvonix.Client.CalraLio
                     Result res = Srv.bcf.Save("HyzyMgr", hd_zmlm, "",
                                new object[] { dsZXQJ });
                     // On failure the reload discards the CID values written into dtZXQJ above.
-                    if (res.Status) dtZXQJ.AcceptChanges(); else ZXQJ_Refresh();
+                    if (res.Status) dtZXQJ.AcceptChanges();
+                    else
+                    {
+                        MessageBox.Show(res.Text, "错误信息", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        ZXQJ_Refresh();
+                    }
                 }
                 catch (Exception eq)
                 {
