@@ -300,7 +300,10 @@ namespace Ixvonix.Client.CalraLio
                         }
                     }
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    System.Windows.Forms.MessageBox.Show("卸七甲添加失败！\r\n" + ex.Message);
+                }
                 finally
                 {
                     // The lock taken by addLock is released here on every path that passes through
@@ -353,7 +356,7 @@ namespace Ixvonix.Client.CalraLio
                             r.Cells["FZH211"].Value = ldt.Rows[0]["FZH"].ToString();
                             r.Cells["FZM11"].Value = ldt.Rows[0]["FZM"].ToString();
                             r.Cells["PM211"].Value = ldt.Rows[0]["PM"].ToString();
-                            if (ldt.Rows[0]["HJZL"] != null)
+                            if (ldt.Rows[0]["HJZL"] != null && ldt.Rows[0]["HJZL"] != DBNull.Value)
                             {
                                 // A zero HJZL leaves the existing ZAIZ11 in place, so only a
                                 // non-zero total weight overwrites it.
@@ -565,6 +568,8 @@ namespace Ixvonix.Client.CalraLio
             {
                 try
                 {
+                    dataGridView1.EndEdit();
+                    BindingContext[dv].EndCurrentEdit();
                     dataGridView1.Update();
                     Dictionary<string, string> dic = new Dictionary<string, string>();
                     // GetChanges returns null when nothing was edited. That case returns early,
@@ -611,7 +616,10 @@ namespace Ixvonix.Client.CalraLio
                         System.Windows.Forms.MessageBox.Show("保存数据失败" + save.Text);
                     }
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    System.Windows.Forms.MessageBox.Show("保存数据失败" + ex.Message);
+                }
                 finally
                 {
                     unLock();

@@ -190,6 +190,19 @@ namespace CalraLio.Tests
         }
 
         [Fact]
+        public void Save_takes_the_entry_still_in_its_cell()
+        {
+            Ledger("T8A", "Z", "1500001", "");
+            Open();
+            DataGridView g = Grid("dataGridView1");
+            g.CurrentCell = g.Rows[0].Cells["FHR1"];
+            g.BeginEdit(true);
+            g.EditingControl.Text = "新发货人";
+            Ui.Click(f, "toolStripButton13");
+            Assert.Equal("新发货人", Value("SELECT fhr FROM hy_zxqj WHERE pk = 'T8A'"));
+        }
+
+        [Fact]
         public void Delete_removes_the_selected_record_and_frees_its_car()
         {
             Car("T8C1", "1500001", "0", "货1道");
