@@ -421,7 +421,7 @@ namespace Ixvonix.Client.CalraLio
                                 drTemp["FHR"] = dr.Cells["SHR11"].Value;
                                 // Null database values become 0 so that Convert.ToInt32 does not
                                 // throw. A blank but non-null cell would still throw, and the
-                                // outer catch would swallow it.
+                                // outer catch would show it.
                                 drTemp["ZAZ"] = Convert.ToInt32(dr.Cells["ZAIZ11"].Value == DBNull.Value ? 0 : dr.Cells["ZAIZ11"].Value);
                                 drTemp["ZJS"] = Convert.ToInt32(dr.Cells["JS11"].Value == DBNull.Value ? 0 : dr.Cells["JS11"].Value);
                                 drTemp["SFPBH"] = dr.Cells["SFPBH11"].Value;
@@ -485,7 +485,7 @@ namespace Ixvonix.Client.CalraLio
                                     {
                                         // Selected rows whose BLZD111 is "1" are shown in red. The
                                         // cells are converted with ToString, so a null value
-                                        // throws, and the outer catch hides it.
+                                        // throws, and the outer catch shows it.
                                         if (dr.Cells["BLZD111"].Value.ToString() == "1")
                                         {
                                             dr.DefaultCellStyle.ForeColor = Color.Red;
@@ -501,8 +501,9 @@ namespace Ixvonix.Client.CalraLio
                         }
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show("装七甲添加失败！\r\n" + ex.Message);
                 }
                 finally
                 {
@@ -585,15 +586,16 @@ namespace Ixvonix.Client.CalraLio
             {
                 if (dataGridView3.Rows[e.RowIndex].Cells[e.ColumnIndex].OwningColumn.Name == "JHH")
                 {
-                    if (dataGridView3.Rows[e.RowIndex].Cells[e.ColumnIndex].EditedFormattedValue.ToString().Trim() != "")
+                    if (dataGridView3.Rows[e.RowIndex].Cells[e.ColumnIndex].EditedFormattedValue.ToString().Trim() != "" && dataGridView3.Rows[e.RowIndex].Cells[e.ColumnIndex].EditedFormattedValue.ToString().Length >= 12)
                         {
                             // The plan number is the first 11 characters of the typed value.
-                            // Substring throws if the text is shorter than 11 characters, or
-                            // shorter than 12 characters for the plan-id part that follows.
+                            // Text shorter than 12 characters, which cannot hold the plan-id
+                            // part that follows, is not looked up.
                             dtHY_YH5 = (DataTable)Srv.bcf.Get("Tjhqj", Srv.OnlineUser.StationCode, "", dataGridView3.Rows[e.RowIndex].Cells[e.ColumnIndex].EditedFormattedValue.ToString().Substring(0,11).Trim(), hd_qjrq, "3").Data;
                             if (dtHY_YH5.Rows.Count > 0)
                             {
                                 int yycs = 0;
+                                int k = 0;
                                 List<DataTable> list = (List<DataTable>)Srv.bcf.Remove("zdMgr", Srv.OnlineUser.StationCode, "ZXQJZJHH", dataGridView3.Rows[e.RowIndex].Cells[e.ColumnIndex].EditedFormattedValue.ToString().Substring(12, dataGridView3.Rows[e.RowIndex].Cells[e.ColumnIndex].EditedFormattedValue.ToString().Length-12).Trim()).Data;
                                 if (list.Count > 0)
                                 {
@@ -607,6 +609,7 @@ namespace Ixvonix.Client.CalraLio
                                 {
                                     if (dtHY_YH5.Rows[i]["PK"].ToString() == dataGridView3.Rows[e.RowIndex].Cells[e.ColumnIndex].EditedFormattedValue.ToString().Substring(12, dataGridView3.Rows[e.RowIndex].Cells[e.ColumnIndex].EditedFormattedValue.ToString().Length - 12).Trim())
                                     {
+                                        k = i;
                                         // Entry is blocked only when the linked count equals PZCS
                                         // exactly; a count above PZCS does not trigger the
                                         // message. A null PZCS counts as 0.
@@ -617,29 +620,29 @@ namespace Ixvonix.Client.CalraLio
                                         }
                                     }
                                 }
-                                // The row is filled from the first returned plan row, not from the
-                                // row matched by PK in the loop above.
-                                dataGridView3.CurrentCell.OwningRow.Cells["SHR"].Value = dtHY_YH5.Rows[0]["FHDWMC"];
-                                dataGridView3.CurrentCell.OwningRow.Cells["DZH2"].Value = dtHY_YH5.Rows[0]["DZ"];
-                                dataGridView3.CurrentCell.OwningRow.Cells["DZM"].Value = dtHY_YH5.Rows[0]["DZHZZM"];
-                                dataGridView3.CurrentCell.OwningRow.Cells["FZH2"].Value = dtHY_YH5.Rows[0]["FZ"];
-                                dataGridView3.CurrentCell.OwningRow.Cells["FZM"].Value = dtHY_YH5.Rows[0]["FZHZZM"];
-                                dataGridView3.CurrentCell.OwningRow.Cells["DJ2"].Value = dtHY_YH5.Rows[0]["DJHZ"];
-                                dataGridView3.CurrentCell.OwningRow.Cells["PM2"].Value = dtHY_YH5.Rows[0]["HZPM"];
-                                dataGridView3.CurrentCell.OwningRow.Cells["PMDM2"].Value = dtHY_YH5.Rows[0]["PM"];
-                                if ((dtHY_YH5.Rows[0]["PM"] != null) && (dtHY_YH5.Rows[0]["PM"].ToString().Trim() != ""))
+                                // The row is filled from the plan row matched by PK in the loop
+                                // above, or from the first returned plan row if none matches.
+                                dataGridView3.CurrentCell.OwningRow.Cells["SHR"].Value = dtHY_YH5.Rows[k]["FHDWMC"];
+                                dataGridView3.CurrentCell.OwningRow.Cells["DZH2"].Value = dtHY_YH5.Rows[k]["DZ"];
+                                dataGridView3.CurrentCell.OwningRow.Cells["DZM"].Value = dtHY_YH5.Rows[k]["DZHZZM"];
+                                dataGridView3.CurrentCell.OwningRow.Cells["FZH2"].Value = dtHY_YH5.Rows[k]["FZ"];
+                                dataGridView3.CurrentCell.OwningRow.Cells["FZM"].Value = dtHY_YH5.Rows[k]["FZHZZM"];
+                                dataGridView3.CurrentCell.OwningRow.Cells["DJ2"].Value = dtHY_YH5.Rows[k]["DJHZ"];
+                                dataGridView3.CurrentCell.OwningRow.Cells["PM2"].Value = dtHY_YH5.Rows[k]["HZPM"];
+                                dataGridView3.CurrentCell.OwningRow.Cells["PMDM2"].Value = dtHY_YH5.Rows[k]["PM"];
+                                if ((dtHY_YH5.Rows[k]["PM"] != null) && (dtHY_YH5.Rows[k]["PM"].ToString().Trim() != ""))
                                 {
                                     // The category code is the first two characters of the product
                                     // code when that code is longer than two characters, otherwise
                                     // the first character. For example, "1234" gives "12" and "12"
                                     // gives "1".
-                                    if (dtHY_YH5.Rows[0]["PM"].ToString().Trim().Length > 2)
+                                    if (dtHY_YH5.Rows[k]["PM"].ToString().Trim().Length > 2)
                                     {
-                                        dataGridView3.CurrentCell.OwningRow.Cells["PLDM2"].Value = dtHY_YH5.Rows[0]["PM"].ToString().Substring(0, 2);
+                                        dataGridView3.CurrentCell.OwningRow.Cells["PLDM2"].Value = dtHY_YH5.Rows[k]["PM"].ToString().Substring(0, 2);
                                     }
                                     else
                                     {
-                                        dataGridView3.CurrentCell.OwningRow.Cells["PLDM2"].Value = dtHY_YH5.Rows[0]["PM"].ToString().Substring(0, 1);
+                                        dataGridView3.CurrentCell.OwningRow.Cells["PLDM2"].Value = dtHY_YH5.Rows[k]["PM"].ToString().Substring(0, 1);
                                     }
                                 }
 
