@@ -205,8 +205,9 @@ namespace Ixvonix.Client.CalraLio
                             }
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageBox.Show(ex.Message);
                     }
                     finally
                     {
@@ -413,6 +414,17 @@ namespace Ixvonix.Client.CalraLio
                                 // schema. Rows are added to it only through ImportRow below, so
                                 // its row count tells whether any on-site record changed.
                                 chdt_copy = chdt.Clone();
+                            }
+                        }
+                        if (bdgxc)
+                        {
+                            foreach (DataRow ldr in ldrs)
+                            {
+                                if (ldr["CID"] == null || ldr["CID"].ToString().Trim() == "")
+                                {
+                                    MessageBox.Show("现场没有此车，若改七甲请用批量报点！");
+                                    return;
+                                }
                             }
                         }
                         foreach (DataRow ldr in ldrs)

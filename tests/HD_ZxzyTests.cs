@@ -283,6 +283,25 @@ namespace CalraLio.Tests
         }
 
         [Fact]
+        public void Report_with_car_change_refused_for_a_record_without_car_changes_none()
+        {
+            Car("T8C2", "3000002", "1", "货2道", "T8");
+            Ledger("T8A", "X", "3000002", "T8C2");
+            Ledger("T8B", "X", "3000003", "");
+            Open();
+            Ui.Click(f, "FLtoolStripButtonXC");
+            Select("T8A", "T8B");
+            Ui.Click(f, "tsmiBD");
+            Ui.Get<DateTimePicker>(f, "dateTimePicker2").Value = new DateTime(2030, 1, 5);
+            Ui.Get<MaskedTextBox>(f, "maskedTextBox2").Text = "0900";
+            Ui.Click(f, "btnBD");
+            Assert.Equal("现场没有此车，若改七甲请用批量报点！", boxes.Last());
+            Ui.Click(f, "toolStripButton13");
+            Assert.Equal("没有修改", boxes.Last());
+            Assert.Equal("待卸", Value("SELECT state FROM hy_zxqj WHERE pk = 'T8A'"));
+        }
+
+        [Fact]
         public void Batch_report_sets_the_times_of_all_selected_records()
         {
             Ledger("T8A", "X", "3000002", "");
