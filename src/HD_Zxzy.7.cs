@@ -346,8 +346,9 @@ namespace Ixvonix.Client.CalraLio
 							}
 						}
 					}
-					catch
+					catch (Exception ex)
 					{
+						MessageBox.Show("装七甲添加失败！\r\n" + ex.Message);
 					}
 				}
 				finally
@@ -540,8 +541,9 @@ namespace Ixvonix.Client.CalraLio
 							}
 						}
 					}
-					catch
+					catch (Exception ex)
 					{
+						MessageBox.Show("卸七甲添加失败！\r\n" + ex.Message);
 					}
 				}
 				finally
@@ -683,12 +685,13 @@ namespace Ixvonix.Client.CalraLio
 			{
 				if (t_dgxc.Rows[e.RowIndex].Cells[e.ColumnIndex].OwningColumn.Name == "JHH11")
 				{
-					if (t_dgxc.Rows[e.RowIndex].Cells[e.ColumnIndex].EditedFormattedValue.ToString().Trim() != "")
+					if (t_dgxc.Rows[e.RowIndex].Cells[e.ColumnIndex].EditedFormattedValue.ToString().Trim() != "" && t_dgxc.Rows[e.RowIndex].Cells[e.ColumnIndex].EditedFormattedValue.ToString().Length >= 12)
 					{
 						dtHY_YH5 = (DataTable)Srv.bcf.Get("Tjhqj", Srv.OnlineUser.StationCode, "", t_dgxc.Rows[e.RowIndex].Cells[e.ColumnIndex].EditedFormattedValue.ToString().Substring(0, 11).Trim(), hd_qjrq, "3").Data;
 						if (dtHY_YH5.Rows.Count > 0)
 						{
 							int YBPZCS = 0;
+							int k = 0;
 							List<DataTable> ldtzxqj = (List<DataTable>)Srv.bcf.Remove("zdMgr", Srv.OnlineUser.StationCode, "ZXQJZJHH", t_dgxc.Rows[e.RowIndex].Cells[e.ColumnIndex].EditedFormattedValue.ToString().Substring(12, t_dgxc.Rows[e.RowIndex].Cells[e.ColumnIndex].EditedFormattedValue.ToString().Length - 12).Trim()).Data;
 							if (ldtzxqj.Count > 0)
 							{
@@ -702,6 +705,7 @@ namespace Ixvonix.Client.CalraLio
 							{
 								if (dtHY_YH5.Rows[i]["PK"].ToString() == t_dgxc.Rows[e.RowIndex].Cells[e.ColumnIndex].EditedFormattedValue.ToString().Substring(12, t_dgxc.Rows[e.RowIndex].Cells[e.ColumnIndex].EditedFormattedValue.ToString().Length - 12).Trim())
 								{
+									k = i;
 									if (Convert.ToInt32(dtHY_YH5.Rows[i]["PZCS"] == DBNull.Value ? 0 : dtHY_YH5.Rows[i]["PZCS"]) == YBPZCS)
 									{
 										MessageBox.Show("该计划号批准车数" + YBPZCS.ToString() + "已全部录入装七甲，请重新选择计划");
@@ -712,23 +716,23 @@ namespace Ixvonix.Client.CalraLio
 							}
 
 
-							t_dgxc.CurrentCell.OwningRow.Cells["SHR11"].Value = dtHY_YH5.Rows[0]["FHDWMC"];
-							t_dgxc.CurrentCell.OwningRow.Cells["DZH211"].Value = dtHY_YH5.Rows[0]["DZ"];
-							t_dgxc.CurrentCell.OwningRow.Cells["DZM11"].Value = dtHY_YH5.Rows[0]["DZHZZM"];
-							t_dgxc.CurrentCell.OwningRow.Cells["FZH211"].Value = dtHY_YH5.Rows[0]["FZ"];
-							t_dgxc.CurrentCell.OwningRow.Cells["FZM11"].Value = dtHY_YH5.Rows[0]["FZHZZM"];
-							t_dgxc.CurrentCell.OwningRow.Cells["DJ211"].Value = dtHY_YH5.Rows[0]["DJHZ"];
-							t_dgxc.CurrentCell.OwningRow.Cells["PM211"].Value = dtHY_YH5.Rows[0]["HZPM"];
-							t_dgxc.CurrentCell.OwningRow.Cells["PMDM211"].Value = dtHY_YH5.Rows[0]["PM"];
-							if (dtHY_YH5.Rows[0]["PM"] != null && dtHY_YH5.Rows[0]["PM"].ToString().Trim() != "")
+							t_dgxc.CurrentCell.OwningRow.Cells["SHR11"].Value = dtHY_YH5.Rows[k]["FHDWMC"];
+							t_dgxc.CurrentCell.OwningRow.Cells["DZH211"].Value = dtHY_YH5.Rows[k]["DZ"];
+							t_dgxc.CurrentCell.OwningRow.Cells["DZM11"].Value = dtHY_YH5.Rows[k]["DZHZZM"];
+							t_dgxc.CurrentCell.OwningRow.Cells["FZH211"].Value = dtHY_YH5.Rows[k]["FZ"];
+							t_dgxc.CurrentCell.OwningRow.Cells["FZM11"].Value = dtHY_YH5.Rows[k]["FZHZZM"];
+							t_dgxc.CurrentCell.OwningRow.Cells["DJ211"].Value = dtHY_YH5.Rows[k]["DJHZ"];
+							t_dgxc.CurrentCell.OwningRow.Cells["PM211"].Value = dtHY_YH5.Rows[k]["HZPM"];
+							t_dgxc.CurrentCell.OwningRow.Cells["PMDM211"].Value = dtHY_YH5.Rows[k]["PM"];
+							if (dtHY_YH5.Rows[k]["PM"] != null && dtHY_YH5.Rows[k]["PM"].ToString().Trim() != "")
 							{
-								if (dtHY_YH5.Rows[0]["PM"].ToString().Trim().Length > 2)
+								if (dtHY_YH5.Rows[k]["PM"].ToString().Trim().Length > 2)
 								{
-									t_dgxc.CurrentCell.OwningRow.Cells["PLDM211"].Value = dtHY_YH5.Rows[0]["PM"].ToString().Substring(0, 2);
+									t_dgxc.CurrentCell.OwningRow.Cells["PLDM211"].Value = dtHY_YH5.Rows[k]["PM"].ToString().Substring(0, 2);
 								}
 								else
 								{
-									t_dgxc.CurrentCell.OwningRow.Cells["PLDM211"].Value = dtHY_YH5.Rows[0]["PM"].ToString().Substring(0, 1);
+									t_dgxc.CurrentCell.OwningRow.Cells["PLDM211"].Value = dtHY_YH5.Rows[k]["PM"].ToString().Substring(0, 1);
 								}
 							}
 
