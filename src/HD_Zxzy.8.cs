@@ -390,6 +390,7 @@ namespace Ixvonix.Client.CalraLio
                                 pldm = pmdm.Substring(0, 1);
                             }
                         }
+                        break;
                     }
                 }
             }

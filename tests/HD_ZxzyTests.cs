@@ -340,6 +340,23 @@ namespace CalraLio.Tests
         }
 
         [Fact]
+        public void Plan_short_of_cars_is_refused_also_where_its_number_has_more_plans()
+        {
+            Plan("T8P1", "20300105001", 1);
+            Plan("T8P2", "20300105001", 3);
+            Ledger("T8A", "Z", "1500001", "");
+            Ledger("T8B", "Z", "1500002", "");
+            Open();
+            Select("T8A", "T8B");
+            Ui.Click(f, "tsmiPLGJHH");
+            ComboBox plan = Ui.Get<ComboBox>(f, "cbJHH2");
+            plan.Text = "20300105001日T8P1";
+            Raise("cbJHH2_Leave", f, EventArgs.Empty);
+            Assert.Equal("该计划号批车数不够，请重新选择计划号", boxes.Last());
+            Assert.Equal("", plan.Text);
+        }
+
+        [Fact]
         public void Batch_change_of_work_type_track_and_pieces_and_weight()
         {
             Ledger("T8A", "Z", "1500001", "");
