@@ -58,6 +58,7 @@ namespace Ixvonix.Client.CalraLio
                 {
                     Rectangle r = t_dgxc.GetCellDisplayRectangle(t_dgxc.CurrentCell.ColumnIndex, t_dgxc.CurrentCell.RowIndex, false);
 
+                    t_dgxc.Controls.Add(cmbXGD1);
                     cmbXGD1.Left = r.Left;
                     cmbXGD1.Top = r.Top;
                     cmbXGD1.Width = 60;
@@ -80,6 +81,7 @@ namespace Ixvonix.Client.CalraLio
                 {
                     Rectangle r = t_dgxc.GetCellDisplayRectangle(t_dgxc.CurrentCell.ColumnIndex, t_dgxc.CurrentCell.RowIndex, false);
 
+                    t_dgxc.Controls.Add(cmbYZ1);
                     cmbYZ1.Left = r.Left;
                     cmbYZ1.Top = r.Top;
                     cmbYZ1.Width = 60;

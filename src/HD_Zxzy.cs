@@ -135,7 +135,8 @@ namespace Ixvonix.Client.CalraLio
             cmbYZ1.Visible = false;
             cmbYZ1.SelectedIndexChanged += new System.EventHandler(this.cmbYZ1_SelectedIndexChanged);
             // The overlay combo boxes are children of their grids so the cell-rectangle
-            // coordinates apply directly.
+            // coordinates apply directly. cmbXGD1 and cmbYZ1 serve t_dgxc and dataGridView3 and
+            // move to the grid they are shown over.
             dataGridView1.Controls.Add(cmbXGD);
             t_dgxc.Controls.Add(cmbXGD1);
             dataGridView4.Controls.Add(cmbXGD2);
@@ -250,10 +251,9 @@ namespace Ixvonix.Client.CalraLio
         public void cmbXGD1_SelectedIndexChanged(System.Object sender, System.EventArgs e)
         {
 
-            // cmbXGD1 is positioned from dataGridView3 but writes to t_dgxc's current cell, so the
-            // value goes to whichever cell is current in t_dgxc.
-            this.t_dgxc.CurrentCell.Value = cmbXGD1.Text;
-            this.t_dgxc.Focus();
+            // cmbXGD1 writes to the current cell of the grid it is shown over.
+            ((DataGridView)cmbXGD1.Parent).CurrentCell.Value = cmbXGD1.Text;
+            cmbXGD1.Parent.Focus();
         }
         //dataGridView4->cmbXGD2
         public void cmbXGD2_SelectedIndexChanged(System.Object sender, System.EventArgs e)
@@ -275,10 +275,10 @@ namespace Ixvonix.Client.CalraLio
         }
         private void cmbXGD1_Leave(object sender, System.EventArgs e)
         {
-            try { this.t_dgxc.CurrentCell.Value = cmbXGD1.Text; }
+            try { ((DataGridView)cmbXGD1.Parent).CurrentCell.Value = cmbXGD1.Text; }
             catch { }
             
-            this.cmbXGD1.Visible = false; t_dgxc.Focus();
+            this.cmbXGD1.Visible = false; cmbXGD1.Parent.Focus();
         }
         private void cmbXGD2_Leave(object sender, System.EventArgs e)
         {
@@ -296,6 +296,7 @@ namespace Ixvonix.Client.CalraLio
                     // The combo box is laid over the cell's on-screen rectangle; a cell scrolled
                     // out of view yields an empty rectangle.
                     Rectangle r1 = dataGridView3.GetCellDisplayRectangle(dataGridView3.CurrentCell.ColumnIndex, dataGridView3.CurrentCell.RowIndex, false);
+                    dataGridView3.Controls.Add(cmbXGD1);
                     this.cmbXGD1.Left = r1.Left;
                     this.cmbXGD1.Top = r1.Top;
                     this.cmbXGD1.Width = 60;
@@ -313,6 +314,7 @@ namespace Ixvonix.Client.CalraLio
                 if (this.dataGridView3.CurrentCell.OwningColumn.Name == "YZ1")
                 {
                     Rectangle r1 = dataGridView3.GetCellDisplayRectangle(dataGridView3.CurrentCell.ColumnIndex, dataGridView3.CurrentCell.RowIndex, false);
+                    dataGridView3.Controls.Add(cmbYZ1);
                     this.cmbYZ1.Left = r1.Left;
                     this.cmbYZ1.Top = r1.Top;
                     this.cmbYZ1.Width = 60;
@@ -371,17 +373,17 @@ namespace Ixvonix.Client.CalraLio
         private void cmbYZ1_SelectedIndexChanged(System.Object sender, System.EventArgs e)
         {
 
-            // Like cmbXGD1, this is shown over dataGridView3 but writes into t_dgxc.
-            this.t_dgxc.CurrentCell.Value = cmbYZ1.Text;
-            this.t_dgxc.Focus();
+            // Like cmbXGD1, this writes into the grid it is shown over.
+            ((DataGridView)cmbYZ1.Parent).CurrentCell.Value = cmbYZ1.Text;
+            cmbYZ1.Parent.Focus();
         }
        
         private void cmbYZ1_Leave(object sender, EventArgs e)
         {
-            try { this.t_dgxc.CurrentCell.Value = cmbYZ1.Text; }
+            try { ((DataGridView)cmbYZ1.Parent).CurrentCell.Value = cmbYZ1.Text; }
             catch { }
 
-            this.cmbYZ1.Visible = false; t_dgxc.Focus();
+            this.cmbYZ1.Visible = false; cmbYZ1.Parent.Focus();
         }
         #endregion
 

@@ -512,6 +512,29 @@ namespace CalraLio.Tests
         }
 
         [Fact]
+        public void Track_picked_over_a_car_goes_into_that_cars_cell()
+        {
+            Reports();
+            Car("T8C2", "3000002", "1", "货2道", "T8");
+            Open();
+            Ui.Click(f, "FLtoolStripButtonXC");
+            Cars();
+            Ui.Click(f, "toolStripButtonDQB");
+            DataGridView cars = Grid("t_dgxc"), wagons = Grid("dataGridView3");
+            ComboBox track = Ui.Get<ComboBox>(f, "cmbXGD1");
+            // A car of the report, while the cars on site stay beside it.
+            wagons.CurrentCell = wagons.Rows[0].Cells["XGD"];
+            track.SelectedItem = "货2道";
+            Assert.Equal("货2道", wagons.Rows[0].Cells["XGD"].Value);
+            Assert.Equal(new[] { "3000002" }, Column(cars, "CH11"));
+            // A car on site.
+            cars.CurrentCell = cars.Rows[0].Cells["XGD11"];
+            track.SelectedItem = "货1道";
+            Assert.Equal("货1道", cars.Rows[0].Cells["XGD11"].Value);
+            Assert.Equal("货2道", wagons.Rows[0].Cells["XGD"].Value);
+        }
+
+        [Fact]
         public void Plans_show_the_cars_left_and_add_their_rows()
         {
             Plan("T8P1", "20300105001", 3);
