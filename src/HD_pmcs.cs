@@ -201,6 +201,7 @@ namespace Ixvonix.Client.CalraLio
         }
         private void get_value()
         {
+            if (this.listView1.FocusedItem == null) return;
             String dm = "           ";
             // The category key is the first two characters of the goods code, so "0312" gives
             // "03". An empty code uses "99".
@@ -221,6 +222,7 @@ namespace Ixvonix.Client.CalraLio
                 this.listView1.TopItem.ListView.FullRowSelect = true;
                 // Selecting the first row on focus lets Enter confirm at once.
                 this.listView1.Items[0].Selected = true;
+                this.listView1.Items[0].Focused = true;
             }
         }
     }
