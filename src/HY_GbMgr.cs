@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.CodeDom.Compiler;
 using System.Reflection;
 using System.Data;
+using System.Text.RegularExpressions;
 
 using Microsoft.Office.Interop.Excel;
 using Microsoft.CSharp;
@@ -522,11 +523,11 @@ namespace Ixvonix.Client.CalraLio
                                             // value does not stop the formula from evaluating.
                                             if (dr[arry[i]].ToString() == "" || dr[arry[i]].ToString() == "*")
                                             {
-                                                _rela = _rela.Replace(arry[i].ToString(), "0");
+                                                _rela = Regex.Replace(_rela, @"\b" + Regex.Escape(arry[i].ToString()) + @"\b", "0");
                                             }
                                             else
                                             {
-                                                _rela = _rela.Replace(arry[i].ToString(), dr[arry[i].ToString()].ToString());
+                                                _rela = Regex.Replace(_rela, @"\b" + Regex.Escape(arry[i].ToString()) + @"\b", dr[arry[i].ToString()].ToString());
                                             }
                                         }
                                     }
@@ -716,13 +717,14 @@ namespace Ixvonix.Client.CalraLio
             }
             catch (Exception ex)
             {
+                if (!_prt) FGcCollect();
                 return false;
             }
             finally
             {
-                // Runs whether the fill succeeded or failed, so the Excel process is always quit
-                // and released.
-                FGcCollect();
+                // When printing, the Excel process is always quit and released. A shown sheet
+                // stays open for the user unless the fill failed.
+                if (_prt) FGcCollect();
             }
 
         }
@@ -763,7 +765,7 @@ namespace Ixvonix.Client.CalraLio
             }
 
             //为了让0除返回0
-            _exp = _exp.Replace("/0", "*0");
+            _exp = Regex.Replace(_exp, @"/(?=0(\.0*)?(?![0-9.]))", "*");
 
             //编译器从CSharp语言编译执行
             CodeDomProvider objCodeCompiler = new CSharpCodeProvider();
@@ -783,7 +785,8 @@ namespace Ixvonix.Client.CalraLio
             sourceCode.Append("    {\n");
 
             // The expression becomes the method body, so its C# meaning decides the result. For
-            // example, 3+4=7 becomes "return 3+4=7;", which does not compile.
+            // example, 3+4=7 becomes "return 3+4==7;".
+            _exp = Regex.Replace(_exp, @"(?<![<>=!])=(?!=)", "==");
             sourceCode.Append("        return   " + _exp + ";\n");
 
             sourceCode.Append("    }\n");
