@@ -28,7 +28,7 @@ INSERT INTO pg_czzd (qsch, zzch, czm, jm) VALUES
 INSERT INTO pg_sfhr (dm, pym, hzqc) VALUES
   ('1001', 'GZMT', '广州煤炭公司'), ('1002', 'GZLS', '广州粮食公司');
 INSERT INTO pg_fyym (dm, mc) VALUES ('01', '普通');
--- GZQ keeps issue 7's codes 12/1201, which HD_Zxjh's work-end test reads back.
+-- GZQ keeps the codes 12/1201, which HD_Zxjh's work-end test reads back.
 INSERT INTO jfzmpym (dblm, fxh, fxh1) VALUES ('GZQ', '12', '1201'), ('GXQ', '1', '1'), ('SHH', '2', '2');
 
 -- The tracks of GDW and GNW, the directions of GDW, the job types of the ledger.
