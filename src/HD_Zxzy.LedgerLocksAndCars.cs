@@ -628,7 +628,7 @@ namespace Ixvonix.Client.CalraLio
 				ch.Text = "车数";
 				ch.Width = 75;
 				t_lst.Columns.Add(ch);
-				Method(dt, LX);
+				FillTrackList(dt, LX);
 
 				left_pan.Height = ((dt.Rows.Count + 1) * 24);
 
@@ -639,23 +639,22 @@ namespace Ixvonix.Client.CalraLio
 			}
 		}
 
-		private void Method(DataTable dt, char LX)
+		private void FillTrackList(DataTable dt, char LX)
 		{
 			try
 			{
 				t_lst.Items.Clear();
 				ListViewItem lvi = null;
-				DataTable dt_zycs = new DataTable();
 				for (int i = 0; i < dt.Rows.Count; i++)
 				{
 					lvi = new ListViewItem(dt.Rows[i][0].ToString());
 					if (LX == 'Z')
 					{
-						zycs = Convert.ToInt32(ds.Tables[0].Select("gdmc='" + dt.Rows[i]["gdmc"].ToString() + "'").Length);
+						zycs = ds.Tables[0].Select("gdmc='" + dt.Rows[i]["gdmc"].ToString() + "'").Length;
 					}
 					else if (LX == 'X')
 					{
-						zycs = Convert.ToInt32(ds.Tables[0].Select("gdmc='" + dt.Rows[i]["gdmc"] + "'").Length);
+						zycs = ds.Tables[0].Select("gdmc='" + dt.Rows[i]["gdmc"] + "'").Length;
 					}
 
 					for (int j = 1; j < dt.Columns.Count; j++)
