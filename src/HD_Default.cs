@@ -617,7 +617,7 @@ namespace Ixvonix.Client.CalraLio
             CheckData();
 
             DialogResult res = MessageBox.Show("存盘退出", "退出", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-            if (Convert.ToString(res) == "Yes")
+            if (res == DialogResult.Yes)
             {
                 Result rs2;
                 rs2 = Srv.bcf.Save("Tjhqj", Ixvonix.Client.PresentationService.Srv.OnlineUser.StationCode, "1111", dt);

@@ -53,7 +53,7 @@ namespace Ixvonix.Client.CalraLio
         private void listBox1_KeyDown(object sender, KeyEventArgs e)
         {
             // Key code 13 is Enter, and it confirms only when exactly one item is selected.
-            if (e.KeyValue == 13 && listBox1.SelectedItems.Count == 1)
+            if (e.KeyCode == Keys.Enter && listBox1.SelectedItems.Count == 1)
             {
                 DialogResult = DialogResult.OK;
                 Close();

@@ -513,8 +513,8 @@ namespace Ixvonix.Client.CalraLio
                         {
                             if (dtxCZZD.Rows[i]["QSCH"].ToString().Length == tbCH1.Text.Trim().Length)
                             {
-                                if (Convert.ToInt32(tbCH1.Text.Trim() == "" ? 0 : Convert.ToInt32(tbCH1.Text.Trim())) >= Convert.ToInt32(dtxCZZD.Rows[i]["QSCH"]) &&
-                                    Convert.ToInt32(dtxCZZD.Rows[i]["ZZCH"]) >= Convert.ToInt32(tbCH1.Text.Trim() == "" ? 0 : Convert.ToInt32(tbCH1.Text.Trim())))
+                                if ((tbCH1.Text.Trim() == "" ? 0 : Convert.ToInt32(tbCH1.Text.Trim())) >= Convert.ToInt32(dtxCZZD.Rows[i]["QSCH"]) &&
+                                    Convert.ToInt32(dtxCZZD.Rows[i]["ZZCH"]) >= (tbCH1.Text.Trim() == "" ? 0 : Convert.ToInt32(tbCH1.Text.Trim())))
                                 {
                                     flag = true;
                                     break;

@@ -249,7 +249,7 @@ namespace Ixvonix.Client.CalraLio
                             {
                                 DataTable[] changesToUpdate = new DataTable[] { dt };
 
-                                Result save = Srv.bcf.Save("zdMgr", Srv.OnlineUser.StationCode, "", (object[])changesToUpdate);
+                                Result save = Srv.bcf.Save("zdMgr", Srv.OnlineUser.StationCode, "", changesToUpdate);
 
                                 if (save.Status)
                                 {
@@ -580,7 +580,7 @@ namespace Ixvonix.Client.CalraLio
                         System.Windows.Forms.MessageBox.Show("没有修改");
                         return;
                     }
-                    Result save = Srv.bcf.Save("zdMgr", Srv.OnlineUser.StationCode, "", (object[])changesToUpdate);
+                    Result save = Srv.bcf.Save("zdMgr", Srv.OnlineUser.StationCode, "", changesToUpdate);
                     if (save.Status)
                     {
                         // SendMsg runs only after a successful save, and so do the XGXC and XGCT

@@ -162,7 +162,7 @@ namespace Ixvonix.Client.CalraLio
                     DataTable dt;
                     DataRow dr;
                     sql = new String[] { "X", "" + pd + "%", "4" };
-                    dt = ((DataTable)Srv.bcf.Get("Tjhqj", "", "", (object[])sql).Data);
+                    dt = ((DataTable)Srv.bcf.Get("Tjhqj", "", "", sql).Data);
                     dr = dt.NewRow();
                     for (int i = 0; i < dt.Rows.Count; i++)
                     {
@@ -194,7 +194,7 @@ namespace Ixvonix.Client.CalraLio
         private void listView1_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
             // Enter (13) confirms the same way as the OK button.
-            if (e.KeyChar == 13)
+            if (e.KeyChar == '\r')
             {
                 get_value();
             }
@@ -211,7 +211,7 @@ namespace Ixvonix.Client.CalraLio
             String[] sql;
             sql = new String[] { "X", dm, "7" };
             this.cs_pm.Text = this.listView1.FocusedItem.SubItems[0].Text;
-            this.cs_pl.Text = Srv.bcf.Get("Tjhqj", "", "", (object[])sql).Text;
+            this.cs_pl.Text = Srv.bcf.Get("Tjhqj", "", "", sql).Text;
             this.Close();
         }
 

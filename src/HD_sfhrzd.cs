@@ -175,7 +175,7 @@ namespace Ixvonix.Client.CalraLio
         private void listView1_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
             // Enter (13) confirms the same way as the OK button.
-            if (e.KeyChar == 13)
+            if (e.KeyChar == '\r')
             {
                 get_value();
             }

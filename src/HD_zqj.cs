@@ -332,7 +332,7 @@ namespace Ixvonix.Client.CalraLio
             // Closing the form goes ahead whatever the answer is. "Yes" saves first, and "No"
             // discards edits that were not saved.
             DialogResult result = MessageBox.Show("存盘退出", "退出", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-            if (Convert.ToString(result) == "Yes")
+            if (result == DialogResult.Yes)
             {
                 CheckData();
                 DataTable[] dts = new DataTable[1];

@@ -709,11 +709,11 @@ namespace Ixvonix.Client.CalraLio
                 // Everything except digits and dots is stripped before parsing. "AB1001" becomes
                 // 1001, while a value that still contains a dot, or has no digits left, makes
                 // int.Parse throw.
-                _qsh = (decimal)int.Parse(Regex.Replace(_Qsh, @"[^\d.\d]", ""));
-                _zzh = (decimal)int.Parse(Regex.Replace(_Zzh, @"[^\d.\d]", ""));
+                _qsh = int.Parse(Regex.Replace(_Qsh, @"[^\d.\d]", ""));
+                _zzh = int.Parse(Regex.Replace(_Zzh, @"[^\d.\d]", ""));
                 // For example, "AB1001" and "AB1005" give 4. A reversed range gives a negative
                 // number, and the check-in loop then adds no seal rows.
-                return (decimal)(_zzh - _qsh);
+                return _zzh - _qsh;
             }
             else if (_Qsh == "" && _Zzh == "")
             {
