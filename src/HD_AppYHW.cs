@@ -15,7 +15,6 @@ namespace Ixvonix.Client.CalraLio
         public DataTable dtZXQJ;
         public string zcrq, zxdm, zxzl;
         private HD_Zxjh WinZXJH;
-        private string ErrMess;
         private string zmlm;
         [DllImport("kernel32.dll", EntryPoint = "Beep")]
         private static extern bool KernelBeep(int freq, int duration);

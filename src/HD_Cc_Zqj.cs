@@ -102,10 +102,6 @@ namespace Ixvonix.Client.CalraLio
         List<DataTable> dts = new List<DataTable>();
 
 		private System.ComponentModel.IContainer components = null;
- 
-		private short iPzcs;
- 
-		private short iYzcs=0;
 
 		protected override void Dispose( bool disposing )
 		{

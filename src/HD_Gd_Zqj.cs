@@ -10,7 +10,6 @@ namespace Ixvonix.Client.CalraLio
 {
     public partial class HD_Gd_Zqj : Form
     {
-        DataTable[] hdts = new DataTable[4];
         DataTable hclk = new DataTable();
         DataTable hGDSY = new DataTable();
         /// <summary>
@@ -85,7 +84,6 @@ namespace Ixvonix.Client.CalraLio
                     co_PL.Items.Add(dr["HZDL"]);
                 }
 
-                string[] str = new string[3] { "%", "20060606", "3" };
                 // Plan numbers come from the calling form's zYH5 table. co_JHH_KeyUp narrows the
                 // same list later.
                 foreach (DataRow r in form.zYH5.Rows)

@@ -13,7 +13,6 @@ namespace Ixvonix.Client.CalraLio
     {
         #region 变量
 
-        DateTime qjrq = DateTime.Now;
 
         public string qjrq2 = "";
 
@@ -41,7 +40,6 @@ namespace Ixvonix.Client.CalraLio
             // filled here.
             button4.Enabled = true;
 
-            qjrq = dateTimePicker2.Value;
 
             qjrq2 = dateTimePicker2.Value.ToString("yyyyMMdd");
 

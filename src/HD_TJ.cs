@@ -79,7 +79,6 @@ namespace Ixvonix.Client.CalraLio
             DateTime YestodayDate = selectDate - tps;
             DateTime countStar = new DateTime(YestodayDate.Year, YestodayDate.Month, YestodayDate.Day, 18, 0, 0);
             DateTime counrEnd = new DateTime(selectDate.Year, selectDate.Month, selectDate.Day, 18, 0, 0);
-            DateTime[] date = { countStar, counrEnd };
 
             // At least one report must be checked before any server call is made.
             if (CLB_ReportNM.CheckedItems.Count == 0)//如果未选择要统计的报表
@@ -169,7 +168,6 @@ namespace Ixvonix.Client.CalraLio
                 DateTime YestodayDate = selectDate - tps;
                 DateTime countStar = new DateTime(YestodayDate.Year, YestodayDate.Month, YestodayDate.Day, 18, 0, 0);
                 DateTime counrEnd = new DateTime(selectDate.Year, selectDate.Month, selectDate.Day, 18, 0, 0);
-                DateTime[] date = { countStar, counrEnd };
 
                 // The editor is built only when an item is being checked in day mode. Unchecking
                 // or month mode only hides the grid.
@@ -420,7 +418,6 @@ namespace Ixvonix.Client.CalraLio
                 {
                     return;
                 }
-                decimal[] sum = new decimal[dt.Columns.Count];
                 SumDataGridView(dgv);
             }
             else
@@ -430,7 +427,6 @@ namespace Ixvonix.Client.CalraLio
                 {
                     return;
                 }
-                decimal[] sum = new decimal[dt.Columns.Count];
                 SumDataGridView(dgv);
             }
         }
@@ -540,7 +536,6 @@ namespace Ixvonix.Client.CalraLio
             DateTime YestodayDate = selectDate - tps;
             DateTime countStar = new DateTime(YestodayDate.Year, YestodayDate.Month, YestodayDate.Day, 18, 0, 0);
             DateTime counrEnd = new DateTime(selectDate.Year, selectDate.Month, selectDate.Day, 18, 0, 0);
-            DateTime[] date = { countStar, counrEnd };
 
             try
             {
@@ -667,7 +662,6 @@ namespace Ixvonix.Client.CalraLio
                     DateTime YestodayDate = selectDate - tps;
                     DateTime countStar = new DateTime(YestodayDate.Year, YestodayDate.Month, YestodayDate.Day, 18, 0, 0);
                     DateTime counrEnd = new DateTime(selectDate.Year, selectDate.Month, selectDate.Day, 18, 0, 0);
-                    DateTime[] date = { countStar, counrEnd };
 
                     char[] delimiterChars = { ' ', '-' };
                     string Str_reportName = null;

@@ -482,7 +482,6 @@ namespace Ixvonix.Client.CalraLio
             // name of the report row or a literal 0.
             char[] mat = new char[] { '+', '-', '*', '/', '>', '<', '=' };
 
-            List<string[]> lsTse = new List<string[]>(); //单间校验集合
             List<string[]> lsFse = new List<string[]>(); //单表校验集合
 
             try
@@ -715,7 +714,7 @@ namespace Ixvonix.Client.CalraLio
 
                 return true;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 if (!_prt) FGcCollect();
                 return false;

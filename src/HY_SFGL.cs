@@ -337,7 +337,6 @@ namespace Ixvonix.Client.CalraLio
                 // This is the same key format as in check-in: station code plus a timestamp down
                 // to ten-thousandths of a second.
                 this._PK = Srv.OnlineUser.StationCode + DateTime.Now.ToString("yyyyMMddHHmmssffff");
-                this._Count = 0;
             }
             else
             {
@@ -947,7 +946,6 @@ namespace Ixvonix.Client.CalraLio
         private Regex _RexNum = new Regex(@"^[0-9]*[0-9][0-9]*$");//匹配数字
         private decimal _qsh;
         private decimal _zzh;
-        private int _Count = 0;
         private string _PK;
         private string _Abt;
         

@@ -22,7 +22,6 @@ namespace Ixvonix.Client.CalraLio
         private DataTable _dtRk;
         private DataTable _dtLog;
         private DataTable _dtData;
-        private DataTable _dtYh5;
         private DataTable _dtHt1;//货运计划表
         private Result    _rs;
         private DateTime[] _tms;//统计时间转换，用于存放返回的时间数据
@@ -43,7 +42,6 @@ namespace Ixvonix.Client.CalraLio
         private IPAddress[] _IPs;
         private HD_Zxzy _Form;
         private HY_TjGbConfirm _FormCfire;
-        private bool _Brk = true;
         public HY_TjAndGb()
         {
             InitializeComponent();
