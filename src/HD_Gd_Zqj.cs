@@ -186,7 +186,7 @@ namespace Ixvonix.Client.CalraLio
             else
             {
                 // The station code is the first part of every key built below.
-                string qjrq = hd_zmlm;
+                string zmlm = hd_zmlm;
                 foreach (ListViewItem lit in li_XZCL.Items)
                 {
 
@@ -198,7 +198,7 @@ namespace Ixvonix.Client.CalraLio
                     // The record key is the station code, then the configured QJRQ value, then the
                     // number from the server. For example "ABC" + "0601" + "0012" gives
                     // "ABC06010012". CID below is given the same value.
-                    rw[0] = qjrq + X_qjrq + hdh;
+                    rw[0] = zmlm + X_qjrq + hdh;
                     rw["CH"] = dr["CH"].ToString();
                     rw["ZXBZ"] = "Z";
                     rw["CZ"] = dr["CZ"].ToString();
@@ -236,7 +236,7 @@ namespace Ixvonix.Client.CalraLio
                     }
                     if (te_BZ.Text == "")
                         rw["BZ"] = dr["JSL"];
-                    rw["CID"] = qjrq + X_qjrq + hdh;
+                    rw["CID"] = zmlm + X_qjrq + hdh;
                     rw["ZMLM"] = hd_zmlm;
                     rw["ZBR"] = co_HYY.Text;
                     rw["ZCBZ"] = co_ZCLX.Text;

@@ -128,11 +128,11 @@ namespace Ixvonix.Client.CalraLio
         /// Both controls belong to the caller, and this form writes into them directly instead of
         /// returning a value.
         /// </summary>
-        public HD_pmcs(System.Windows.Forms.TextBox heckbo, System.Windows.Forms.ComboBox he_pl)
+        public HD_pmcs(System.Windows.Forms.TextBox he_pm, System.Windows.Forms.ComboBox he_pl)
         {
             InitializeComponent();
             this.listView1.GridLines = true;
-            this.cs_pm = heckbo;
+            this.cs_pm = he_pm;
             this.cs_pl = he_pl;
         }
 
