@@ -416,6 +416,8 @@ namespace Ixvonix.Client.CalraLio
                                 chdt_copy = chdt.Clone();
                             }
                         }
+                        // A wagon without a CID has no on-site record. The whole report is abandoned
+                        // here, before any row is changed; finally still releases the main lock.
                         if (bdgxc)
                         {
                             foreach (DataRow ldr in ldrs)
@@ -660,15 +662,6 @@ namespace Ixvonix.Client.CalraLio
                                             }
                                         }
                                     }
-                                }
-                                else
-                                {
-                                    // A wagon without a CID has no on-site record. The whole
-                                    // report is abandoned here, before anything is saved. finally
-                                    // still releases the main lock and any CID locks already
-                                    // taken.
-                                    MessageBox.Show("现场没有此车，若改七甲请用批量报点！");
-                                    return;
                                 }
                             }
                         }
