@@ -101,6 +101,34 @@ namespace CalraLio.Tests
             f.Close();
         }
 
+        /// <summary>
+        /// On the sample cars of stubs/db/data.sql the dashboard opens with no error box, and the
+        /// long-stay tile lists the one car that arrived more than 24 hours before the load.
+        /// </summary>
+        [Fact]
+        public void Dashboard_on_the_sample_cars_opens_without_an_error_and_lists_the_long_stay_car()
+        {
+            string box = null;
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += delegate
+            {
+                foreach (Form m in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    box = Ui.Get<string>(m, "msgbox_text");
+                    m.Close();
+                }
+            };
+            timer.Start();
+            FreightDyInfo f = Ui.Open(new FreightDyInfo());
+            timer.Stop();
+            Assert.Null(box);
+            string[] old = Ui.Get<DataTable>(f, "dtold_car").Rows.Cast<DataRow>().Select(r => r["CH"].ToString()).ToArray();
+            Assert.Contains("1500001", old);
+            Assert.DoesNotContain("3000002", old);
+            Assert.DoesNotContain("1500002", old);
+            f.Close();
+        }
+
         static Point Find(C1Chart chart, Func<Point, bool> hit)
         {
             for (int y = 0; y < chart.Height; y += 2)

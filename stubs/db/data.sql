@@ -42,12 +42,18 @@ INSERT INTO dp_hdzxzl (zxdm, zxzl) VALUES
 -- Two cars on site on GDW's tracks (one empty to load, one loaded for this station to unload), and
 -- two on GNW's tracks 货3道 and 货4道, where GDW's 股道录入 reads them: one empty for GDW to load (a
 -- car of GDW, as 七甲装车 lists them), one loaded for GDW to unload (a car of GNW, as 七甲卸车 lists
--- them); a ticket of the loaded car, a plan of the ledger date.
-INSERT INTO b_clk (cid, zmlm, ch, cz, czjm, xzc, kzbz, fzh, fzm, dzh, dzm, pm, pmdm, pldm, zaiz, xgd, blzd1) VALUES
-  ('8CID0001', 'GDW', '1500001', 'C64', 'C', '1', '0', '', '', '', '', '空', '', '', '0', '', ''),
-  ('8CID0002', 'GDW', '3000002', 'P64', 'P', '1', '1', 'GZQ', '广州', 'GDW', '示例站', '小麦', '1110001', '11', '60', '', ''),
-  ('8CID0003', 'GDW', '1500002', 'C64', 'C', '1', '0', '', '', '', '', '空', '', '', '0', '', ''),
-  ('8CID0004', 'GNW', '3000004', 'P64', 'P', '1', '1', 'GZQ', '广州', 'GDW', '示例站', '小麦', '1110001', '11', '60', '', '');
+-- them); a ticket of the loaded car, a plan of the ledger date. Each car has its arrival train and
+-- time, taken back from the load: 8CID0001 has stood 30 hours, longer than the 24 hours of the
+-- dashboard's long-stay count (config.xml), the others a few hours.
+INSERT INTO b_clk (cid, zmlm, ch, cz, czjm, xzc, kzbz, fzh, fzm, dzh, dzm, pm, pmdm, pldm, zaiz, xgd, blzd1, ddcc, ddrq) VALUES
+  ('8CID0001', 'GDW', '1500001', 'C64', 'C', '1', '0', '', '', '', '', '空', '', '', '0', '', '', '41001',
+   to_char(localtimestamp - interval '30 hours', 'YYYY-MM-DD HH24:MI:SS')),
+  ('8CID0002', 'GDW', '3000002', 'P64', 'P', '1', '1', 'GZQ', '广州', 'GDW', '示例站', '小麦', '1110001', '11', '60', '', '', '41003',
+   to_char(localtimestamp - interval '2 hours', 'YYYY-MM-DD HH24:MI:SS')),
+  ('8CID0003', 'GDW', '1500002', 'C64', 'C', '1', '0', '', '', '', '', '空', '', '', '0', '', '', '41001',
+   to_char(localtimestamp - interval '4 hours', 'YYYY-MM-DD HH24:MI:SS')),
+  ('8CID0004', 'GNW', '3000004', 'P64', 'P', '1', '1', 'GZQ', '广州', 'GDW', '示例站', '小麦', '1110001', '11', '60', '', '', '41005',
+   to_char(localtimestamp - interval '6 hours', 'YYYY-MM-DD HH24:MI:SS'));
 INSERT INTO b_gdsy (cid, zmlm, gdm, gdmc, swh) VALUES ('8CID0001', 'GDW', '01', '货1道', 1), ('8CID0002', 'GDW', '02', '货2道', 1),
   ('8CID0003', 'GNW', '03', '货3道', 1), ('8CID0004', 'GNW', '04', '货4道', 1);
 INSERT INTO hy_hp (hpid, hph, ch, fzh, dzh, pmdm, pm, hjjs, hjzl, srhz, sfpbs, sfpb1) VALUES
