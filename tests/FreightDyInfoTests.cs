@@ -35,11 +35,7 @@ namespace CalraLio.Tests
         /// </summary>
         static void Cars()
         {
-            foreach (string t in Tables)
-            {
-                Ui.Sql("CREATE TABLE IF NOT EXISTS i12_" + t + " AS SELECT * FROM " + t + " WHERE zmlm = 'GDW'");
-                Ui.Sql("DELETE FROM " + t + " WHERE zmlm = 'GDW'");
-            }
+            Clear(false);
             string now = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             string old = DateTime.Now.AddHours(-30).ToString("yyyy-MM-dd HH:mm:ss");
             Ui.Sql("INSERT INTO b_clk (cid, zmlm, xzc, kzbz, fybz, jybz, ch, cz, fxh, dj, wpdm, pm, dzh, fzh, ddrq) VALUES " +
@@ -51,6 +47,19 @@ namespace CalraLio.Tests
             Ui.Sql("INSERT INTO b_gdsy (cid, zmlm, gdm, gdmc, swh) VALUES ('T1','GDW','01','1道',1), ('T2','GDW','01','1道',2), " +
                    "('T3','GDW','02','2道',1), ('T5','GDW','03','货1线',1)");
             Ui.Sql("INSERT INTO b_jsl (zmlm, cxlevel, cxtype, cxvalue, cxsymbol, cxshow) VALUES ('GDW','1','PM','危','C','危险品')");
+        }
+
+        /// <summary>
+        /// Keeps the station's cars, tracks and rules of before the test for Dispose, then deletes them,
+        /// but for the sample cars of stubs/db/data.sql (CID 8CID...) where asked.
+        /// </summary>
+        static void Clear(bool sampleCars)
+        {
+            foreach (string t in Tables)
+            {
+                Ui.Sql("CREATE TABLE IF NOT EXISTS i12_" + t + " AS SELECT * FROM " + t + " WHERE zmlm = 'GDW'");
+                Ui.Sql("DELETE FROM " + t + " WHERE zmlm = 'GDW'" + (sampleCars && t != "b_jsl" ? " AND cid NOT LIKE '8CID%'" : ""));
+            }
         }
 
         /// <summary>Puts back the station's cars, tracks and rules of before the test.</summary>
@@ -102,12 +111,14 @@ namespace CalraLio.Tests
         }
 
         /// <summary>
-        /// On the sample cars of stubs/db/data.sql the dashboard opens with no error box, and the
-        /// long-stay tile lists the one car that arrived more than 24 hours before the load.
+        /// On the sample cars of stubs/db/data.sql (other tests' cars put aside) the dashboard opens with
+        /// no error box, and the long-stay tile lists the one car that arrived more than 24 hours before
+        /// the load.
         /// </summary>
         [Fact]
         public void Dashboard_on_the_sample_cars_opens_without_an_error_and_lists_the_long_stay_car()
         {
+            Clear(true);
             string box = null;
             var timer = new System.Windows.Forms.Timer { Interval = 200 };
             timer.Tick += delegate
