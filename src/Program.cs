@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Ixvonix.Client.PresentationService;
@@ -102,6 +103,8 @@ namespace Ixvonix.Client.CalraLio
         /// </summary>
         public static Form Open(Control screen, string text)
         {
+            Application.Idle -= KeepModalContexts;
+            Application.Idle += KeepModalContexts;
             Form host = new Host { Text = text, StartPosition = FormStartPosition.Manual, Bounds = System.Windows.Forms.Screen.PrimaryScreen.WorkingArea, WindowState = FormWindowState.Maximized };
             Form form = screen as Form;
             if (form != null)
@@ -115,6 +118,21 @@ namespace Ixvonix.Client.CalraLio
             host.Show();
             screen.Show();
             return host;
+        }
+    
+        static readonly FieldInfo ModalContext = typeof(Form).GetField("context", BindingFlags.Instance | BindingFlags.NonPublic);
+
+        /// <summary>
+        /// Mono clears the context of a modal dialog when a message box over it closes, and then gives the
+        /// activation of a chooser that the dialog opens with Show(this), whose context is null too, back to
+        /// the dialog: the chooser gets no keys and cannot close. Each open modal dialog gets a context again
+        /// (on .NET there is no such field, and nothing happens).
+        /// </summary>
+        static void KeepModalContexts(object sender, EventArgs e)
+        {
+            if (ModalContext == null) return;
+            foreach (Form f in Application.OpenForms)
+                if (f.Modal && ModalContext.GetValue(f) == null) ModalContext.SetValue(f, new ApplicationContext());
         }
     
         /// <summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -245,6 +246,70 @@ namespace CalraLio.Tests
             Ui.Click(f, "toolStripButton18");
             Assert.Contains("数据已保存！", boxes);
             Assert.Equal("1500012|货1道|上海|61|41009|待洗", string.Join("|", Ui.Query("SELECT ch, gddm, dzm, zaz, ddcc, bz FROM hy_zxqj WHERE zmlm = 'GDW' AND qjrq = @p0", Date).Rows[0].ItemArray));
+        }
+
+        /// <summary>
+        /// After a message box of 股道录入, the goods chooser that 品名 XM + Enter opens takes a real
+        /// Enter, and the station chooser of 到站 SH + Enter closes, under a window manager (which Mono's
+        /// activation of a modal dialog's windows needs). 股道录入 is worked a step a tick, so that its
+        /// message loop runs idle between the steps as it does for a user.
+        /// </summary>
+        [Fact]
+        public void After_a_message_box_the_choosers_of_track_entry_take_the_keys_and_close()
+        {
+            HD_zqj f = Open();
+            opened.Add(nameof(HD_Gd_Zqj));
+            Process wm = Process.Start(new ProcessStartInfo("icewm") { UseShellExecute = false, RedirectStandardError = true });
+            for (int i = 0; i < 40; i++) { System.Threading.Thread.Sleep(50); Application.DoEvents(); }
+            HD_Gd_Zqj d = null;
+            Form chooser = null;
+            int ticks = 0, active = 0;
+            var closed = new List<bool>();
+            // A chooser opened: true once it has stayed the active window for half a second (or after 5 s).
+            Func<Type, bool> settled = t => (chooser = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType() == t && x.Visible)) != null
+                && ((active = Form.ActiveForm == chooser ? active + 1 : 0) >= 5 || ++ticks > 50);
+            // The chooser closed (or 5 s went by): whether it is gone with no other of its kind left.
+            Func<bool> gone = () => (chooser.IsDisposed || ++ticks > 50) && Record(closed, chooser) && (ticks = active = 0) == 0;
+            var steps = new Queue<Func<bool>>(new Func<bool>[]
+            {
+                () => (d = Application.OpenForms.OfType<HD_Gd_Zqj>().FirstOrDefault(x => x.Visible)) != null && Do(d, () => Ui.Click(d, "b_SAVE")),
+                () => boxes.Contains("品名为空!") && !Application.OpenForms.Cast<Form>().Any(x => x.GetType().Name == "MessageBoxForm"),
+                () => Do(d, () => { Ui.Get<TextBox>(d, "te_PM").Text = "XM"; Enter(d, "te_PM"); }),
+                () => settled(typeof(HD_pmcs)) && Process.Start("xdotool", "key Return").WaitForExit(5000),
+                gone,
+                () => Do(d, () => { Ui.Get<TextBox>(d, "te_DZ").Text = "SH"; Enter(d, "te_DZ"); }),
+                () => settled(typeof(HD_zmxz)) && Do(chooser, chooser.Close),
+                gone,
+                () => Do(d, () => Ui.Click(d, "b_QUIT")),
+            });
+            var stepper = new Timer { Interval = 100 };
+            stepper.Tick += delegate { if (steps.Count > 0 && steps.Peek()()) steps.Dequeue(); };
+            stepper.Start();
+            try
+            {
+                Ui.Click(f, "toolStripButton18");
+            }
+            finally
+            {
+                stepper.Dispose();
+                wm.Kill();
+                foreach (Form left in Application.OpenForms.Cast<Form>().Where(x => x is HD_pmcs || x is HD_zmxz).ToList()) left.Dispose();
+            }
+            Assert.Equal(new[] { true, true }, closed);
+            Assert.Equal("小麦", Ui.Get<TextBox>(d, "te_PM").Text);
+        }
+
+        /// <summary>Runs the step from the form's message loop, after this tick.</summary>
+        static bool Do(Control c, Action step)
+        {
+            c.BeginInvoke(step);
+            return true;
+        }
+
+        static bool Record(List<bool> closed, Form chooser)
+        {
+            closed.Add(chooser.IsDisposed && !Application.OpenForms.Cast<Form>().Any(x => x.GetType() == chooser.GetType()));
+            return true;
         }
 
         [Fact]
