@@ -119,20 +119,8 @@ namespace CalraLio.Tests
         public void Dashboard_on_the_sample_cars_opens_without_an_error_and_lists_the_long_stay_car()
         {
             Clear(true);
-            string box = null;
-            var timer = new System.Windows.Forms.Timer { Interval = 200 };
-            timer.Tick += delegate
-            {
-                foreach (Form m in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "MessageBoxForm").ToList())
-                {
-                    box = Ui.Get<string>(m, "msgbox_text");
-                    m.Close();
-                }
-            };
-            timer.Start();
-            FreightDyInfo f = Ui.Open(new FreightDyInfo());
-            timer.Stop();
-            Assert.Null(box);
+            FreightDyInfo f = null;
+            Assert.Null(FreightReportsTests.MessageOf(() => f = Ui.Open(new FreightDyInfo())));
             string[] old = Ui.Get<DataTable>(f, "dtold_car").Rows.Cast<DataRow>().Select(r => r["CH"].ToString()).ToArray();
             Assert.Contains("1500001", old);
             Assert.DoesNotContain("3000002", old);

@@ -21,7 +21,7 @@ namespace CalraLio.Tests
         }
 
         /// <summary>Runs the action while closing the message box it shows; answers the box's text.</summary>
-        static string MessageOf(Action action)
+        public static string MessageOf(Action action)
         {
             string text = null;
             var timer = new Timer { Interval = 200 };
