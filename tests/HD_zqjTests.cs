@@ -268,7 +268,8 @@ namespace CalraLio.Tests
             // A chooser opened: true once it has stayed the active window for half a second (or after 5 s).
             Func<Type, bool> settled = t => (chooser = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType() == t && x.Visible)) != null
                 && ((active = Form.ActiveForm == chooser ? active + 1 : 0) >= 5 || ++ticks > 50);
-            // The chooser closed (or 5 s went by): whether it is gone with no other of its kind left.
+            // The chooser closed (or 5 s went by): whether it is gone with no other of its kind left (Mono still
+            // lists a chooser that closed itself in its Load, disposed: that one is not left).
             Func<bool> gone = () => (chooser.IsDisposed || ++ticks > 50) && Record(closed, chooser) && (ticks = active = 0) == 0;
             var steps = new Queue<Func<bool>>(new Func<bool>[]
             {
@@ -308,7 +309,7 @@ namespace CalraLio.Tests
 
         static bool Record(List<bool> closed, Form chooser)
         {
-            closed.Add(chooser.IsDisposed && !Application.OpenForms.Cast<Form>().Any(x => x.GetType() == chooser.GetType()));
+            closed.Add(chooser.IsDisposed && !Application.OpenForms.Cast<Form>().Any(x => x.GetType() == chooser.GetType() && !x.IsDisposed));
             return true;
         }
 
