@@ -229,10 +229,10 @@ namespace Ixvonix.Client.CalraLio
             int n = 0;//待卸车表时刻
 
             //各时段的作业结束时间条件
-            _sqltj.Add("to_char(zyjssj+(0.25*1),'HHmm')>'0000' and to_char(zyjssj+(0.25*1),'HHmm')<'0600'");
-            _sqltj.Add("to_char(zyjssj+(0.25*1),'HHmm')>'0000' and to_char(zyjssj+(0.25*1),'HHmm')<'0800'");
-            _sqltj.Add("to_char(zyjssj+(0.25*1),'HHmm')>'0000' and to_char(zyjssj+(0.25*1),'HHmm')<'1200'");
-            _sqltj.Add("to_char(zyjssj+(0.25*1),'HHmm')>'0000' and to_char(zyjssj+(0.25*1),'HHmm')<'1800'");
+            _sqltj.Add("to_char(zyjssj+(0.25*1),'HH24MI')>'0000' and to_char(zyjssj+(0.25*1),'HH24MI')<'0600'");
+            _sqltj.Add("to_char(zyjssj+(0.25*1),'HH24MI')>'0000' and to_char(zyjssj+(0.25*1),'HH24MI')<'1200'");
+            _sqltj.Add("to_char(zyjssj+(0.25*1),'HH24MI')>'0000' and to_char(zyjssj+(0.25*1),'HH24MI')<'1800'");
+            _sqltj.Add("to_char(zyjssj+(0.25*1),'HH24MI')>'0000' and to_char(zyjssj+(0.25*1),'HH24MI')<'2400'");
 
             #region 处理待卸车
             foreach (string _sqls in _sqltj)

@@ -33,7 +33,7 @@ namespace CalraLio.Tests
             Ui.Sql("INSERT INTO hy_zxqj (pk, qjrq, zmlm, zxbz, state, gxcbz, ch, cz, czjm, dzh, dzm, pm, zaz, gddm, zyjssj) VALUES " +
                    "('T13R1',@p0,'GDW','X','正在卸',NULL,'1000001','C64','C','GDW','示例站','煤','60','3','2020-01-02 01:00')," +
                    "('T13R2',@p0,'GDW','X','卸完',NULL,'1000002','C70','C','GDW','示例站','煤','61','3','2020-01-02 10:30')," +
-                   "('T13R3',@p0,'GDW','X','待卸',NULL,'1000003','P64','P','GDW','示例站','粮食','58','4','2020-01-02 01:00')," +
+                   "('T13R3',@p0,'GDW','X','待卸',NULL,'1000003','P64','P','GDW','示例站','粮食','58','4','2020-01-02 03:00')," +
                    "('T13R4',@p0,'GDW','X','卸完','1','1000004','C64','C','GDW','示例站','煤','60','3',NULL)," +
                    "('T13R5',@p0,'GDW','Z','待装',NULL,'1000005','P64','P','ABC','某站','化肥','50','5',NULL)", qjrq);
             return qjrq;
@@ -66,11 +66,13 @@ namespace CalraLio.Tests
                 .Rows.Cast<System.Data.DataRow>().Select(r => r[0] + " " + r[1] + " " + r[2]));
             System.Data.DataRow x = Ui.Query("SELECT * FROM x_xcrbjh WHERE xcrq = @p0", qjrq).Rows.Cast<System.Data.DataRow>().Single();
             Assert.Equal("C", x["XCCZ"]);
-            Assert.Equal(new object[] { 1, 2, 2, 2 }, new[] { x["XCCS0"], x["XCCS6"], x["XCCS12"], x["XCCS18"] });
+            // Periods end at 0, 6, 12 and 18 o'clock on the 24-hour clock: the car unloaded at 01:00 counts from
+            // 6 o'clock on, the one at 10:30 from 12 o'clock on, and the waiting car of 03:00 from 6 o'clock on.
+            Assert.Equal(new object[] { DBNull.Value, 1, 2, 2 }, new[] { x["XCCS0"], x["XCCS6"], x["XCCS12"], x["XCCS18"] });
             C1FlexGrid rxc = Ui.Get<C1FlexGrid>(f, "_Ctrl_FGridRxc");
             Assert.Equal(1, DataRows(rxc));
             Assert.Equal("C", rxc[2, 3]);
-            Assert.Equal(2, rxc[2, 7]);
+            Assert.Equal(1, rxc[2, 7]);
             Assert.Equal(3, DataRows(Ui.Get<C1FlexGrid>(f, "_Ctrl_FGridDx")));
             f.Close();
         }
