@@ -579,7 +579,8 @@ namespace Ixvonix.Client.CalraLio
 
         private void lvYS_SelectedIndexChanged(object sender, EventArgs e)
         {
-            tj_Count();
+            // Clicking another train first deselects the old one, with no item selected.
+            if (lvYS.SelectedItems.Count > 0) tj_Count();
         }
 
         /// <summary>

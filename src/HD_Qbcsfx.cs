@@ -550,17 +550,17 @@ namespace Ixvonix.Client.CalraLio
                 filter = "(fybz is null or fybz = '0') and kzbz='1' and (" + dr["chstring"].ToString() + ")";
                 sort = "DZM";
             }
-            if (dr["level0Text"].ToString() == "001" && dr["level1text"].ToString() == "1" && dr["level2"] == "广铁")
+            if (dr["level0Text"].ToString() == "001" && dr["level1text"].ToString() == "1" && dr["level2"].ToString() == "广铁")
             {
                 filter = "(fybz is null or fybz = '0') and kzbz='1' and (" + dr["chstring"].ToString() + ")";
                 sort = "DZM";
             }
-            if (dr["level0Text"].ToString() == "001" && dr["level1text"].ToString() == "1" && dr["level2"] == "昆明")
+            if (dr["level0Text"].ToString() == "001" && dr["level1text"].ToString() == "1" && dr["level2"].ToString() == "昆明")
             {
                 filter = "(fybz is null or fybz = '0') and kzbz='1' and (" + dr["chstring"].ToString() + ")";
                 sort = "DZM";
             }
-            if (dr["level0Text"].ToString() == "001" && dr["level1text"].ToString() == "1" && dr["level2"] == "南宁")
+            if (dr["level0Text"].ToString() == "001" && dr["level1text"].ToString() == "1" && dr["level2"].ToString() == "南宁")
             {
                 filter = "(fybz is null or fybz = '0') and kzbz='1' and (" + dr["chstring"].ToString() + ")";
                 sort = "DZM";
@@ -640,7 +640,8 @@ namespace Ixvonix.Client.CalraLio
 
         private void lvYS_SelectedIndexChanged(object sender, EventArgs e)
         {
-            tj_Count();
+            // Clicking another train first deselects the old one, with no item selected.
+            if (lvYS.SelectedItems.Count > 0) tj_Count();
         }
 
         /// <summary>
