@@ -242,17 +242,16 @@ namespace Ixvonix.Client.CalraLio
             // and the time.
             if (_Ctrl_rBtn0ut.Checked)
             {
-                int _sl = 0;
+                Dictionary<string, int> _sl = new Dictionary<string, int>();
                 string _pk = "";
                 for (int i = 0; i < _Ctrl_c1DBGridSfh.RowCount; i++)
                 {
                     if ((int)_Ctrl_c1DBGridSfh[i, 0] == 1)
                     {
-                        _sl++;
-                        // Column 12 is the list number in the seal grid layout. Only the last
-                        // checked row's value is kept, so all checked seals are counted against
-                        // that one list record.
+                        // Column 12 is the list number in the seal grid layout. Each checked seal
+                        // is counted against its own list record.
                         _pk = _Ctrl_c1DBGridSfh[i, 12].ToString();
+                        _sl[_pk] = (_sl.ContainsKey(_pk) ? _sl[_pk] : 0) + 1;
                         // The seal number goes into the filter unescaped. A quote in the number
                         // makes the filter expression fail.
                         DataRow[] _arrFhRows = _dtSfgl.Select("FH='" + _Ctrl_c1DBGridSfh[i, 1].ToString() + "'");
@@ -265,15 +264,18 @@ namespace Ixvonix.Client.CalraLio
                         }
                     }
                 }
-                // When nothing is checked, _pk stays empty and no list record is changed.
-                DataRow[] _jcRows = _dtSfjcd.Select("PK='" + _pk + "'");
-                if (_jcRows.Length > 0)
+                // When nothing is checked, no list record is changed.
+                foreach (string _jcPk in _sl.Keys)
                 {
-                    _jcRows[0]["JCBZ"] = "出";
-                    _jcRows[0]["JCRQ"] = _Ra;
-                    // SYSL receives the text form of the count. The DataTable converts it to the
-                    // column's type when it can.
-                    _jcRows[0]["SYSL"] = _sl.ToString ();
+                    DataRow[] _jcRows = _dtSfjcd.Select("PK='" + _jcPk + "'");
+                    if (_jcRows.Length > 0)
+                    {
+                        _jcRows[0]["JCBZ"] = "出";
+                        _jcRows[0]["JCRQ"] = _Ra;
+                        // SYSL receives the text form of the count. The DataTable converts it to the
+                        // column's type when it can.
+                        _jcRows[0]["SYSL"] = _sl[_jcPk].ToString ();
+                    }
                 }
             }
             #endregion
@@ -656,10 +658,11 @@ namespace Ixvonix.Client.CalraLio
                 // characters have to be alphanumeric.
                 if (_RexAll.IsMatch(_s))
                 {
-                    // An all-digit number has no prefix. It returns R0001 and leaves _Abt
-                    // unchanged from any earlier check.
+                    // An all-digit number has no prefix. It returns R0001 and clears _Abt of any
+                    // earlier check.
                     if (_RexNum.IsMatch(_s))
                     {
+                        _Abt = "";
                         return MessageMgr.InfoTbox.R0001;
                     }
                     else
@@ -668,12 +671,10 @@ namespace Ixvonix.Client.CalraLio
                         {
                             _Abt = _s.Substring(0, 1);
                             // The prefix grows while each further position is a letter, up to the
-                            // configured length. For "ABC123" with a length of 4, the prefix
-                            // becomes "ABC".
-                            for (int i = 1; i < Convert.ToInt32(_p); i++)
+                            // configured length or the end of a shorter number. For "ABC123" with a
+                            // length of 4, the prefix becomes "ABC".
+                            for (int i = 1; i < Convert.ToInt32(_p) && i < _s.Length; i++)
                             {
-                                // Substring(i, 1) throws when the number is shorter than the
-                                // configured length.
                                 if (_RexAbt.IsMatch(_s.Substring(i, 1)))
                                 {
                                     _Abt = _s.Substring(0, i + 1);

@@ -119,6 +119,14 @@ namespace CalraLio.Tests
             Ui.Click(f, "_Ctrl_btnAdd");
             Assert.Equal("保存成功!", Save(f));
             Assert.Equal(new[] { "B3001" }, Ui.Query("SELECT fh FROM hy_sfgl WHERE qlr = '张三' AND fh LIKE 'B%'").Rows.Cast<DataRow>().Select(r => r[0]));
+            // A range of bare numbers after it takes no prefix.
+            Ui.Get<RadioButton>(f, "_Ctrl_rBtnIn").PerformClick();
+            from.Text = "4001";
+            Raise(from, "OnLeave", EventArgs.Empty);
+            to.Text = "4002";
+            Raise(to, "OnLeave", EventArgs.Empty);
+            Ui.Click(f, "_Ctrl_btnAdd");
+            Assert.Equal(new[] { "4001", "4002" }, Column(Seals(f), 1).Skip(Seals(f).RowCount - 2));
             f.Close();
         }
 
@@ -165,11 +173,14 @@ namespace CalraLio.Tests
             Assert.Equal("修改", Ui.Get<Button>(f, "_Ctrl_btnAdd").Text);
             ClickCell(Seals(f), 0, 0);
             ClickCell(Seals(f), 1, 0);
+            // A seal of the other list: each list counts its own.
+            ClickCell(Seals(f), 3, 0);
             Ui.Click(f, "_Ctrl_btnAdd");
             Assert.Equal("保存成功!", Save(f));
-            Assert.Equal(new[] { "A1001", "A1002" }, Ui.Query("SELECT fh FROM hy_sfgl WHERE qlr = '张三' AND ckgw = '货运员' AND ckrq IS NOT NULL ORDER BY fh")
+            Assert.Equal(new[] { "2001", "A1001", "A1002" }, Ui.Query("SELECT fh FROM hy_sfgl WHERE qlr = '张三' AND ckgw = '货运员' AND ckrq IS NOT NULL ORDER BY fh")
                 .Rows.Cast<DataRow>().Select(r => r[0]));
             Assert.Equal(new object[] { "出", 2 }, Ui.Query("SELECT jcbz, sysl FROM hy_sfjcd WHERE pk = 'GDW1'").Rows[0].ItemArray);
+            Assert.Equal(new object[] { "出", 1 }, Ui.Query("SELECT jcbz, sysl FROM hy_sfjcd WHERE pk = 'GDW2'").Rows[0].ItemArray);
             f.Close();
         }
 
@@ -243,6 +254,9 @@ namespace CalraLio.Tests
             Assert.Equal(new[] { "封号: A1003 已经存在。" }, Messages(() => Raise(to, "OnKeyDown", new KeyEventArgs(Keys.Enter))));
             to.Text = "A1009";
             Assert.Empty(Messages(() => Raise(to, "OnLeave", EventArgs.Empty)));
+            // A prefix shorter than the configured prefix length (2).
+            from.Text = "B";
+            Assert.Empty(Messages(() => Raise(from, "OnLeave", EventArgs.Empty)));
             f.Close();
         }
 
