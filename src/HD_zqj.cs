@@ -350,6 +350,9 @@ namespace Ixvonix.Client.CalraLio
             //加锁
             if (addLock())
             {
+                // An entry still in its cell goes into its row first.
+                this.dataGridView1.EndEdit();
+                this.BindingContext[zDT].EndCurrentEdit();
                 // CheckData fills in and trims fields before the save, so the server receives
                 // completed rows.
                 CheckData();

@@ -458,7 +458,10 @@ namespace CalraLio.Tests
         {
             Row("T5A", "1500011");
             HD_zqj f = Open();
-            f.zDT.Rows[0]["HPH"] = "A123456";
+            // Typed into the cell, which is still being edited when the toolbar button is clicked.
+            f.dataGridView1.CurrentCell = f.dataGridView1["HPH", 0];
+            f.dataGridView1.BeginEdit(true);
+            f.dataGridView1.EditingControl.Text = "A123456";
             Ui.Click(f, "toolStripButton13");
             Assert.Contains("存盘成功!", boxes);
             Assert.Equal("A123456|11|张三", string.Join("|", Ui.Query("SELECT hph, bc, zbr FROM hy_zxqj WHERE pk = 'T5A'").Rows[0].ItemArray));
