@@ -319,8 +319,8 @@ namespace Ixvonix.Client.CalraLio
                     FTPClient _ftpClient = new FTPClient(Srv.Configuration["TJFTP"], Srv.Configuration["TJFTPDir"],
                     Srv.Configuration["TJFTPUser"], Srv.Configuration["TJFTPPass"], Convert.ToInt32(Srv.Configuration["TJFTPPort"]));
                     // The uploaded path must match the directory and _FilNm that FWriteData used
-                    // to write the file. The file name takes its MMdd from the date picker at the
-                    // moment the file was written.
+                    // to write the file. The file name takes its MMdd from _tms, the day of the
+                    // data and of the prompt.
                     _ftpClient.Put("C:\\TxtFiles\\HYSBFiles\\" + _FilNm);
                     _ftpClient.DisConnect();
                     MessageBox.Show("上报成功。");
@@ -1112,9 +1112,10 @@ namespace Ixvonix.Client.CalraLio
 
         private void FWriteData(List<string> _Msg)
         {
-            // The file name is station code + "HY" + MMdd + ".DAT". For a station "ABC" on 09-25
-            // this gives "ABCHY0925.DAT". The same day in another year overwrites the same file.
-            _FilNm = Srv.OnlineUser.StationCode + "HY" + _Ctrl_dTP.Value.ToString("MMdd") + ".DAT";
+            // The file name is station code + "HY" + MMdd of the data's day (_tms) + ".DAT". For a
+            // station "ABC" on 09-25 this gives "ABCHY0925.DAT". The same day in another year
+            // overwrites the same file.
+            _FilNm = Srv.OnlineUser.StationCode + "HY" + _tms[1].ToString("MMdd") + ".DAT";
             FWriteData(_FilNm, _Msg);
         }
         //写文件   

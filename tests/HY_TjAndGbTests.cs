@@ -149,6 +149,8 @@ namespace CalraLio.Tests
             HY_TjAndGb f = Open();
             Reports();
             Click(f, "_Ctrl_btnTj");
+            // The picker moved on with no new query: the file keeps the day of its data.
+            Ui.Get<DateTimePicker>(f, "_Ctrl_dTP").Value = Day.Date.AddDays(1);
             string copy = Path.Combine("FTP", "127.0.0.1", "HYSB", "GDWHY0310.DAT");
             if (File.Exists(copy)) File.Delete(copy);
             List<string> said = Click(f, "_Ctrl_btnFtp", "Yes");
