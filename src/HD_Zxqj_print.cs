@@ -290,9 +290,10 @@ namespace Ixvonix.Client.CalraLio
         {
             //打印前先进行提交
             string qjrq = dtp_qjrq.Value.ToString("yyyyMMdd");
-            // The record for the date and mode is submitted before printing. Its result is
-            // replaced by the print result, so only the print message is shown.
+            // The record for the date and mode is submitted before printing. A failed submit is
+            // shown and nothing is printed.
             Result result = Srv.bcf.Save("HD_GB", hd_zmlm, "", new Object[]{ qjrq, zxbz });
+            if (!result.Status) { MessageBox.Show(result.Text, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error); return; }
             // Order matters: xml template, xlt template, date as yyyyMMdd, e.g. 2024-03-05 gives
             // 20240305.
             string[] pArr = { print_xml, print_xlt, qjrq };

@@ -71,8 +71,13 @@ namespace CalraLio.Tests
         [Fact]
         public void Print_prints_the_ledger_and_hands_it_in_to_the_monthly_statistics()
         {
-            DateTime before = DateTime.Now.AddSeconds(-1);
             HD_Zxqj_print f = Open("Z");
+            // A hand-in that the server refuses: the screen stays, with nothing printed.
+            Ui.Sql("ALTER TABLE qj_tj_1 ADD CONSTRAINT tp_refused CHECK (rq <> '20200305') NOT VALID");
+            try { ClickAndCloseMessage(f, "print"); }
+            finally { Ui.Sql("ALTER TABLE qj_tj_1 DROP CONSTRAINT tp_refused"); }
+            Assert.False(f.IsDisposed);
+            DateTime before = DateTime.Now.AddSeconds(-1);
             ClickAndCloseMessage(f, "print");
             Assert.True(f.IsDisposed);
             string text = Ui.PrintedText(before);
