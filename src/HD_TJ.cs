@@ -110,6 +110,7 @@ namespace Ixvonix.Client.CalraLio
             else//单个报表选择
             {
                 flag_MutiSelect = "SingleSelect";
+                SelectCheckedReport();
             }
             // Fetches every stored record for the checked reports inside the window. They are
             // deleted and saved back before the tally is rebuilt, so running the same day twice
@@ -649,14 +650,29 @@ namespace Ixvonix.Client.CalraLio
         }
         #endregion
 
+        /// <summary>
+        /// Selects the only checked report and builds its editor where the selection is another
+        /// report (checked and unchecked after it); answers whether it did.
+        /// </summary>
+        private bool SelectCheckedReport()
+        {
+            int i = CLB_ReportNM.CheckedIndices[0];
+            if (CLB_ReportNM.SelectedIndex == i) return false;
+            CLB_ReportNM.SelectedIndex = i;
+            CLB_ReportNM_ItemCheck(CLB_ReportNM, new ItemCheckEventArgs(i, CheckState.Checked, CheckState.Checked));
+            return true;
+        }
+
         private void btn_save_Click(object sender, EventArgs e)
         {
             if (rb_day.Checked)
             {//单个报表统计结果的修改保存
                 // Saves only when exactly one report is checked, in day mode. The report is taken
-                // from SelectedItem.
+                // from SelectedItem, which is the checked one.
                 if (CLB_ReportNM.CheckedItems.Count == 1)
                 {
+                    // An editor of another report is not saved: the checked report's is shown.
+                    if (SelectCheckedReport()) return;
                     DateTime selectDate = dateTimePicker1.Value;
                     TimeSpan tps = new TimeSpan(1, 0, 0, 0); //一天
                     DateTime YestodayDate = selectDate - tps;

@@ -91,12 +91,16 @@ namespace CalraLio.Tests
             HD_TJ f = Open();
             Check(f, "BX1");
             Assert.Equal("", Boxes(f)[0].Text);
+            // BX2 checked and unchecked after it: BX1 stays the one checked.
+            Check(f, "BX2");
+            Check(f, "BX2", false);
             List<string> said = Answer(() => Ui.Click(f, "btn_StartTJ"));
             Assert.Contains("统计完成", said.Single());
             DataRow r = Ui.Query("SELECT * FROM data_date WHERE unit = 'GDW' AND report_name = 'BX1' AND d18_date = @p0", Day).Rows[0];
             // 装车合计 3 cars 176 t; 煤 2 cars 121 t; 粮食 (goods 11) 1 car 55 t; 卸车数 1.
             Assert.Equal(new object[] { 3m, 176m, 2m, 121m, 1m, 55m, 1m }, new[] { "ENTRY001", "ENTRY002", "ENTRY003", "ENTRY004", "ENTRY023", "ENTRY024", "ENTRY063" }.Select(c => r[c]));
             Assert.Equal(DBNull.Value, r["ENTRY059"]);
+            Assert.Equal(71, Boxes(f).Length);
             Assert.Equal(new[] { "3", "176", "2", "121" }, Boxes(f).Take(4).Select(b => b.Text));
             f.Close();
         }
