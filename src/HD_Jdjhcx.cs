@@ -531,10 +531,15 @@ namespace Ixvonix.Client.CalraLio
 
                 int currenHight = 0;
 
-                // The large layout draws every row on one page with no page break. Long lists run
-                // past the bottom of the page and are not printed.
+                // The large layout draws as many rows of each list as fit above the key notes on
+                // the paper; morePages counts the pages printed, whose rows are skipped, and the
+                // rest go on the next page.
+                int rows = (e.PageBounds.Height - 300) / 30;
+                int skip = morePages * rows;
                 foreach (DataRow dr in ddrt.Rows)
                 {
+                    if (skip-- > 0) continue;
+                    if (Num == rows) { e.HasMorePages = true; break; }
                     g.DrawString(dr["cc"].ToString(), new Font("宋体", (float)12), b, new PointF(12, 120 + Num * 30 + 50));
 
                     g.DrawString(dr["jcxh"].ToString(), new Font("宋体", (float)12), b, new PointF(78, 120 + Num * 30 + 50));
@@ -560,8 +565,11 @@ namespace Ixvonix.Client.CalraLio
 
                 mymaxh = 90;
 
+                skip = morePages * rows;
                 foreach (DataRow dr in dfrt.Rows)
                 {
+                    if (skip-- > 0) continue;
+                    if (Num == rows) { e.HasMorePages = true; break; }
                     g.DrawString(dr["cc"].ToString(), new Font("Arial", (float)12), b, new PointF(564, 120 + Num * 30 + 50));
 
                     g.DrawString(dr["jcxh"].ToString(), new Font("Arial", (float)12), b, new PointF(630, 120 + Num * 30 + 50));
@@ -623,6 +631,7 @@ namespace Ixvonix.Client.CalraLio
                     st = zdsy;
                 g.DrawString(st, new Font("宋体", (float)14), b, new PointF(120, mymaxh + 50 + 25));
                 g.DrawString(st2, new Font("宋体", (float)14), b, new PointF(120, mymaxh + 50 + 60));
+                if (e.HasMorePages) morePages++;
             }
             }
 

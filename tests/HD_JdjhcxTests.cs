@@ -88,14 +88,15 @@ namespace CalraLio.Tests
             Assert.Contains(words, w => w.Item1 == "42001");
         }
 
-        /// <summary>Prints the compact plan of the date, stage 2: "count" rows of kind "many" (D or F) and one of the other kind; gives the printed words.</summary>
-        static string[] PrintLong(string date, string many, int count)
+        /// <summary>Prints the plan of the date, stage 2, in that layout: "count" rows of kind "many" (D or F) and one of the other kind; gives the printed words.</summary>
+        static string[] PrintLong(string date, string many, int count, string layout = "小")
         {
             Ui.Sql("DELETE FROM hd_jdjh WHERE rq = @p0", date);
             Ui.Sql("INSERT INTO hd_jdjh (zmlm, rq, jdsj, dfb, swh, cc) SELECT 'GDW', @p0, '2', @p1, n, (50000 + n)::text FROM generate_series(1, @p2) n", date, many, count);
             Ui.Sql("INSERT INTO hd_jdjh (zmlm, rq, jdsj, dfb, swh, cc) VALUES ('GDW', @p0, '2', @p1, 1, '49999')", date, many == "D" ? "F" : "D");
             DateTime before = DateTime.Now.AddSeconds(-1);
             HD_Jdjhcx f = Query(date, "2");
+            Ui.Get<ComboBox>(f, "comboBox2").Text = layout;
             Ui.Click(f, "button4");
             string[] words = Ui.PrintedWords(before).Select(w => w.Item1).ToArray();
             f.Close();
@@ -104,7 +105,7 @@ namespace CalraLio.Tests
         }
 
         [Fact]
-        public void Compact_print_of_a_long_list_prints_the_rows_of_the_other_list_once()
+        public void Print_of_long_lists_goes_over_pages_with_each_row_once()
         {
             // Departures, then arrivals, run onto a second page; the one row of the other list
             // is printed on the first page only.
@@ -114,6 +115,9 @@ namespace CalraLio.Tests
             words = PrintLong("20200105", "D", 35);
             Assert.Single(words, w => w == "49999");
             Assert.Single(words, w => w == "50035");
+            // The large layout goes on over as many pages as the rows need, each row once.
+            words = PrintLong("20200106", "F", 70, "大");
+            Assert.Equal(Enumerable.Range(50001, 70).Select(n => n.ToString()), words.Where(w => w.StartsWith("500")));
         }
 
         [Fact]
