@@ -226,6 +226,9 @@ namespace Ixvonix.Client.CalraLio
                 foreach (ListViewItem lvi1 in lvYD.CheckedItems)
                 {
                     DataRow dr = (DataRow)lvi1.Tag;
+                    // A waybill used by an earlier run of this click (kept checked while panel1
+                    // asks for a wagon type) is not counted again.
+                    if (dr["GKZH"].ToString() == "1") continue;
                     string lx = "";
                     string cz = dr["GKZM"].ToString();
                     // QQLX is "1" for a supplementary request and "0" for a daily one.
@@ -242,7 +245,7 @@ namespace Ixvonix.Client.CalraLio
                     // choice, the waybill's own GKZM is used.
                     if (cbCZ.Text.Trim() != "")
                     {
-                        cz = cbCZ.Text.Substring(0, 2).Trim().ToUpper();
+                        cz = cbCZ.Text.Substring(0, Math.Min(2, cbCZ.Text.Length)).Trim().ToUpper();
                     }
                     if (dr["PZ"].ToString() == "Z")
                     {
@@ -293,10 +296,11 @@ namespace Ixvonix.Client.CalraLio
                                         else
                                         {
                                             // The request is already approved on the service, so
-                                            // the list is reloaded to show that approval and
-                                            // panel1 is shown.
-                                            dtYH5 = (DataTable)Srv.bcf.Find("ZYPKMgr", Srv.OnlineUser.StationCode,
-                                            dtpRQ.Value.ToString("yyyyMMdd")).Data;
+                                            // the row takes that approval, the list shows it and
+                                            // panel1 is shown. Requests added earlier stay.
+                                            drs[0]["PZCZ"] = drs1[0]["PZCZ"];
+                                            drs[0]["PZCS"] = drs1[0]["PZCS"];
+                                            drs[0]["PZDS"] = drs1[0]["PZDS"];
                                             initYH5();
                                             panel1.Visible = true;
                                         }
@@ -355,8 +359,9 @@ namespace Ixvonix.Client.CalraLio
                             panel1.Visible = false;
                         }
                         // Setting GKZH to "1" marks the waybill as used, which hides it in initYD
-                        // and sends it through dtZYPK.GetChanges on submit.
-                        if (dr["GKZH"].ToString() != "1")
+                        // and sends it through dtZYPK.GetChanges on submit. A waybill whose request
+                        // is approved (panel1 shown) went into no request and stays unused.
+                        if (!panel1.Visible && dr["GKZH"].ToString() != "1")
                         {
                             dr["GKZH"] = "1";
                         }
@@ -434,13 +439,12 @@ namespace Ixvonix.Client.CalraLio
         }
 
         /// <summary>
-        /// Only the request list follows the date. The waybill list keeps the data loaded for the
-        /// earlier date.
+        /// Both lists are reloaded for the date, so unsaved requests and the used marks of their
+        /// waybills go together.
         /// </summary>
         private void dtpRQ_ValueChanged(object sender, EventArgs e)
         {
-            dtYH5 = (DataTable)Srv.bcf.Find("ZYPKMgr", Srv.OnlineUser.StationCode, dtpRQ.Value.ToString("yyyyMMdd")).Data;
-            initYH5();
+            btnRFS_Click(sender, e);
         }
 
         private void lvYH5_SelectedIndexChanged(object sender, EventArgs e)

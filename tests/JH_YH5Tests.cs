@@ -170,17 +170,23 @@ namespace CalraLio.Tests
         [Fact]
         public void Create_on_an_approved_request_asks_for_another_car_type_and_makes_a_new_request()
         {
-            Reported("J100", "C", 2, 2);
+            Reported("J200", "P", 1, 0);
             JH_YH5 f = Open();
-            Check(f, "T10A1");
+            // Approved by the request system after the screen loaded it.
+            Ui.Sql("UPDATE hy_yh5 SET pzcs = 1 WHERE pzycfh = 'J200'");
+            // T10A1 makes a new request first; T10A3's request is approved: it stays unused.
+            Check(f, "T10A1", "T10A3");
             Ui.Click(f, "btnCreat");
             Assert.True(Ui.Get<Panel>(f, "panel1").Visible);
-            Ui.Get<ComboBox>(f, "cbCZ").Text = "N 平车";
+            Assert.Equal(new[] { "J200 P 1 1", "J100 C 1 " }, Rows(Ui.Get<ListView>(f, "lvYH5"), 0, 6, 7, 10));
+            Assert.NotEqual("1", ((DataRow)Ui.Get<ListView>(f, "lvYD").Items[2].Tag)["GKZH"].ToString());
+            // One character typed as the car type; T10A1, already used, is not counted again.
+            Ui.Get<ComboBox>(f, "cbCZ").Text = "N";
             Ui.Click(f, "btnSC");
             Assert.False(Ui.Get<Panel>(f, "panel1").Visible);
-            Assert.Equal(new[] { "J100 C 2 2", "J100 N 1 " }, Rows(Ui.Get<ListView>(f, "lvYH5"), 0, 6, 7, 10));
+            Assert.Equal(new[] { "J200 P 1 1", "J100 C 1 ", "J200 N 1 " }, Rows(Ui.Get<ListView>(f, "lvYH5"), 0, 6, 7, 10));
             Dialogs(() => Ui.Click(f, "btnSB"));
-            Assert.Equal("GDW20300105J1001", Db("qqcz = 'N'").Rows[0]["PK"]);
+            Assert.Equal("GDW20300105J2001", Db("qqcz = 'N'").Rows[0]["PK"]);
             f.Close();
         }
 
@@ -239,6 +245,13 @@ namespace CalraLio.Tests
             Ui.Click(f, "btnCreat");
             Reported("J200", "P", 1, 1);
             Ui.Click(f, "btnRFS");
+            Assert.Equal(new[] { "J200" }, Rows(Ui.Get<ListView>(f, "lvYH5"), 0));
+            Assert.Equal(new[] { "T10A1", "T10A2", "T10A3", "T10A4" }, Rows(Ui.Get<ListView>(f, "lvYD"), 0));
+            // A change of the request type, and so of the date, drops them the same way.
+            Check(f, "T10A1");
+            Ui.Click(f, "btnCreat");
+            Ui.Get<RadioButton>(f, "rbRQ").Checked = true;
+            Ui.Get<RadioButton>(f, "rbBQ").Checked = true;
             Assert.Equal(new[] { "J200" }, Rows(Ui.Get<ListView>(f, "lvYH5"), 0));
             Assert.Equal(new[] { "T10A1", "T10A2", "T10A3", "T10A4" }, Rows(Ui.Get<ListView>(f, "lvYD"), 0));
             f.Close();
