@@ -42,8 +42,7 @@ namespace Ixvonix.Client.CalraLio
                         if(row["QQLX"].ToString().Trim()=="1")
                         {
                             // A QQLX of "1" is shown with 补, anything else with 日, and the row key
-                            // is appended. cobJHH_Leave later sends the whole displayed text as
-                            // the plan filter.
+                            // is appended. cobJHH_Leave cuts the text back to the plan number.
                             cobJHH.Items.Add(row["pzycfh"] + "补"+row["PK"]);
                         }
                         else
@@ -63,6 +62,7 @@ namespace Ixvonix.Client.CalraLio
 
         private void cobJHH_Leave(object sender, EventArgs e)
         {
+            cobJHH.Text = cobJHH.Text.Trim().Split('补', '日')[0];
             dtHY_YH5 =
                     (DataTable)Srv.bcf.Get("Tjhqj", Srv.OnlineUser.StationCode, "", cobJHH.Text.Trim(), hd_qjrq,  "3").Data;
             if (dtHY_YH5.Rows.Count > 0)
