@@ -243,14 +243,13 @@ namespace Ixvonix.Client.CalraLio
             if (_Ctrl_rBtn0ut.Checked)
             {
                 Dictionary<string, int> _sl = new Dictionary<string, int>();
-                string _pk = "";
                 for (int i = 0; i < _Ctrl_c1DBGridSfh.RowCount; i++)
                 {
                     if ((int)_Ctrl_c1DBGridSfh[i, 0] == 1)
                     {
                         // Column 12 is the list number in the seal grid layout. Each checked seal
                         // is counted against its own list record.
-                        _pk = _Ctrl_c1DBGridSfh[i, 12].ToString();
+                        string _pk = _Ctrl_c1DBGridSfh[i, 12].ToString();
                         _sl[_pk] = (_sl.ContainsKey(_pk) ? _sl[_pk] : 0) + 1;
                         // The seal number goes into the filter unescaped. A quote in the number
                         // makes the filter expression fail.

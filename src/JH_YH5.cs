@@ -361,7 +361,7 @@ namespace Ixvonix.Client.CalraLio
                         // Setting GKZH to "1" marks the waybill as used, which hides it in initYD
                         // and sends it through dtZYPK.GetChanges on submit. A waybill whose request
                         // is approved (panel1 shown) went into no request and stays unused.
-                        if (!panel1.Visible && dr["GKZH"].ToString() != "1")
+                        if (!panel1.Visible)
                         {
                             dr["GKZH"] = "1";
                         }
