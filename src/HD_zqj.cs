@@ -1049,9 +1049,9 @@ namespace Ixvonix.Client.CalraLio
                 DisplayGrid();
                 MessageBox.Show("计划下达已完成.");
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -1122,9 +1122,9 @@ namespace Ixvonix.Client.CalraLio
                 DisplayGrid();
                 MessageBox.Show("计划已取消.");
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
             finally
             {

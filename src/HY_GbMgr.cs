@@ -53,9 +53,8 @@ namespace Ixvonix.Client.CalraLio
 
         /// <summary>
         /// Moves the plan rows of day _rq that were chosen in _objs[0] into the actual table.
-        /// _dts[0] is the plan table and _dts[1] the actual table. _objs[0] must be a string. A PK
-        /// is chosen when its text appears anywhere inside that string, so the chosen PKs are
-        /// expected joined into one string. Both tables are then saved in one call.
+        /// _dts[0] is the plan table and _dts[1] the actual table. _objs[0] must be a string of the
+        /// chosen PKs, each followed by a dot. Both tables are then saved in one call.
         /// </summary>
         public object FHyInGB(string _rq, List<DataTable> _dts, object[] _objs)
         {
@@ -69,7 +68,7 @@ namespace Ixvonix.Client.CalraLio
                 // value.
                 if (dr["QJRQ"].ToString() == _rq
                     && dr.RowState != DataRowState.Deleted 
-                    && ((string)_objs[0]).Contains(dr["PK"].ToString())
+                    && ("." + (string)_objs[0]).Contains("." + dr["PK"].ToString() + ".")
                     )
                 {
                     dr.Delete();
@@ -81,7 +80,7 @@ namespace Ixvonix.Client.CalraLio
             {
                 if (drJh["QJRQ"].ToString() == _rq
                     && drJh.RowState != DataRowState.Deleted
-                    && ((string)_objs[0]).Contains(drJh["PK"].ToString())
+                    && ("." + (string)_objs[0]).Contains("." + drJh["PK"].ToString() + ".")
                     )
                 {
                     //创建新行
@@ -176,7 +175,7 @@ namespace Ixvonix.Client.CalraLio
             {
                 if (dr["QJRQ"].ToString() == _rq
                     && dr.RowState != DataRowState.Deleted
-                    && ((string)_objs[0]).Contains(dr["PK"].ToString())
+                    && ("." + (string)_objs[0]).Contains("." + dr["PK"].ToString() + ".")
                     )
                 {
                     // PK is put into the filter inside single quotes, so a PK containing a quote
@@ -273,7 +272,7 @@ namespace Ixvonix.Client.CalraLio
             _dtRk = _dts[1];
             foreach (DataRow drJh in _dtJh.Rows)
             {
-                if (((string)_objs[0]).Contains(drJh["PK"].ToString()))
+                if (("." + (string)_objs[0]).Contains("." + drJh["PK"].ToString() + "."))
                 {
                     DataRow[] drsRk = _dtRk.Select("PK='" + drJh["PK"].ToString() + "'");
                     if (drsRk.Length < 1)
@@ -447,7 +446,7 @@ namespace Ixvonix.Client.CalraLio
             foreach (DataRow dr in _dtRk.Rows)
             {
                 if (dr.RowState != DataRowState.Deleted
-                    && ((string)_objs[0]).Contains(dr["PK"].ToString())
+                    && ("." + (string)_objs[0]).Contains("." + dr["PK"].ToString() + ".")
                     )
                 {
                     dr.Delete();

@@ -225,9 +225,8 @@ namespace Ixvonix.Client.CalraLio
                         _Sf["RKRQ"] = _Ra;
                         _Sf["ZT"] = "正常";
                         _Sf["ZMLM"] = Srv.OnlineUser.StationCode;
-                        // The key uses only the digits, without the prefix, so two ranges that
-                        // differ only in prefix produce the same keys.
-                        _Sf["PK"] = Srv.OnlineUser.StationCode + Convert.ToString(_qsh + i);
+                        // The key is the station code plus the seal number with its prefix.
+                        _Sf["PK"] = Srv.OnlineUser.StationCode + _Sf["FH"].ToString();
                         _Sf["JCDID"] = _PK;
                         _dtSfgl.Rows.Add(_Sf);
                     }

@@ -577,9 +577,8 @@ namespace Ixvonix.Client.CalraLio
             // any other text leaves everything unchanged.
             if (_FormCfire._Ctrl_tB_YoN.Text == "Yes")
             {
-                // The stored QJRQ goes back one day first, then the picker. The loop below matches
-                // TJRQ against the picker's new, earlier date.
-                Srv.Configuration.SaveDbConfiguration(Srv.OnlineUser.StationCode, "QJRQ", _Ctrl_dTP.Value.AddDays(-1).ToString("yyyyMMdd"));
+                // The picker goes back one day, and the loop below matches TJRQ against its new,
+                // earlier date. The stored QJRQ follows only when the tables are saved.
                 _Ctrl_dTP.Value = _Ctrl_dTP.Value.AddDays(-1);
                 foreach (DataRow _dr in _dtRk.Rows)
                 {
@@ -666,6 +665,7 @@ namespace Ixvonix.Client.CalraLio
                 string _strPks = "";
                 if (_rs.Status)
                 {
+                    Srv.Configuration.SaveDbConfiguration(Srv.OnlineUser.StationCode, "QJRQ", _Ctrl_dTP.Value.ToString("yyyyMMdd"));
                     _strPks += "作业大表回退{成功}.";
                 }
                 else

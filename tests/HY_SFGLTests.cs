@@ -20,8 +20,8 @@ namespace CalraLio.Tests
             Ui.Sql("INSERT INTO hy_sfjcd (pk, zmlm, jcbz, qshm, zzhm, sl, sysl, blr, blgw, jcrq) VALUES " +
                    "('GDW1','GDW','进','A1001','A1003',2,0,'张三','货运员','2020-01-01 08:00'), ('GDW2','GDW','进','2001','2002',1,0,'张三','货运员','2020-01-02 08:00')");
             Ui.Sql("INSERT INTO hy_sfgl (pk, zmlm, fh, fhlx, zt, rkgw, rkrq, jcdid) VALUES " +
-                   "('GDW1001','GDW','A1001','出发','正常','货运员','2020-01-01 08:00','GDW1'), ('GDW1002','GDW','A1002','出发','正常','货运员','2020-01-01 08:00','GDW1')," +
-                   "('GDW1003','GDW','A1003','出发','损坏','货运员','2020-01-01 08:00','GDW1'), ('GDW2001','GDW','2001','出发','正常','货运员','2020-01-02 08:00','GDW2')," +
+                   "('GDWA1001','GDW','A1001','出发','正常','货运员','2020-01-01 08:00','GDW1'), ('GDWA1002','GDW','A1002','出发','正常','货运员','2020-01-01 08:00','GDW1')," +
+                   "('GDWA1003','GDW','A1003','出发','损坏','货运员','2020-01-01 08:00','GDW1'), ('GDW2001','GDW','2001','出发','正常','货运员','2020-01-02 08:00','GDW2')," +
                    "('GDW2002','GDW','2002','出发','使用','货运员','2020-01-02 08:00','GDW2')");
             return Ui.Open(new HY_SFGL());
         }
@@ -119,8 +119,16 @@ namespace CalraLio.Tests
             Ui.Click(f, "_Ctrl_btnAdd");
             Assert.Equal("保存成功!", Save(f));
             Assert.Equal(new[] { "B3001" }, Ui.Query("SELECT fh FROM hy_sfgl WHERE qlr = '张三' AND fh LIKE 'B%'").Rows.Cast<DataRow>().Select(r => r[0]));
-            // A range of bare numbers after it takes no prefix.
+            // A range of the same digits under another prefix is saved beside it.
             Ui.Get<RadioButton>(f, "_Ctrl_rBtnIn").PerformClick();
+            from.Text = "C3001";
+            Raise(from, "OnLeave", EventArgs.Empty);
+            to.Text = "C3003";
+            Raise(to, "OnLeave", EventArgs.Empty);
+            Ui.Click(f, "_Ctrl_btnAdd");
+            Assert.Equal("保存成功!", Save(f));
+            Assert.Equal(6L, Ui.Query("SELECT count(*) FROM hy_sfgl WHERE fh LIKE '_300_'").Rows[0][0]);
+            // A range of bare numbers after it takes no prefix.
             from.Text = "4001";
             Raise(from, "OnLeave", EventArgs.Empty);
             to.Text = "4002";
@@ -134,8 +142,10 @@ namespace CalraLio.Tests
         public void Save_of_a_seal_already_in_stock_fails_with_the_database_message()
         {
             HY_SFGL f = Open();
-            Ui.Get<TextBox>(f, "_Ctrl_tBQshm").Text = "A1002";
-            Ui.Get<TextBox>(f, "_Ctrl_tBZzhm").Text = "A1004";
+            TextBox from = Ui.Get<TextBox>(f, "_Ctrl_tBQshm"), to = Ui.Get<TextBox>(f, "_Ctrl_tBZzhm");
+            from.Text = "A1002";
+            to.Text = "A1004";
+            Messages(() => { Raise(from, "OnLeave", EventArgs.Empty); Raise(to, "OnLeave", EventArgs.Empty); });
             Ui.Click(f, "_Ctrl_btnAdd");
             Assert.Contains("duplicate key", Save(f));
             Assert.Equal(2L, Ui.Query("SELECT count(*) FROM hy_sfjcd").Rows[0][0]);
@@ -215,7 +225,7 @@ namespace CalraLio.Tests
             Assert.Equal(new[] { "2002" }, Column(Seals(f), 1));
             Assert.Equal(new[] { "GDW1" }, Column(Lists(f), 9));
             Save(f);
-            Assert.Equal(new[] { "GDW1001", "GDW1002", "GDW1003", "GDW2002" }, Ui.Query("SELECT pk FROM hy_sfgl ORDER BY pk").Rows.Cast<DataRow>().Select(r => r[0]));
+            Assert.Equal(new[] { "GDW2002", "GDWA1001", "GDWA1002", "GDWA1003" }, Ui.Query("SELECT pk FROM hy_sfgl ORDER BY pk").Rows.Cast<DataRow>().Select(r => r[0]));
             Assert.Empty(Ui.Query("SELECT pk FROM hy_sfjcd WHERE pk = 'GDW2'").Rows.Cast<DataRow>());
             f.Close();
         }

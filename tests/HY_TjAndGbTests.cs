@@ -27,9 +27,9 @@ namespace CalraLio.Tests
 
         /// <summary>
         /// Plan rows TG1 (coal, loaded, finished), TG2 (grain, waiting) and TG3 (unloaded, finished); TG1
-        /// and TG3 are on the day's work sheet; plan P1 of the month.
+        /// and TG3 are on the day's work sheet; plan P1 of the month; then the SQL more.
         /// </summary>
-        static HY_TjAndGb Open()
+        static HY_TjAndGb Open(string more = "SELECT 1")
         {
             Ui.Sql("UPDATE configuration SET cvalue = '20300310' WHERE ckey = 'GDW.QJRQ'");
             Ui.Sql("DELETE FROM hy_zxqj WHERE pk LIKE 'TG%'; DELETE FROM hy_rkb WHERE zmlm = 'GDW'; DELETE FROM log_redo WHERE zmlm = 'GDW';" +
@@ -40,6 +40,7 @@ namespace CalraLio.Tests
             Ui.Sql("INSERT INTO hy_rkb (pk, zmlm, zxbz, ch, qjrq, pldm, zaz, state, gxcbz, jhh, tjrq, tjbz) VALUES " +
                    "('TG1','GDW','Z','1400001','20300310','0110001','60','装完','1','P1','20300310','20'), ('TG3','GDW','X','1400003','20300310','0110001','58','卸完','1',NULL,'20300310','20')");
             Ui.Sql("INSERT INTO hy_ht1 (lwdw, pzycfh, qsrq, zzrq, ljwccs, ljwcds) VALUES ('GDW', 'P1', '20300301', '20300331', 0, 0)");
+            Ui.Sql(more);
             return Ui.Open(new HY_TjAndGb());
         }
 
@@ -180,6 +181,12 @@ namespace CalraLio.Tests
             // 撤销: only the exact "Yes" typed in the confirmation goes back.
             HD_TJTests.Answer(() => Ui.Click(f, "_Ctrl_btnRoB"), null, d => { Ui.Get<TextBox>(d, "_Ctrl_tB_YoN").Text = "yes"; Ui.Click(d, "_Ctrl_btnOk"); });
             Assert.Equal("20300311", Ui.Query("SELECT cvalue FROM configuration WHERE ckey = 'GDW.QJRQ'").Rows[0][0]);
+            // A roll back whose save fails (a key taken meanwhile) leaves the ledger date as it is.
+            Ui.Sql("INSERT INTO hy_zxqj (pk, zmlm) VALUES ('TG1', 'GNW')");
+            HD_TJTests.Answer(() => Ui.Click(f, "_Ctrl_btnRoB"), null, d => { Ui.Get<TextBox>(d, "_Ctrl_tB_YoN").Text = "Yes"; Ui.Click(d, "_Ctrl_btnOk"); });
+            Assert.Equal("20300311", Ui.Query("SELECT cvalue FROM configuration WHERE ckey = 'GDW.QJRQ'").Rows[0][0]);
+            Ui.Sql("DELETE FROM hy_zxqj WHERE pk = 'TG1'");
+            Ui.Get<DateTimePicker>(f, "_Ctrl_dTP").Value = Day.Date.AddDays(1);
             HD_TJTests.Answer(() => Ui.Click(f, "_Ctrl_btnRoB"), null, d => { Ui.Get<TextBox>(d, "_Ctrl_tB_YoN").Text = "Yes"; Ui.Click(d, "_Ctrl_btnOk"); });
             Assert.Equal("20300310", Ui.Query("SELECT cvalue FROM configuration WHERE ckey = 'GDW.QJRQ'").Rows[0][0]);
             Assert.Equal(new[] { "TG1", "TG2", "TG3" }, Ui.Query("SELECT pk FROM hy_zxqj WHERE pk LIKE 'TG%' ORDER BY pk").Rows.Cast<DataRow>().Select(r => r[0]));
@@ -201,18 +208,18 @@ namespace CalraLio.Tests
         [Fact]
         public void Select_all_then_ok_moves_plan_rows_onto_the_sheet_and_cancel_takes_them_off()
         {
-            HY_TjAndGb f = Open();
-            Ui.Sql("DELETE FROM hy_rkb WHERE zmlm = 'GDW'");
+            HY_TjAndGb f = Open("DELETE FROM hy_rkb WHERE zmlm = 'GDW'; INSERT INTO hy_zxqj (pk, zmlm, zxbz, ch, qjrq, state) VALUES ('TG12','GDW','Z','1400012','20300310','待装')");
             Ui.Click(f, "_Ctrl_btnSelJh");
             Assert.All(Enumerable.Range(0, Up(f).RowCount), i => Assert.Equal(1, Up(f)[i, 1]));
             Assert.Equal("重 选", Ui.Get<Button>(f, "_Ctrl_btnSelJh").Text);
             Ui.Click(f, "_Ctrl_btnSelJh");
             Assert.All(Enumerable.Range(0, Up(f).RowCount), i => Assert.Equal(0, Up(f)[i, 1]));
-            Up(f)[Enumerable.Range(0, Up(f).RowCount).First(i => Up(f)[i, 18].ToString() == "TG2"), 1] = 1;
+            // TG12's key holds TG1's: only the checked TG12 goes onto the sheet.
+            Up(f)[Enumerable.Range(0, Up(f).RowCount).First(i => Up(f)[i, 18].ToString() == "TG12"), 1] = 1;
             Ui.Click(f, "_Ctrl_btnOk");
-            DataRow r = Ui.Query("SELECT tjrq, tjbz FROM hy_rkb WHERE pk = 'TG2'").Rows[0];
+            DataRow r = Ui.Query("SELECT tjrq, tjbz FROM hy_rkb WHERE pk = 'TG12'").Rows[0];
             Assert.Equal(new object[] { "20300310", "10" }, r.ItemArray);
-            Assert.Equal(new[] { "TG2" }, Keys(Bottom(f)));
+            Assert.Equal(new[] { "TG12" }, Keys(Bottom(f)));
             // After 确定 the next 全选 selects all again, whatever was checked by hand.
             Ui.Click(f, "_Ctrl_btnSelJh");
             Assert.All(Enumerable.Range(0, Up(f).RowCount), i => Assert.Equal(1, Up(f)[i, 1]));
