@@ -52,6 +52,14 @@ namespace Ixvonix.Client.CalraLio
         }
 
         /// <summary>
+        /// Whether the row's PK is one of the chosen PKs in _pks, each followed by a dot.
+        /// </summary>
+        private static bool FChosen(object _pks, DataRow _dr)
+        {
+            return ("." + (string)_pks).Contains("." + _dr["PK"].ToString() + ".");
+        }
+
+        /// <summary>
         /// Moves the plan rows of day _rq that were chosen in _objs[0] into the actual table.
         /// _dts[0] is the plan table and _dts[1] the actual table. _objs[0] must be a string of the
         /// chosen PKs, each followed by a dot. Both tables are then saved in one call.
@@ -68,7 +76,7 @@ namespace Ixvonix.Client.CalraLio
                 // value.
                 if (dr["QJRQ"].ToString() == _rq
                     && dr.RowState != DataRowState.Deleted 
-                    && ("." + (string)_objs[0]).Contains("." + dr["PK"].ToString() + ".")
+                    && FChosen(_objs[0], dr)
                     )
                 {
                     dr.Delete();
@@ -80,7 +88,7 @@ namespace Ixvonix.Client.CalraLio
             {
                 if (drJh["QJRQ"].ToString() == _rq
                     && drJh.RowState != DataRowState.Deleted
-                    && ("." + (string)_objs[0]).Contains("." + drJh["PK"].ToString() + ".")
+                    && FChosen(_objs[0], drJh)
                     )
                 {
                     //创建新行
@@ -175,7 +183,7 @@ namespace Ixvonix.Client.CalraLio
             {
                 if (dr["QJRQ"].ToString() == _rq
                     && dr.RowState != DataRowState.Deleted
-                    && ("." + (string)_objs[0]).Contains("." + dr["PK"].ToString() + ".")
+                    && FChosen(_objs[0], dr)
                     )
                 {
                     // PK is put into the filter inside single quotes, so a PK containing a quote
@@ -272,7 +280,7 @@ namespace Ixvonix.Client.CalraLio
             _dtRk = _dts[1];
             foreach (DataRow drJh in _dtJh.Rows)
             {
-                if (("." + (string)_objs[0]).Contains("." + drJh["PK"].ToString() + "."))
+                if (FChosen(_objs[0], drJh))
                 {
                     DataRow[] drsRk = _dtRk.Select("PK='" + drJh["PK"].ToString() + "'");
                     if (drsRk.Length < 1)
@@ -446,7 +454,7 @@ namespace Ixvonix.Client.CalraLio
             foreach (DataRow dr in _dtRk.Rows)
             {
                 if (dr.RowState != DataRowState.Deleted
-                    && ("." + (string)_objs[0]).Contains("." + dr["PK"].ToString() + ".")
+                    && FChosen(_objs[0], dr)
                     )
                 {
                     dr.Delete();
